@@ -1,0 +1,52 @@
+using Android.Graphics.Drawables;
+using Android.OS;
+using Android.Text;
+using Android.Widget;
+
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Controls.Handlers.Compatibility;
+
+using TextView = Android.Widget.TextView;
+
+namespace LanvoBex.Mobile.Framework.Control
+{
+    /// <summary>
+    /// A TextView scrolls as a marquee only when it is single-line, focusable and focused.
+    /// </summary>
+    public class MarqueeLabel : Label
+    {
+        protected override void OnHandlerChanged()
+        {
+            base.OnHandlerChanged();
+      
+        }
+
+        private void EnableMarquee()
+        {
+            if (Handler?.PlatformView == null)
+                return;
+            if (Handler?.PlatformView is TextView tv)
+            {
+                tv.Ellipsize = TextUtils.TruncateAt.Marquee;
+                tv.Focusable = true;
+                tv.FocusableInTouchMode = true;
+                tv.SetSingleLine(true);
+                // A limit of -1 repeats the scrolling indefinitely.
+                tv.SetMarqueeRepeatLimit(-1);
+                tv.RequestFocus();
+            }
+        }
+
+        protected override void OnPropertyChanged(string propertyName = null)
+        {
+            base.OnPropertyChanged(propertyName);
+            // Focus is requested again on text changes so the marquee keeps running with the new
+            // text.
+            if (propertyName == Label.TextProperty.PropertyName)
+            {
+                (Handler?.PlatformView as TextView)?.RequestFocus();
+            }
+        }
+    }
+
+}

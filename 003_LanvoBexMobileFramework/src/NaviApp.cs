@@ -1,0 +1,18 @@
+using Android.Content;
+using Android.OS;
+using Microsoft.Maui.ApplicationModel;
+
+namespace LanvoBex.Mobile.Framework;
+
+/// <summary>
+/// Holds display text only.
+/// </summary>
+public class NaviApp
+{
+    public string Text {get;set;}
+
+    public NaviApp()
+    {
+
+    }
+}

@@ -1,0 +1,9 @@
+namespace LanvoBex.ShopApp.Blazor;
+
+/// <summary>
+/// Has no members.
+/// </summary>
+public class CustomVirtualize
+{
+
+}

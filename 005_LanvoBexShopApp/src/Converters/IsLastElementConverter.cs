@@ -1,0 +1,23 @@
+using System.Globalization;
+
+namespace LanvoBex.ShopApp.Converters;
+
+public class IsLastElementConverter : IValueConverter
+{
+    public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+    {
+        if (parameter is IEnumerable<object> collections)
+        {
+            // This uses reference equality, so a boxed value type never matches. The result is
+            // true if the value is anywhere in the collection, not only at the end.
+            return collections.Any(p => p == value);
+        }
+
+        return false;
+    }
+
+    public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+    {
+        return value;
+    }
+}

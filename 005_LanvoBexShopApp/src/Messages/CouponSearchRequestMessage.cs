@@ -1,0 +1,6 @@
+namespace LanvoBex.ShopApp.Messages
+{
+    public class CouponSearchRequestMessage
+    {
+    }
+}

@@ -1,0 +1,4 @@
+namespace LanvoBex.ShopApp.Messages
+{
+    public class ShopUpdateMessage { }
+}

@@ -1,0 +1,14 @@
+using LanvoBex.ShopApp.ShoppingCart;
+
+namespace LanvoBex.ShopApp.Messages
+{
+    public class ShoppingCartCommandMessage
+    {
+        public ShoppingCartCommandMessage(string action)
+        {
+            Action = action;
+        }
+
+        public string Action { get; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace LanvoBex.ShopApp.Data
+{
+    public class GenericLookupDto : LookupResultDto<long>
+    {
+    }
+}
