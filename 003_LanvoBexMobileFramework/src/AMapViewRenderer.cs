@@ -201,6 +201,7 @@ public class AMapViewRenderer : ViewRenderer<AMapView, FrameLayout>
             e.OldElement.SetLocationHandler -= SetLocation;
             e.OldElement.MarkersChanged -= MarkersChanged;
             e.OldElement.SearchRequestedHandler -= SearchPoi;
+            e.OldElement.ForceLocationHandler -= StartForceLocation;
             e.OldElement.ChangeRegionHandler -= OnChangeRegionHandler;
         }
 
@@ -210,6 +211,7 @@ public class AMapViewRenderer : ViewRenderer<AMapView, FrameLayout>
             _customView.SetLocationHandler += SetLocation;
             _customView.MarkersChanged += MarkersChanged;
             _customView.SearchRequestedHandler += SearchPoi;
+            _customView.ForceLocationHandler += StartForceLocation;
             _customView.ChangeRegionHandler += OnChangeRegionHandler;
             _amap.UiSettings.ZoomControlsEnabled = _customView.ZoomControlsEnabled;
             _amap.SetOnMarkerClickListener(new OnMarkerClickListener(this));

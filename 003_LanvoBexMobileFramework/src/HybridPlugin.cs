@@ -7,6 +7,7 @@ using LanvoBex.Mobile.Framework.Control;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Devices;
 using Newtonsoft.Json;
+using HybridWebView = LanvoBex.Mobile.Framework.Control.HybridWebView;
 
 namespace LanvoBex.Mobile.Framework
 {

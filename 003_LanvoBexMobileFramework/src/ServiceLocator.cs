@@ -4,7 +4,7 @@ using Microsoft.Maui;
 
 public static class ServiceLocator
 {
-    public static IServiceProvider? Current => MauiApplication.Current.Services;
+    public static IServiceProvider? Current => IPlatformApplication.Current.Services;
 
     public static TService? GetService<TService>(bool newScope = false)
     {
@@ -23,7 +23,7 @@ public static class ServiceLocator
     /// If TService is not registered, an instance is constructed with its dependencies resolved
     /// from the provider.
     /// </summary>
-    public static TService GetServiceOrCreateInstance<TService>(IServiceProvider? provider = null) where TService : notnull => (provider ?? Current).GetServiceOrCreateInstance<TService>();
+    public static TService GetServiceOrCreateInstance<TService>(IServiceProvider? provider = null) where TService : notnull => ActivatorUtilities.GetServiceOrCreateInstance<TService>(provider ?? Current);
 
     public static object? GetService(Type serviceType, bool newScope = false)
     {

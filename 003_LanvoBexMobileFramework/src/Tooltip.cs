@@ -1,5 +1,7 @@
+#if ANDROID
 using Android.Views;
 using Com.Tomergoldst.Tooltips;
+#endif
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.ApplicationModel;
 
@@ -12,6 +14,7 @@ public class Tooltip
 {
     public TimeSpan Duration { get; set; } = TimeSpan.FromSeconds(3d);
 
+#if ANDROID
     /// <summary>
     /// Unknown enum values fall back to left alignment.
     /// </summary>
@@ -41,6 +44,7 @@ public class Tooltip
         ArrowAlign.AlignEnd => ToolTip.AlignRight,
         _ => ToolTip.AlignLeft,
     };
+#endif
 
     public Position Position { get; set; }
 
@@ -52,6 +56,7 @@ public class Tooltip
 
     public void Show(Microsoft.Maui.Controls.View view)
     {
+#if ANDROID
         // Nothing is shown for an unattached view or an empty message.
         if (view?.Handler?.PlatformView is not global::Android.Views.View nativeView ||
             string.IsNullOrEmpty(Message))
@@ -84,5 +89,6 @@ public class Tooltip
         {
             manager.Dismiss(tipView, true);
         }, (long)Duration.TotalMilliseconds);
+#endif
     }
 }

@@ -24,7 +24,7 @@ namespace LanvoBex.ShopApp.Rest
                     baseUrl,
                     new RefitSettings
                     {
-                        AuthorizationHeaderValueGetter = token,
+                        AuthorizationHeaderValueGetter = (_, _) => new ValueTask<string>(token()),
                         HttpMessageHandlerFactory = GenerateHttpMessageHandler
                     }));
         }

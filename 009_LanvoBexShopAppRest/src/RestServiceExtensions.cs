@@ -20,7 +20,7 @@ namespace LanvoBex.ShopApp.Rest
             {
                 // For a 401 status, GenerateException throws AuthenticationException itself and
                 // nothing is rethrown here.
-                throw response.Error.GenerateException();
+                throw (response.Error as ApiException)?.GenerateException() ?? response.Error;
             }
 
             if (response.Error != null)
@@ -41,7 +41,7 @@ namespace LanvoBex.ShopApp.Rest
 
             if (!response.IsSuccessStatusCode)
             {
-                throw response.Error.GenerateException();
+                throw (response.Error as ApiException)?.GenerateException() ?? response.Error;
             }
 
             if (response.Error != null)

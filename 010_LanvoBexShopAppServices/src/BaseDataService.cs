@@ -58,7 +58,7 @@ namespace LanvoBex.ShopApp.Services
                 {
                     // The cache is filled by requesting level 3 from the API; the loader runs only
                     // when RegionCacheService needs data for the cache directory.
-                    return _baseDataApi.GetRegionsAsync(3, cancellationToken: cancellationToken).ContinueWith(task =>
+                    return _baseDataApi.GetRegionsAsync(3, null, cancellationToken: cancellationToken).ContinueWith(task =>
                     {
                         return task.Result.EnsureSuccess();
                     }, cancellationToken);

@@ -226,7 +226,7 @@ public class OrderService : IOrderService, IBaseService
             SedoId = id,
             PartPayId = partPayId,
             PartPayAmount = 0
-        });
+        }, cancellationToken);
 
         var result = response.EnsureSuccess();
         return result;

@@ -342,6 +342,16 @@ namespace LanvoBex.Mobile.Framework.Control
             this.SearchRequestedHandler?.Invoke(latitude, longitude, distance, keyword);
         }
 
+        /// <summary>
+        /// 重新定位（由平台地图实现 ForceLocationHandler）；未设置时不做任何处理
+        /// </summary>
+        public Action ForceLocationHandler { get; set; }
+
+        public void ForceLocation()
+        {
+            this.ForceLocationHandler?.Invoke();
+        }
+
         public void SendLocated(AMapLocationInfo location)
         {
             this.Located?.Invoke(this, new EventArg<AMapLocationInfo>(location));

@@ -38,8 +38,8 @@ namespace LanvoBex.Mobile.Framework.Control
                 RowDefinitions.Add(new RowDefinition {Height = last != null ? last.Height : GridLength.Auto});
             }
 
-            SetColumn(child, column);
-            SetRow(child, row);
+            SetColumn((BindableObject)child, column);
+            SetRow((BindableObject)child, row);
         }
     }
 }

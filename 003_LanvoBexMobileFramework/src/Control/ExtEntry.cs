@@ -1,6 +1,8 @@
+#if ANDROID
 using Android.Content;
 using Android.Views.InputMethods;
 using Android.Widget;
+#endif
 using Microsoft.Maui.Controls;
 using System.Runtime.CompilerServices;
 
@@ -60,6 +62,7 @@ namespace LanvoBex.Mobile.Framework.Control
 
             // Only ForceInteger changes the input type. Any other value leaves the flags already
             // set on the native view.
+#if ANDROID
             if (KeyboardExt == KeyboardExt.ForceInteger)
             {
                 ((TextView)Handler.PlatformView).InputType |= global::Android.Text.InputTypes.ClassNumber;
@@ -67,6 +70,7 @@ namespace LanvoBex.Mobile.Framework.Control
                 // keyboard offers no decimal point.
                 unchecked { ((TextView)Handler.PlatformView).InputType &= (global::Android.Text.InputTypes)~global::Android.Text.InputTypes.NumberFlagDecimal; }
             }
+#endif
         }
     }
 }

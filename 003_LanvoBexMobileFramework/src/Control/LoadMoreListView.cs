@@ -11,6 +11,7 @@ using Microsoft.Maui.Graphics;
 
 
 using Button = Microsoft.Maui.Controls.Button;
+using PlatformConfiguration = Microsoft.Maui.Controls.PlatformConfiguration;
 
 namespace LanvoBex.Mobile.Framework.Control
 {

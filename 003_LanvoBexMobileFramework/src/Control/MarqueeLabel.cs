@@ -1,12 +1,16 @@
+#if ANDROID
 using Android.Graphics.Drawables;
 using Android.OS;
 using Android.Text;
 using Android.Widget;
+#endif
 
 using Microsoft.Maui.Controls;
+#if ANDROID
 using Microsoft.Maui.Controls.Handlers.Compatibility;
 
 using TextView = Android.Widget.TextView;
+#endif
 
 namespace LanvoBex.Mobile.Framework.Control
 {
@@ -25,6 +29,7 @@ namespace LanvoBex.Mobile.Framework.Control
         {
             if (Handler?.PlatformView == null)
                 return;
+#if ANDROID
             if (Handler?.PlatformView is TextView tv)
             {
                 tv.Ellipsize = TextUtils.TruncateAt.Marquee;
@@ -35,6 +40,7 @@ namespace LanvoBex.Mobile.Framework.Control
                 tv.SetMarqueeRepeatLimit(-1);
                 tv.RequestFocus();
             }
+#endif
         }
 
         protected override void OnPropertyChanged(string propertyName = null)
@@ -44,7 +50,9 @@ namespace LanvoBex.Mobile.Framework.Control
             // text.
             if (propertyName == Label.TextProperty.PropertyName)
             {
+#if ANDROID
                 (Handler?.PlatformView as TextView)?.RequestFocus();
+#endif
             }
         }
     }

@@ -1,19 +1,26 @@
 using System;
 using System.Reflection;
 using LanvoBex.Mobile.Framework.Control;
+#if ANDROID
 using LanvoBex.Mobile.Framework.Handlers;
+#endif
 using LanvoBex.Mobile.Framework.Services;
 using Microsoft.Extensions.DependencyInjection;
+#if ANDROID
 using Microsoft.Maui.Controls.Compatibility.Hosting;
+#endif
 using Microsoft.Maui.Controls.Hosting;
 using Microsoft.Maui.Devices;
 using Microsoft.Maui.Hosting;
+#if ANDROID
 using Xamarin.CommunityToolkit.Effects;
+#endif
 
 namespace LanvoBex.Mobile.Framework.Extensions
 {
     public static class ServiceExtension
     {
+#if ANDROID
         public static MauiAppBuilder ConfigWithRainbowBox(this MauiAppBuilder builder)
         {
             builder
@@ -40,6 +47,7 @@ namespace LanvoBex.Mobile.Framework.Extensions
             effectsBuilder.Add<VisualFeedbackEffect, Xamarin.CommunityToolkit.Android.Effects.VisualFeedbackEffectRouter>();
             return effectsBuilder;
         }
+#endif
 
         public static IServiceCollection AddLogger(this IServiceCollection services, Assembly assembly, string config = "NLog.config")
         {

@@ -1,9 +1,10 @@
+#if ANDROID
 using LanvoBex.Mobile.Framework.Handlers;
+#endif
 using SkiaSharp;
 using System;
 using System.IO;
 using System.Threading.Tasks;
-using LanvoBex.Mobile.Framework.ModalExtends;
 
 namespace LanvoBex.Mobile.Framework.Helpers;
 
@@ -36,6 +37,7 @@ public class ImageHelper
                     }
                     using (SKBitmap bitmap = AutoOrient(SKBitmap.Decode(stream), origin))
                     {
+#if ANDROID
                         SKBitmap waterBmp = await WatermarkHandler.HandlerAsync(bitmap.Width, bitmap.Height, additionalInfo);
                         using (var memStream = new MemoryStream())
                         {
@@ -48,14 +50,17 @@ public class ImageHelper
                             }
                         }
 
+#endif
                         using (SKCanvas canvas = new SKCanvas(bitmap))
                         {
+#if ANDROID
                             var bmpPaint = new SKPaint() { BlendMode = SKBlendMode.SrcOver };
                             int storeCount = canvas.SaveLayer();
                             canvas.DrawBitmap(waterBmp, 0, 0, bmpPaint);
                             canvas.RestoreToCount(storeCount);
                             waterBmp.Dispose();
                             bmpPaint.Dispose();
+#endif
                             using (var memStream = new MemoryStream())
                             {
                                 using (var wstream = new SKManagedWStream(memStream))
@@ -89,6 +94,7 @@ public class ImageHelper
                 }
                 using (SKBitmap bitmap = AutoOrient(SKBitmap.Decode(stream), origin))
                 {
+#if ANDROID
                     SKBitmap waterBmp = await WatermarkHandler.HandlerAsync(bitmap.Width, bitmap.Height, additionalInfo);
                     using (var memStream = new MemoryStream())
                     {
@@ -100,14 +106,17 @@ public class ImageHelper
                             waterBmp = neoBmp;
                         }
                     }
+#endif
                     using (SKCanvas canvas = new SKCanvas(bitmap))
                     {
+#if ANDROID
                         var bmpPaint = new SKPaint() { BlendMode = SKBlendMode.SrcOver };
                         int storeCount = canvas.SaveLayer();
                         canvas.DrawBitmap(waterBmp, 0, 0, bmpPaint);
                         canvas.RestoreToCount(storeCount);
                         waterBmp.Dispose();
                         bmpPaint.Dispose();
+#endif
                         using (var memStream = new MemoryStream())
                         {
                             using (var wstream = new SKManagedWStream(memStream))

@@ -11,7 +11,7 @@ public class FramePage : LifecyclePage
     protected FramePage()
     {
         this.HideNavigationBar();
-        NavigationPage.SetHasNavigationBar(this, false);
+        Microsoft.Maui.Controls.NavigationPage.SetHasNavigationBar(this, false);
         Microsoft.Maui.Controls.PlatformConfiguration.iOSSpecific.Page.SetUseSafeArea(this, true);
         ChangeShellTabBar();
     }

@@ -1,13 +1,16 @@
 using System;
 
+#if ANDROID
 using Android.App;
 using Android.Views;
 using Android.Views.InputMethods;
 using Android.Widget;
 using LanvoBex.Mobile.Framework.Droid;
+#endif
 
 namespace LanvoBex.Mobile.Framework.Services;
 
+#if ANDROID
 /// <summary>
 /// Detects soft keyboard show and hide on global layout by checking whether the input method
 /// accepts text.
@@ -94,6 +97,7 @@ public class KeyboardService : Java.Lang.Object, IKeyboardService, ViewTreeObser
             HideSoftInputFlags.None);
     }
 }
+#endif
 
 public class KeyboardShownEventArg : EventArgs
 {

@@ -26,7 +26,7 @@ public class LoggerFactory : ILoggerFactory
         var name = $"{asm.GetName().Name}.Platforms.Android.{_options.Configuration}";
 
         var xmlStream = asm.GetManifestResourceStream(name);
-        var reader = XmlReader.Create(xmlStream);
+        var reader = new StreamReader(xmlStream);
         LogManager.Configuration = new XmlLoggingConfiguration(reader, null);
         return LogManager.GetCurrentClassLogger();
     }

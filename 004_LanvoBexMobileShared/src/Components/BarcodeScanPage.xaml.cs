@@ -46,7 +46,7 @@ public partial class BarcodeScanPage : IDisposable
         var result = await Callback.Invoke(args.Results);
         ReaderView.IsDetecting = !result;
     }
-    private async void Close(object sender, TappedEventArgs e) => await Application.Current!.MainPage!.Navigation.PopModalAsync();
+    private async void Close(object sender, TappedEventArgs e) => await Microsoft.Maui.Controls.Application.Current!.MainPage!.Navigation.PopModalAsync();
     private void ToggleTorch(object sender, TappedEventArgs e)
     {
         ReaderView.IsTorchOn = !ReaderView.IsTorchOn;

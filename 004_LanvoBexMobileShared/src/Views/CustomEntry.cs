@@ -1,5 +1,7 @@
+#if ANDROID
 using Android.Views.InputMethods;
 using Android.Widget;
+#endif
 using Microsoft.Maui.Controls;
 
 namespace LanvoBex.Mobile.Shared.Views
@@ -27,6 +29,7 @@ namespace LanvoBex.Mobile.Shared.Views
             // calls this again once the handler is attached.
             if (!IsForceFocus) return;
 
+#if ANDROID
             var tv = Handler?.PlatformView as TextView;
             if (tv is null) return;
 
@@ -39,6 +42,7 @@ namespace LanvoBex.Mobile.Shared.Views
                 tv.RequestFocus();
                 ((InputMethodManager)global::Android.App.Application.Context.GetSystemService("input_method"))?.ShowSoftInput(tv, ShowFlags.Implicit);
             });
+#endif
         }
 
         protected override void OnPropertyChanged(string propertyName = null)

@@ -49,9 +49,9 @@ public static class ApiResponseExtension
         // On success the content may still be null, and in that case default is returned.
         if (response.IsSuccessStatusCode)
         {
-            return response?.Content ?? default;
+            return response.Content;
         }
 
-        throw response.Error.GenerateException();
+        throw (response.Error as ApiException)?.GenerateException() ?? response.Error;
     }
 }

@@ -12,7 +12,9 @@ namespace LanvoBex.ShopApp.Data.Enums.Common
         /// Values start at 1 and 茶叶 follows as 2. Numbers are stored, so do not reorder.
         /// </summary>
         成品油=1,
-        茶叶
+        茶叶,
+        Retailing = 成品油,
+        Catering = 茶叶
     }
 
     /// <summary>

@@ -3,7 +3,6 @@ using LanvoBex.ShopApp.Models.Shop;
 using System.Collections.Generic;
 using CommunityToolkit.Mvvm.ComponentModel;
 using System.Linq;
-using LanvoBex.ShopApp.Models.Base;
 using System;
 
 namespace LanvoBex.ShopApp.Models.Shop.Info

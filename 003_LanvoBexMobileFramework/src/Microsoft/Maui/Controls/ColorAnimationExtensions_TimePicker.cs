@@ -26,7 +26,7 @@ internal static class ColorAnimationExtensions_TimePicker
 			throw new ArgumentException($"Element must implement {nameof(ITextStyle)}", nameof(element));
 		}
 
-		formattableElement.TextColor ??= Colors.Transparent;
+		element.TextColor ??= Colors.Transparent;
 
 		var animationCompletionSource = new TaskCompletionSource<bool>();
 		try

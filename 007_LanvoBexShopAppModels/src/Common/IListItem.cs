@@ -1,0 +1,8 @@
+namespace LanvoBex.ShopApp.Models.Common;
+
+/// <summary>
+/// Marks a model shown as an item of a list.
+/// </summary>
+public interface IListItem
+{
+}

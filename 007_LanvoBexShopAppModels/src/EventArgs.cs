@@ -1,0 +1,14 @@
+namespace LanvoBex.ShopApp;
+
+/// <summary>
+/// Event data carrying one value.
+/// </summary>
+public class EventArgs<T> : EventArgs
+{
+    public EventArgs(T data)
+    {
+        Data = data;
+    }
+
+    public T Data { get; }
+}

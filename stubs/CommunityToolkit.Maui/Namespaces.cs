@@ -1,0 +1,6 @@
+// Stand-in for CommunityToolkit.Maui: the package's root namespace, which some files import.
+namespace CommunityToolkit.Maui;
+
+static class Namespace
+{
+}

@@ -1,0 +1,11 @@
+// Stand-in for Mopups.Events.PopupNavigationEventArgs: the page that was pushed or popped.
+using Mopups.Pages;
+
+namespace Mopups.Events;
+
+public class PopupNavigationEventArgs : EventArgs
+{
+    public PopupNavigationEventArgs(PopupPage page) => Page = page;
+
+    public PopupPage Page { get; }
+}

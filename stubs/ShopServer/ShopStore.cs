@@ -1,0 +1,380 @@
+// Stand-in for the shop's REST backend: the in-memory store, loaded from seed.json beside the
+// server. Every request runs under one lock on the store, so its lists need no further guarding.
+using Newtonsoft.Json;
+
+namespace LanvoBex.ShopServer;
+
+public class ShopStore
+{
+    public bool MallOpen { get; set; } = true;
+    public bool StockVisible { get; set; } = true;
+    /// <summary>least goods amount an order must reach.</summary>
+    public decimal StartingAmount { get; set; }
+    /// <summary>delivery charge below FreeFreightAmount.</summary>
+    public decimal FreightAmount { get; set; }
+    public decimal FreeFreightAmount { get; set; }
+    public List<RegionRecord> Regions { get; set; } = new();
+    public List<BranchRecord> Branches { get; set; } = new();
+    public List<EmployeeRecord> Employees { get; set; } = new();
+    public List<CustomerRecord> Customers { get; set; } = new();
+    public List<UserRecord> Users { get; set; } = new();
+    public List<AddressRecord> Addresses { get; set; } = new();
+    public List<CategoryRecord> Categories { get; set; } = new();
+    public List<ProductRecord> Products { get; set; } = new();
+    public List<CouponRecord> Coupons { get; set; } = new();
+    public List<PromotionRecord> Promotions { get; set; } = new();
+    public List<string> HotWords { get; set; } = new();
+    public List<NoticeRecord> Notices { get; set; } = new();
+    public ShelfRecord Shelf { get; set; }
+
+    [JsonIgnore] public List<CartLine> Cart { get; } = new();
+    [JsonIgnore] public List<OrderRecord> Orders { get; } = new();
+    [JsonIgnore] public List<ReceivedCouponRecord> ReceivedCoupons { get; } = new();
+    [JsonIgnore] public List<RefundRecord> Refunds { get; } = new();
+    [JsonIgnore] public Dictionary<long, HashSet<long>> Favorites { get; } = new();
+    [JsonIgnore] public Dictionary<long, List<string>> SearchHistory { get; } = new();
+    [JsonIgnore] public Dictionary<string, byte[]> Images { get; } = new();
+    [JsonIgnore] public PaymentStandIn Payments { get; } = new();
+    [JsonIgnore] public VerificationCodes Codes { get; } = new();
+    [JsonIgnore] public TokenIssuer Tokens { get; } = new();
+
+    private long _nextId = 100000;
+
+    public long NextId() => ++_nextId;
+
+    public static ShopStore Load(string path)
+    {
+        var store = JsonConvert.DeserializeObject<ShopStore>(File.ReadAllText(path));
+        foreach (var region in store.Regions)
+        {
+            var chain = new List<RegionRecord>();
+            for (var r = region; r != null; r = store.Regions.FirstOrDefault(t => t.Id == r.ParentId))
+            {
+                chain.Insert(0, r);
+            }
+            region.FullPath = string.Join("/", chain.Select(t => t.Id));
+            region.FullName = string.Join("/", chain.Select(t => t.Name));
+        }
+        foreach (var promotion in store.Promotions)
+        {
+            promotion.StartTime = DateTime.Now.AddHours(promotion.StartHours);
+            promotion.EndTime = DateTime.Now.AddHours(promotion.EndHours);
+        }
+        if (store.Shelf?.Html != null)
+        {
+            store.Images[store.Shelf.File] = System.Text.Encoding.UTF8.GetBytes(store.Shelf.Html);
+        }
+        return store;
+    }
+
+    public RegionRecord Region(long id) => Regions.FirstOrDefault(t => t.Id == id);
+
+    public ProductRecord Product(long id) =>
+        Products.FirstOrDefault(t => t.Id == id) ?? throw new ShopException("ProductNotFound", "商品不存在");
+
+    public CustomerRecord Customer(long id) => Customers.FirstOrDefault(t => t.Id == id);
+
+    public BranchRecord Branch(long id) => Branches.FirstOrDefault(t => t.Id == id);
+
+    public EmployeeRecord Employee(long id) => Employees.FirstOrDefault(t => t.Id == id);
+}
+
+public class RegionRecord
+{
+    public long Id { get; set; }
+    public long ParentId { get; set; }
+    public int Level { get; set; }
+    public string Name { get; set; }
+    public string Letter { get; set; }
+    [JsonIgnore] public string FullPath { get; set; }
+    [JsonIgnore] public string FullName { get; set; }
+}
+
+public class BranchRecord
+{
+    public long Id { get; set; }
+    public string Code { get; set; }
+    public string Name { get; set; }
+    public long CompanyId { get; set; }
+    public long DistributorId { get; set; }
+    public string DistributorName { get; set; }
+    public List<long> RegionIds { get; set; } = new();
+}
+
+public class EmployeeRecord
+{
+    public long Id { get; set; }
+    public string Code { get; set; }
+    public string Name { get; set; }
+    public string Phone { get; set; }
+    public long BranchId { get; set; }
+}
+
+public class CustomerRecord
+{
+    public long Id { get; set; }
+    public string Code { get; set; }
+    public string Name { get; set; }
+    public string Contact { get; set; }
+    public string PhoneNumber { get; set; }
+    public long BranchId { get; set; }
+    public long EmployeeId { get; set; }
+    public long RegionId { get; set; }
+    public string Address { get; set; }
+    public double Longitude { get; set; }
+    public double Latitude { get; set; }
+    public long PriceSetId { get; set; }
+    public int BussLineId { get; set; }
+    public decimal? TakeArea { get; set; }
+    public decimal? PerConsumption { get; set; }
+    public string Remark { get; set; }
+    /// <summary>true once the shop has been reviewed (approved); a registered shop starts false.</summary>
+    public bool IsShop { get; set; }
+    public bool HasUser { get; set; }
+    public List<PhotoRecord> Photos { get; set; } = new();
+}
+
+public class PhotoRecord
+{
+    public long Id { get; set; }
+    public string Key { get; set; }
+    public string Url { get; set; }
+    public long TypeId { get; set; } = 1;
+}
+
+public class UserRecord
+{
+    public long Id { get; set; }
+    public string Username { get; set; }
+    public string Password { get; set; }
+    public string PhoneNumber { get; set; }
+    public string Email { get; set; }
+    public string Name { get; set; }
+    public long CustomerId { get; set; }
+    public DateTime? DeregisterTime { get; set; }
+}
+
+public class AddressRecord
+{
+    public long Id { get; set; }
+    public long CustId { get; set; }
+    public long RegionId { get; set; }
+    public string Address { get; set; }
+    public string Contactor { get; set; }
+    public string Telephone { get; set; }
+    public bool IsDefault { get; set; }
+}
+
+public class CategoryRecord
+{
+    public long Id { get; set; }
+    public long ParentId { get; set; }
+    public string Name { get; set; }
+    public string Code { get; set; }
+    public int Hierarchy { get; set; }
+    public string Image { get; set; }
+    public int Sn { get; set; }
+}
+
+public class ProductRecord
+{
+    public long Id { get; set; }
+    public long ProdId { get; set; }
+    public string Name { get; set; }
+    public string SapCode { get; set; }
+    public string Brand { get; set; }
+    public string Spec { get; set; }
+    public string Desc { get; set; }
+    public string Photo { get; set; }
+    /// <summary>first, second and third level category ids.</summary>
+    public List<long> CategoryIds { get; set; } = new();
+    /// <summary>stock counted in the smallest unit (factor 1).</summary>
+    public decimal Stock { get; set; }
+    /// <summary>sold quantity in the smallest unit (ranking for "sales").</summary>
+    public decimal Sales { get; set; }
+    public bool IsNew { get; set; }
+    public bool IsWeight { get; set; }
+    public bool IsWelnoto { get; set; }
+    public List<UnitRecord> Units { get; set; } = new();
+
+    public UnitRecord Unit(long id) =>
+        Units.FirstOrDefault(t => t.Id == id) ?? throw new ShopException("UnitNotFound", $"{Name} 没有此单位");
+
+    public UnitRecord MinUnit => Units.OrderBy(t => t.Factor).First();
+}
+
+public class UnitRecord
+{
+    public long Id { get; set; }
+    public long UnitId { get; set; }
+    public string Name { get; set; }
+    /// <summary>ProductUnitType as its number.</summary>
+    public int Type { get; set; }
+    public decimal Factor { get; set; } = 1;
+    public decimal Price { get; set; }
+    public string BarCode { get; set; }
+    public string Code { get; set; }
+}
+
+public class CouponRecord
+{
+    public long Id { get; set; }
+    public string Name { get; set; }
+    /// <summary>CouponType as its number.</summary>
+    public int Type { get; set; }
+    public decimal Amount { get; set; }
+    public decimal ThresholdAmount { get; set; }
+    /// <summary>1 all products, 3 the listed products.</summary>
+    public int ApplyType { get; set; } = 1;
+    public List<long> ProductIds { get; set; } = new();
+    /// <summary>how many one customer may receive.</summary>
+    public int MaxReceiveQuantity { get; set; } = 1;
+    public int EffectiveDays { get; set; } = 30;
+    public string Description { get; set; }
+}
+
+public class PromotionRecord
+{
+    public long Id { get; set; }
+    /// <summary>Miaosha (flash sale), Special (special price) or FullGift.</summary>
+    public string Kind { get; set; }
+    public string Name { get; set; }
+    /// <summary>hours from the server start at which it begins and ends (may be negative).</summary>
+    public double StartHours { get; set; }
+    public double EndHours { get; set; }
+    public List<PromotionItemRecord> Items { get; set; } = new();
+    /// <summary>FullGift: buy Threshold of any item's unit, get the gift.</summary>
+    public decimal Threshold { get; set; }
+    public long GiftProductId { get; set; }
+    public long GiftUnitId { get; set; }
+    public decimal GiftQty { get; set; }
+    [JsonIgnore] public DateTime StartTime { get; set; }
+    [JsonIgnore] public DateTime EndTime { get; set; }
+}
+
+public class PromotionItemRecord
+{
+    public long ProductId { get; set; }
+    public long UnitId { get; set; }
+    public decimal Price { get; set; }
+    /// <summary>most units one customer may buy at the promotion price.</summary>
+    public decimal LimitCount { get; set; }
+}
+
+public class NoticeRecord
+{
+    public long Id { get; set; }
+    public string Title { get; set; }
+    public string Content { get; set; }
+    public DateTime CreateTime { get; set; }
+    public bool IsRead { get; set; }
+    public bool IsDeleted { get; set; }
+}
+
+public class ShelfRecord
+{
+    public long Id { get; set; }
+    public string Url { get; set; }
+    public string File { get; set; }
+    /// <summary>the template's content, served under File.</summary>
+    public string Html { get; set; }
+    public bool Maintenance { get; set; }
+    public string SearchText { get; set; }
+    public List<ShelfPopupRecord> Popups { get; set; } = new();
+}
+
+public class ShelfPopupRecord
+{
+    public int Type { get; set; }
+    public int Delay { get; set; }
+    public int ShowTimes { get; set; }
+}
+
+public class CartLine
+{
+    public long Id { get; set; }
+    public long CustomerId { get; set; }
+    public long ProductId { get; set; }
+    public long UnitId { get; set; }
+    public decimal Quantity { get; set; }
+}
+
+public class OrderRecord
+{
+    public long Id { get; set; }
+    public long CustomerId { get; set; }
+    public string BillNo { get; set; }
+    public DateTime CreateTime { get; set; }
+    /// <summary>0 awaiting payment, 1 awaiting shipment, 2 awaiting receipt, 3 completed, 4 cancelled.</summary>
+    public int Status { get; set; }
+    public int PayType { get; set; }
+    public long AddressId { get; set; }
+    public string Address { get; set; }
+    public string Contactor { get; set; }
+    public string TelePhone { get; set; }
+    public string DeliveryType { get; set; }
+    public string Remark { get; set; }
+    public List<OrderLine> Lines { get; set; } = new();
+    public List<long> CouponIds { get; set; } = new();
+    public decimal OriginalAmount { get; set; }
+    public decimal GoodsDiscount { get; set; }
+    public decimal CouponAmount { get; set; }
+    public decimal Freight { get; set; }
+    public decimal TotalAmount { get; set; }
+    public decimal PayedAmount { get; set; }
+    public long PartPayId { get; set; }
+    public DateTime? CompleteTime { get; set; }
+    public List<(DateTime Time, string Status, string Desc)> Flow { get; } = new();
+}
+
+public class OrderLine
+{
+    public long Id { get; set; }
+    public long ProductId { get; set; }
+    public long UnitId { get; set; }
+    public decimal Qty { get; set; }
+    public decimal OriginalPrice { get; set; }
+    public decimal Price { get; set; }
+    public decimal PromoPrice { get; set; }
+    public decimal PromoQty { get; set; }
+    public long PromotionId { get; set; }
+    /// <summary>Miaosha, Special or FullGift when a promotion priced the line.</summary>
+    public string Kind { get; set; }
+    public bool IsGift { get; set; }
+    public decimal Amount { get; set; }
+    public decimal ReturnedQty { get; set; }
+}
+
+public class ReceivedCouponRecord
+{
+    public long Id { get; set; }
+    public long CustomerId { get; set; }
+    public long CouponId { get; set; }
+    public DateTime ReceiveTime { get; set; }
+    public DateTime EffectiveEndTime { get; set; }
+    public DateTime? UseTime { get; set; }
+    public long OrderId { get; set; }
+}
+
+public class RefundRecord
+{
+    public long Id { get; set; }
+    public long OrderId { get; set; }
+    public string BillNo { get; set; }
+    /// <summary>AfterSaleType as its number: 1 refund only, 2 return and refund.</summary>
+    public int Type { get; set; }
+    public string Remark { get; set; }
+    public DateTime ApplyTime { get; set; }
+    public decimal Amount { get; set; }
+    public List<(OrderLine Line, decimal Qty)> Lines { get; } = new();
+}
+
+public class ShopException : Exception
+{
+    public ShopException(string code, string message) : base(message)
+    {
+        Code = code;
+    }
+
+    public string Code { get; }
+}
