@@ -66,7 +66,7 @@ public partial class App : Application
     {
         await AppShell.InitAppUIAsync();
 
-        Shell.Current.Navigated += HandleShellNavigated;
+        ((Shell)MainPage).Navigated += HandleShellNavigated;
 
         FixBlazorHost();
 
@@ -137,7 +137,7 @@ public partial class App : Application
     async void HandleShellNavigated(object? sender, ShellNavigatedEventArgs args)
     {
 
-        var currentPage = Shell.Current.CurrentPage;
+        var currentPage = ((Shell)sender).CurrentPage;
 
         var pageType = currentPage.GetType();
 

@@ -57,13 +57,13 @@ public abstract class BaseListObservablePagingViewModel<TItem, TModel> : RouterV
         set
         {
             SetProperty(ref _loadMoreStatus, value);
-            if (value == LoadMoreStatus.Loading)
+            if (value == LoadMoreStatus.LOADING)
             {
-                // Setting Loading from the view triggers the next page; Error retries the same
+                // Setting LOADING from the view triggers the next page; RELOADING retries the same
                 // page without advancing PageNumber.
                 LoadMore(true);
             }
-            else if (value == LoadMoreStatus.Error)
+            else if (value == LoadMoreStatus.RELOADING)
             {
                 LoadMore(false);
             }
@@ -143,19 +143,19 @@ public abstract class BaseListObservablePagingViewModel<TItem, TModel> : RouterV
         Console.WriteLine($"is main: {MainThread.IsMainThread}");
         if (models == null)
         {
-            LoadMoreStatus = LoadMoreStatus.Complete;
+            LoadMoreStatus = LoadMoreStatus.END;
             return;
         }
 
         ItemsSource.AddRange(models);
         // A short page ends paging; an exactly full last page costs one extra request that returns
         // fewer items and then completes.
-        LoadMoreStatus = models.Count >= PageSize ? LoadMoreStatus.Normal : LoadMoreStatus.Complete;
+        LoadMoreStatus = models.Count >= PageSize ? LoadMoreStatus.IDLE : LoadMoreStatus.END;
     }
 
     protected virtual void OnLoadMoreError(Exception e)
     {
-        LoadMoreStatus = LoadMoreStatus.Error;
+        LoadMoreStatus = LoadMoreStatus.RELOADING;
     }
 
     protected virtual void OnLoadComplete()

@@ -87,16 +87,16 @@ namespace LanvoBex.ShopApp
             {
                 SetProperty(ref _loadMoreStatus, value);
 
-                // Setting the status starts the load: Loading moves to the next page, and NetError
+                // Setting the status starts the load: LOADING moves to the next page, and RELOADING
                 // retries the same page. Assigning these values from inside a load would start
                 // another load.
                 switch (value)
                 {
-                    case LoadMoreStatus.Loading:
+                    case LoadMoreStatus.LOADING:
                         _ = LoadMoreAsync(true);
                         break;
 
-                    case LoadMoreStatus.NetError:
+                    case LoadMoreStatus.RELOADING:
                         _ = LoadMoreAsync(false);
                         break;
                 }
@@ -170,10 +170,10 @@ namespace LanvoBex.ShopApp
                 // toast.
                 _uniqueRequestTokenSource.Token.ThrowIfCancellationRequested();
 
-                // Assigning Init or LoadAll here does not start a load; only Loading and NetError
+                // Assigning IDLE or END here does not start a load; only LOADING and RELOADING
                 // do.
-                LoadMoreStatus = HasMore(result) ? LoadMoreStatus.Init : LoadMoreStatus.LoadAll;
-                LoadMoreEnable = !ForbiddenLoadMore && LoadMoreStatus == LoadMoreStatus.Init;
+                LoadMoreStatus = HasMore(result) ? LoadMoreStatus.IDLE : LoadMoreStatus.END;
+                LoadMoreEnable = !ForbiddenLoadMore && LoadMoreStatus == LoadMoreStatus.IDLE;
             }
             catch (SocketException)
             {
@@ -240,7 +240,7 @@ namespace LanvoBex.ShopApp
 
                 // Reuses the token of the current refresh, so a new refresh cancels load more as
                 // well. Before the first refresh the source is null; that throws here, and the
-                // catch turns it into NetError.
+                // catch turns it into RELOADING.
                 var result = await LoadDataAsync(PageNumber, _uniqueRequestTokenSource.Token);
 
                 var conventResults = await Convertor(result);
@@ -251,13 +251,13 @@ namespace LanvoBex.ShopApp
                 // LoadCompleteAsync runs before the items are added here, while refresh does it in
                 // the opposite order.
                 ItemsSource.AddRange(conventResults, NotifyCollectionChangedAction.Add);
-                LoadMoreStatus = HasMore(result) ? LoadMoreStatus.Init : LoadMoreStatus.LoadAll;
+                LoadMoreStatus = HasMore(result) ? LoadMoreStatus.IDLE : LoadMoreStatus.END;
             }
             catch (Exception ex)
             {
-                // Setting NetError calls LoadMoreAsync(false) straight away, so a page that keeps
+                // Setting RELOADING calls LoadMoreAsync(false) straight away, so a page that keeps
                 // failing is retried again and again with no delay.
-                LoadMoreStatus = LoadMoreStatus.NetError;
+                LoadMoreStatus = LoadMoreStatus.RELOADING;
                 OnLoadError(ex, PageNumber);
             }
         }

@@ -1,6 +1,8 @@
+#if ANDROID
 using Android.Graphics;
 using Android.OS;
 using Android.Webkit;
+#endif
 using CommunityToolkit.Maui.Core;
 using LanvoBex.ShopApp.Rest;
 using LanvoBex.ShopApp.Services;
@@ -19,6 +21,8 @@ internal static class ElementExtensions
     /// </summary>
     public static void Dispose(this Microsoft.AspNetCore.Components.WebView.Maui.BlazorWebView view)
     {
+#if ANDROID
         (view.Handler.PlatformView as Android.Webkit.WebView)?.Destroy();
+#endif
     }
 }

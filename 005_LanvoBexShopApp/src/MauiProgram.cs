@@ -1,36 +1,48 @@
 using System;
 using System.IO;
+#if ANDROID
 using AndroidMapBinding;
 using Android.Content;
 using Android.Graphics;
 using Android.OS;
 using Android.Views;
+#endif
 using AutoMapper;
 using Acr.UserDialogs;
 using CommunityToolkit.Maui;
+#if ANDROID
 using UPayBinding;
+#endif
 using LanvoBex.ShopApp.Mapping;
 using LanvoBex.Mobile.Core;
 using LanvoBex.ShopApp.Models;
 using LanvoBex.Mobile.Framework;
 using LanvoBex.ShopApp.Repository;
 using LanvoBex.Mobile.Framework.Control;
-using LanvoBex.Mobile.Framework.Control.DialogContent;
+#if ANDROID
 using LanvoBex.ShopApp.Context;
 using LanvoBex.Mobile.Framework.Droid;
+#endif
+#if ANDROID
 using LanvoBex.Mobile.Framework.Handlers;
+#endif
 using LanvoBex.Mobile.Framework.Helper;
-using LanvoBex.Mobile.Framework.Printer;
+#if ANDROID
 using LanvoBex.ShopApp.Renderer;
+#endif
 using LanvoBex.ShopApp.Rest;
 using LanvoBex.ShopApp.Services;
 using LanvoBex.ShopApp.Utils;
 using LanvoBex.ShopApp.Views.Control;
+#if ANDROID
 using LanvoBex.ShopApp.Views.Login;
+#endif
 using Microsoft.AspNetCore.Components.WebView.Maui;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
+#if ANDROID
 using Microsoft.Maui.Controls.Compatibility.Hosting;
+#endif
 using Microsoft.Maui.Controls.Hosting;
 using Microsoft.Maui.Graphics;
 using Microsoft.Maui.Handlers;
@@ -40,7 +52,9 @@ using Microsoft.Maui.Platform;
 using MudBlazor.Services;
 using ZXing.Net.Maui;
 using FileSystem = Microsoft.Maui.Storage.FileSystem;
+#if ANDROID
 using AppContext = LanvoBex.ShopApp.Context.AppContext;
+#endif
 
 namespace LanvoBex.ShopApp;
 
@@ -69,14 +83,17 @@ public static class MauiProgram
             })
             .ConfigureMauiHandlers(handler =>
             {
+#if ANDROID
                 handler.AddCompatibilityRenderer(typeof(HybridWebView), typeof(HybridWebViewRenderer));
                 handler.AddCompatibilityRenderer(typeof(AMapView), typeof(AMapViewRenderer));
                 handler.AddHandler(typeof(Microsoft.Maui.Controls.Frame), typeof(FixFrameRenderer));
                 handler.AddHandler<PdfViewer, PdfViewerHandler>();
                 handler.AddCompatibilityRenderer<MarqueeLabel, MarqueeLabelRenderer>();
+#endif
                 handler.AddHandler<FixLabel, CustomLabelHandler>();
                 
             })
+#if ANDROID
             .ConfigureLifecycleEvents(events =>
             {
                 events.AddAndroid(android => android
@@ -87,6 +104,9 @@ public static class MauiProgram
                 effectsBuilder.AddCompatibilityEffects();
             })
             .UseGartedorA1RestApi(() => MainApplication.CurrentContext)
+#else
+            .UseGartedorA1RestApi(() => null)
+#endif
             .UseAutoMapper(() => typeof(MauiProgram).Assembly,
                 expression =>
                 {
@@ -120,6 +140,7 @@ public static class MauiProgram
 
                 builder.Services.AddMauiBlazorWebView();
 
+#if ANDROID
                 builder.Services.AddUPayService("", "https://pay.example")
                     .Configure<AndroidUPayImplementation>().Configure<UPayCallback>();
                 builder.Services.AddScoped<SecurityCryptionUtil>();
@@ -134,6 +155,7 @@ public static class MauiProgram
 
                 var appContext = serviceProvider.GetService<AppContext>();
                 appContext.LoadAppSetting();
+#endif
             });
         return builder.Build();
     }
@@ -143,6 +165,7 @@ public static class MauiProgram
     /// </summary>
     static void ConfigureControlHandler()
     {
+#if ANDROID
         // 移除Entry黑线
         EntryHandler.Mapper.AppendToMapping("RemoveEntryBorder", (handler, view) =>
         {
@@ -169,7 +192,9 @@ public static class MauiProgram
             handler.PlatformView.VerticalScrollBarEnabled = false;
             handler.PlatformView.SetBackgroundColor(Android.Graphics.Color.Transparent);
         });
+#endif
     }
+#if ANDROID
     internal static void ApplyTransparentStatusBar(Android.App.Activity activity)
 
     {
@@ -180,4 +205,5 @@ public static class MauiProgram
 
         activity.Window.SetStatusBarColor(Android.Graphics.Color.Transparent);
     }
+#endif
 }

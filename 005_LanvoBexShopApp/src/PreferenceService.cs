@@ -1,7 +1,6 @@
 using CommunityToolkit.Mvvm.Messaging;
 using LanvoBex.ShopApp.Data.Enums.Users;
 using LanvoBex.ShopApp.Messages;
-using LanvoBex.ShopApp.Repository.LocalFile;
 using LanvoBex.ShopApp.Services;
 using LanvoBex.ShopApp.Data;
 using LanvoBex.Mobile.Core;

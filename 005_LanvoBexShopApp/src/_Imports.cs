@@ -9,7 +9,6 @@ using Microsoft.AspNetCore.Components.Web.Virtualization;
 using Microsoft.JSInterop;
 using LanvoBex.Mobile.Shared;
 using LanvoBex.ShopApp;
-using LanvoBex.ShopApp.Shared;
 
 namespace LanvoBex.ShopApp
 {

@@ -3,6 +3,8 @@ using AutoMapper;
 using LanvoBex.Mobile.Core;
 using LanvoBex.ShopApp.Common;
 using LanvoBex.ShopApp.Data;
+using LanvoBex.ShopApp.Data.Product;
+using LanvoBex.ShopApp.Models.Sales;
 
 namespace LanvoBex.ShopApp.Models;
 
@@ -32,6 +34,11 @@ public class ProductMapperProfile : Profile
             .ForMember(dest => dest.Tags, options => options.MapFrom(src => GetTags(src)))
             .ForMember(dest => dest.HasCoupon, options => options.MapFrom(src => GetHasCoupon(src)));
         CreateMap<ProductUnitItemDto, ProductUnitDataModel>();
+
+        // product detail
+        CreateMap<ProductPhotoDto, ProductPhotoModel>()
+            .ForMember(dest => dest.Path, options => options.MapFrom(src => src.PhotoPathUrl));
+        CreateMap<ProductUnitPriceDto, ProductUnitPriceModel>();
 
         //line
         CreateMap<ExtendProductLineItemDto, ProductCategoryItemModel>()

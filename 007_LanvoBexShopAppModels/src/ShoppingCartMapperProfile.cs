@@ -1,6 +1,7 @@
 using AutoMapper;
 using LanvoBex.Mobile.Core;
 using LanvoBex.ShopApp.Data;
+using LanvoBex.ShopApp.Data.Request.Orders;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -29,6 +30,13 @@ namespace LanvoBex.ShopApp.Models
                 .ForMember(dest => dest.Sections, options => options.MapFrom(src => GetSections(src)))
                 .ForMember(dest => dest.Gifts, options => options.MapFrom(GetGifts))
                 ;
+
+            // A settlement line sends the cart line's shop product, its unit and the total of its
+            // sections.
+            CreateMap<ShoppingCartItemModel, SettleProductDetailParam>()
+                .ForMember(dest => dest.ShopProductId, options => options.MapFrom(src => src.ProductId))
+                .ForMember(dest => dest.ShopProductUnitId, options => options.MapFrom(src => src.UnitId))
+                .ForMember(dest => dest.Qty, options => options.MapFrom(src => src.Quantity));
         }
 
         /// <summary>

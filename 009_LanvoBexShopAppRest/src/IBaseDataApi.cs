@@ -43,6 +43,15 @@ namespace LanvoBex.ShopApp.Rest
         Task<ApiResponse<List<GenericLookupDto>?>> LookupEmployeeAsync(EmployeeQueryDto condition, QueryPaginate paginate, CancellationToken cancellationToken);
 
         /// <summary>
+        /// 搜索周边门店(高德POI)
+        /// </summary>
+        /// <param name="condition">查询条件</param>
+        /// <param name="paginate">分页</param>
+        /// <param name="cancellationToken"></param>
+        [Get("/api/v1/baseData/searchAround")]
+        Task<ApiResponse<List<AmapPoiCustomerDto>?>> SearchAroundAsync(AmapPoiSearchRequest condition, QueryPaginate paginate, CancellationToken cancellationToken);
+
+        /// <summary>
         /// 获取客户资料
         /// </summary>
         /// <param name="id">客户 ID</param>

@@ -88,6 +88,15 @@ namespace LanvoBex.ShopApp.Services
         }
 
         /// <summary>
+        /// 搜索周边门店(高德POI)
+        /// </summary>
+        public async Task<List<AmapPoiCustomerDto>> SearchAroundAsync(AmapPoiSearchRequest request, int pageNum, int pageSize, CancellationToken cancellationToken = default)
+        {
+            var response = await _baseDataApi.SearchAroundAsync(request, new QueryPaginate(pageNum, pageSize), cancellationToken);
+            return response.EnsureSuccess() ?? new List<AmapPoiCustomerDto>();
+        }
+
+        /// <summary>
         /// 获取区域内员工
         /// </summary>
         /// <param name="companyId">公司Id</param>

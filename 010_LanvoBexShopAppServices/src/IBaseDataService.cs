@@ -34,6 +34,11 @@ public interface IBaseDataService : IBaseService
     Task<List<GenericLookupDto>> GetEmployeesOfDistributorAsync(long companyId, long distributorId, long branchId, string keyword, CancellationToken cancellationToken = default);
 
     /// <summary>
+    /// 搜索周边门店(高德POI)
+    /// </summary>
+    Task<List<AmapPoiCustomerDto>> SearchAroundAsync(AmapPoiSearchRequest request, int pageNum, int pageSize, CancellationToken cancellationToken = default);
+
+    /// <summary>
     /// 获取客户信息
     /// </summary>
     /// <param name="id"></param>

@@ -19,6 +19,11 @@ public interface IOrderService : IBaseService
     Task<List<OrderListItemDto>> OrderSearchAsync(OrderSearchParam param, CancellationToken cancellationToken = default);
 
     /// <summary>
+    /// 获取订单列表 (订单搜索)，带总数
+    /// </summary>
+    Task<PagedResultDto<OrderListItemDto>> OrderSearchPagedAsync(OrderSearchParam param, CancellationToken cancellationToken = default);
+
+    /// <summary>
     /// Order overview for the current user.
     /// </summary>
     Task<OrderOverviewDto> GetOrderOverviewAsync(CancellationToken cancellationToken = default);

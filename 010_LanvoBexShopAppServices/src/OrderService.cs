@@ -42,6 +42,16 @@ public class OrderService : IOrderService, IBaseService
         return result?.Items;
     }
 
+    /// <summary>
+    /// 获取订单列表 (订单搜索)，带总数
+    /// </summary>
+    public async Task<PagedResultDto<OrderListItemDto>?> OrderSearchPagedAsync(OrderSearchParam param,
+        CancellationToken cancellationToken = default)
+    {
+        var response = await _api.OrderSearchAsync(param, cancellationToken);
+        return response.EnsureSuccess();
+    }
+
     public async Task<OrderOverviewDto> GetOrderOverviewAsync(CancellationToken cancellationToken = default)
     {
         // Only TimeoutException and SocketException are retried, up to 3 times after the first

@@ -161,7 +161,8 @@ public static class AccountEndpoints
             }
             var user = FindByName(s, request.Username);
             s.Codes.ConsumeVerified("reset:" + user.Id);
-            user.Password = request.NewPassword;
+            // The app sends the new password Base64-encoded (PasswordHelper.EncryptUserPassword).
+            user.Password = System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(request.NewPassword));
             s.Codes.EndCaptcha(c.Q("requestToken"));
             return true;
         });
@@ -225,7 +226,7 @@ public static class AccountEndpoints
             var dto = ToAddress(s, a);
             return new ShopAddressDetailDto
             {
-                Id = dto.Id, CustId = dto.CustId, RegionId = dto.RegionId, RegionName = dto.RegionName,
+                Id = dto.Id, CustId = dto.CustId, AddressType = dto.AddressType, RegionId = dto.RegionId, RegionName = dto.RegionName,
                 RegionFullPath = dto.RegionFullPath, Address = dto.Address, FullAddress = dto.FullAddress,
                 Contactor = dto.Contactor, Telephone = dto.Telephone, IsValid = true, IsDefault = dto.IsDefault,
             };
@@ -366,7 +367,7 @@ public static class AccountEndpoints
         var region = s.Region(a.RegionId);
         return new ShopAddressDto
         {
-            Id = a.Id, CustId = a.CustId, RegionId = a.RegionId, RegionName = region?.FullName,
+            Id = a.Id, CustId = a.CustId, AddressType = AddressType.Address, RegionId = a.RegionId, RegionName = region?.FullName,
             RegionFullPath = region?.FullPath, Address = a.Address,
             FullAddress = region?.FullName?.Replace("/", "") + a.Address,
             Contactor = a.Contactor, Telephone = a.Telephone, IsValid = true, IsDefault = a.IsDefault,

@@ -54,6 +54,31 @@ public static class BaseDataEndpoints
                 .ToList();
         });
 
+        app.On("GET", "/api/v1/baseData/searchAround", c =>
+        {
+            // Shops around a coordinate, nearest first, with their distance in metres.
+            var q = c.Query<AmapPoiSearchRequest>();
+            var page = c.Query(new QueryPaginate());
+            return s.Customers
+                .Where(x => string.IsNullOrEmpty(q.Keywords) || x.Name.Contains(q.Keywords) || (x.Address ?? "").Contains(q.Keywords))
+                .Select(x => (Customer: x, Distance: Metres(q.Latitude, q.Longitude, x.Latitude, x.Longitude)))
+                .OrderBy(x => x.Distance)
+                .Page(page.PageNum, page.PageSize)
+                .Select(x =>
+                {
+                    var region = s.Region(x.Customer.RegionId);
+                    return new AmapPoiCustomerDto
+                    {
+                        AmapId = "poi-" + x.Customer.Id, Name = x.Customer.Name, Type = "购物服务;便民商店/便利店",
+                        RegionId = x.Customer.RegionId, RegionFullName = region?.FullName, RegionFullPath = region?.FullPath,
+                        Address = x.Customer.Address, Longitude = x.Customer.Longitude, Latitude = x.Customer.Latitude,
+                        Exists = x.Customer.HasUser, StdCustId = x.Customer.Id, BranchName = s.Branch(x.Customer.BranchId)?.Name,
+                        Distance = Math.Round(x.Distance),
+                    };
+                })
+                .ToList();
+        });
+
         app.On("GET", "/api/v1/baseData/getCustomer", c =>
         {
             var customer = s.Customer(long.TryParse(c.Q("id"), out var id) ? id : 0)
@@ -165,6 +190,14 @@ public static class BaseDataEndpoints
                 }).ToList(),
             };
         });
+    }
+
+    private static double Metres(double lat1, double lng1, double lat2, double lng2)
+    {
+        const double rad = Math.PI / 180;
+        var a = Math.Pow(Math.Sin((lat2 - lat1) * rad / 2), 2)
+                + Math.Cos(lat1 * rad) * Math.Cos(lat2 * rad) * Math.Pow(Math.Sin((lng2 - lng1) * rad / 2), 2);
+        return 2 * 6371000 * Math.Asin(Math.Sqrt(a));
     }
 
     private static RegionDto ToRegion(RegionRecord r) => new()

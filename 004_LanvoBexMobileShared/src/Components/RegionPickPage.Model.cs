@@ -413,6 +413,10 @@ public class RegionPickViewModel : DataPickViewModel<long, RegionPickItemModel>
 
     private static async Task<PermissionStatus> CheckAndRequestLocationPermission()
     {
+#if !(ANDROID || IOS)
+        // Plain net10.0 has no permission system and no location service: location is off.
+        return PermissionStatus.Disabled;
+#else
         var status = await Permissions.CheckStatusAsync<Permissions.LocationWhenInUse>();
         if (status == PermissionStatus.Granted)
         {
@@ -430,6 +434,7 @@ public class RegionPickViewModel : DataPickViewModel<long, RegionPickItemModel>
         status = await Permissions.RequestAsync<Permissions.LocationWhenInUse>();
 
         return status;
+#endif
     }
 
     #endregion

@@ -318,7 +318,7 @@ namespace LanvoBex.ShopApp.Blazor
         {
             await RouterHelper.GotoAsync<OrderDetailPage>(null!, true, new()
             {
-                { nameof(OrderDetailPage.ParamOrderId), id }
+                { LanvoBex.ShopApp.ViewModels.Orders.OrdersDetailViewModel.ParamOrderId, id }
             });
         }
 

@@ -45,7 +45,7 @@ public partial class ShoppingCartView : ComponentBase, IDisposable
 
     private async Task GotoProductDetailAsync(long id)
     {
-        await RouterHelper.GotoAsync<ProductDetailPage>(param: new()
+        await RouterHelper.GotoAsync<ProductDetailPage>(args: new()
             {
                 { nameof(ProductDetailPage.ParamProductId), id }
             });

@@ -1,6 +1,5 @@
 using System;
 using System.Globalization;
-using LanvoBex.ShopApp.Data.Enums.Product;
 
 namespace LanvoBex.ShopApp.Converters;
 

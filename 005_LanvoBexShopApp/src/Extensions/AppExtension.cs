@@ -1,4 +1,6 @@
+#if ANDROID
 using Android.OS;
+#endif
 
 
 namespace LanvoBex.ShopApp.Extensions
@@ -19,11 +21,15 @@ namespace LanvoBex.ShopApp.Extensions
                 });
                 return;
             }
+#if ANDROID
             if (MainApplication.CurrentContext is Android.App.Activity activity)
             {
                 activity.Finish();
             }
             Android.OS.Process.KillProcess(Android.OS.Process.MyPid());
+#else
+            application.Quit();
+#endif
         }
     }
 }

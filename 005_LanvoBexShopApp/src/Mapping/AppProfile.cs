@@ -1,7 +1,11 @@
 using AutoMapper;
 using LanvoBex.ShopApp.Data.Common;
+using LanvoBex.ShopApp.Data.Request.Shops;
 using LanvoBex.ShopApp.Data.Shops;
 using LanvoBex.ShopApp.Models.Photo;
+using LanvoBex.ShopApp.Models.Shop;
+using LanvoBex.ShopApp.Models.Shop.Cp;
+using LanvoBex.ShopApp.Models.Shop.Fb;
 
 namespace LanvoBex.ShopApp.Mapping;
 
@@ -28,8 +32,30 @@ public class AppProfile : Profile
 			.ForMember(dest => dest.PhotoKey, option => option.MapFrom(src => src.RemoteKey));
 	}
 
+	private void Shop()
+	{
+		// The shop form is saved as an update request; each business line adds its own fields, and
+		// the caller sets the photos.
+		CreateMap<BaseShopManageModel, UpdateShopDto>()
+			.ForMember(dest => dest.CustId, option => option.MapFrom(src => src.Id))
+			.ForMember(dest => dest.BussLineId, option => option.MapFrom(src => src.BusinessLine))
+			.ForMember(dest => dest.RegionId, option => option.MapFrom(src => src.CurrentRegionId))
+			.ForMember(dest => dest.Contactor, option => option.MapFrom(src => src.Linkman))
+			.ForMember(dest => dest.Telephone, option => option.MapFrom(src => src.Phone))
+			.Include<CpManageModel, UpdateShopDto>()
+			.Include<FbManageModel, UpdateShopDto>();
+		CreateMap<CpManageModel, UpdateShopDto>()
+			.ForMember(dest => dest.TakeArea, option => option.MapFrom(src => src.Area))
+			.ForMember(dest => dest.OilShelfNum, option => option.MapFrom(src => src.OilShelfCount))
+			.ForMember(dest => dest.OilGroundPromotion, option => option.MapFrom(src => src.OilGroundPromotionCount))
+			.ForMember(dest => dest.IndependentCheckstand, option => option.MapFrom(src => src.IndependentCashier));
+		CreateMap<FbManageModel, UpdateShopDto>()
+			.ForMember(dest => dest.PerConsumption, option => option.MapFrom(src => src.PerCapitaConsumption));
+	}
+
 	public AppProfile()
 	{
 		Photo();
+		Shop();
 	}
 }

@@ -12,7 +12,11 @@ namespace LanvoBex.ShopApp.Messages
         /// <summary>
         /// 退出
         /// </summary>
-        Logout
+        Logout,
+        /// <summary>
+        /// 刷新令牌
+        /// </summary>
+        Refresh
     }
 
     /// <summary>

@@ -1,6 +1,5 @@
 using CommunityToolkit.Mvvm.Messaging;
 using LanvoBex.ShopApp.Models;
-using LanvoBex.ShopApp.ShoppingCart;
 
 namespace LanvoBex.ShopApp.Messages
 {

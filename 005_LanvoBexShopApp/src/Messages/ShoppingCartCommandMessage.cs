@@ -1,4 +1,3 @@
-using LanvoBex.ShopApp.ShoppingCart;
 
 namespace LanvoBex.ShopApp.Messages
 {

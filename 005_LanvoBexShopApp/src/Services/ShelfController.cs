@@ -18,7 +18,7 @@ public class ShelfController : WebApiController
     [Route(HttpVerbs.Post, "/request")]
     public async Task<object> GetShelfSkeletonAsync()
     {
-        var request = await HttpContext.GetRequestDataAsync<ShelfWebviewRequest>(ReadDataAsync);
+        var request = await HttpContext.GetRequestDataAsync<ShelfWebviewRequest>(ReadDataAsync<ShelfWebviewRequest>);
         var res = JsonConvert.DeserializeObject<object>(await Handle(request));
         return res;
     }

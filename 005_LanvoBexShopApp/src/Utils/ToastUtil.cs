@@ -15,7 +15,7 @@ public static class ToastUtil
     /// <param name="duration">显示的时长</param>
     /// <param name="fontSize">指定字体</param>
     /// <param name="cancellationToken">取消事件标记</param>
-    public static async Task Toast(string message, ToastDuration duration = ToastDuration.Short, float fontSize = 14,
+    public static async Task Toast(this string message, ToastDuration duration = ToastDuration.Short, float fontSize = 14,
         CancellationToken cancellationToken = default)
     {
         IToast toast = CommunityToolkit.Maui.Alerts.Toast.Make(message, duration, fontSize);

@@ -11,6 +11,7 @@ using LanvoBex.ShopApp.Services;
 using LanvoBex.ShopApp.Utils;
 using LanvoBex.ShopApp.Views.Common;
 using ModelNotFoundException = LanvoBex.Mobile.Core.ModelNotFoundException;
+using SelectionMode = LanvoBex.Mobile.Core.SelectionMode;
 
 namespace LanvoBex.ShopApp.ViewModels
 {

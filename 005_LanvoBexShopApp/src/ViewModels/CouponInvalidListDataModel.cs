@@ -84,7 +84,7 @@ public class CouponInvalidListDataModel : ObservableObject
         switch (filter)
         {
             case "used":
-                condition.Statuses.Add(Common.ReceivedCouponStatus.Used);
+                condition.Statuses.Add(ShopApp.Common.ReceivedCouponStatus.Used);
                 break;
             case "expired":
                 condition.IsExpired = true;

@@ -154,7 +154,7 @@ public class HomeViewModel : MainTabViewModel
             record.LastTime = time;
             record.TimesOfDate = times;
 
-            connection.InsertOrReplace(record);
+            if (record.Id == 0) connection.Insert(record); else connection.Update(record);
 
             connection.Commit();
         });

@@ -5,7 +5,6 @@ using CommunityToolkit.Mvvm.Input;
 using LanvoBex.ShopApp.Data;
 using LanvoBex.ShopApp.Drawings;
 using LanvoBex.ShopApp.Models;
-using LanvoBex.ShopApp.Resources.Localizations;
 using LanvoBex.ShopApp.Services;
 using LanvoBex.ShopApp.Utils;
 using LanvoBex.ShopApp.Views;
@@ -17,8 +16,7 @@ using Microsoft.Maui.ApplicationModel.Communication;
 using Microsoft.Maui.Controls;
 using LanvoBex.Mobile.Core;
 using LanvoBex.ShopApp.Common;
-using LanvoBex.ShopApp.Controls;
-using MLogger = LanvoBex.Mobile.Shared.Logger;
+using MLogger = LanvoBex.Mobile.Framework.Logger;
 using LanvoBex.ShopApp.Messages;
 using Microsoft.Maui.Graphics;
 using Microsoft.Maui.Storage;
@@ -202,7 +200,7 @@ namespace LanvoBex.ShopApp.ViewModels
             }
             else
             {
-                await GotoAsync<OrderListPage>(new()
+                await GotoAsync<OrderListPage>(args: new()
                 {
                     { "status", int.Parse(status) }
                 });

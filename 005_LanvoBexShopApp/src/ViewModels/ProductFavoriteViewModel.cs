@@ -226,7 +226,7 @@ namespace LanvoBex.ShopApp.ViewModels
 
         static async Task GotoDetailAsync(ProductItemDataModel model)
         {
-            await RouterHelper.GotoAsync<ProductDetailPage>(parameters: new()
+            await RouterHelper.GotoAsync<ProductDetailPage>(args: new()
             {
                 { "ParamProductId", model.Id }
             });

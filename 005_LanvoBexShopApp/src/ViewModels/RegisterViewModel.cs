@@ -315,7 +315,7 @@ public class RegisterViewModel : RouterViewModel
                             }
                             return _baseDataService.GetBranchesOfRegionAsync(regionId, keyword, cancellationToken)
                                 .ContinueWith((task) => _mapper.Map<List<GenericPickDataModel>>(task.Result));
-                        }, size: 50)
+                        }, pageSize: 50)
                         {
                             Title = "选择供应商",
                             AccentColor = Color.FromArgb("#ff5d01"),
@@ -342,7 +342,7 @@ public class RegisterViewModel : RouterViewModel
                         _baseDataService.GetEmployeesOfDistributorAsync(Model.CompanyId, Model.DistributorId,
                             Model.BranchId, keyword, cancellationToken)
                             .ContinueWith((task) => _mapper.Map<List<GenericPickDataModel>>(task.Result)),
-                        size: 50)
+                        pageSize: 50)
                 {
                     Title = "选择服务人员",
                     AccentColor = Color.FromArgb("#ff5d01"),

@@ -155,7 +155,7 @@ public class ResetPasswordViewModel : RouterViewModel
             }
         }, exception =>
         {
-            exception.Track("SendVerifyCodeAsync");
+            exception.Track(method: "SendVerifyCodeAsync");
             UserDialogs.Instance.HideLoading();
             Toast.Make("验证码发送失败，请重试").Show();
             IsBusy = false;

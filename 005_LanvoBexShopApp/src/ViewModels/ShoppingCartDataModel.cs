@@ -12,7 +12,6 @@ using LanvoBex.ShopApp.Messages;
 using LanvoBex.ShopApp.Models;
 using LanvoBex.ShopApp.Models.Sales;
 using LanvoBex.ShopApp.Repository;
-using LanvoBex.ShopApp.Resources;
 using LanvoBex.ShopApp.Services;
 using LanvoBex.ShopApp.Utils;
 using Microsoft.Extensions.Caching.Memory;
@@ -100,13 +99,13 @@ public class ShoppingCartDataModel : ObservableObject
     {
         // Clear first empties the cart remotely and then reloads it. The refresh runs even if the
         // cleanup fails or returns false.
-        await message.Action switch
+        await (message.Action switch
         {
             "ToggleSelectAll" => ToggleSelectAllAsync(),
             "Clear" => ClearShoppingCartAsync().ContinueWith(_ => RefreshAsync()),
             "Refresh" => RefreshAsync(),
             _ => Task.CompletedTask,
-        };
+        });
         StrongReferenceMessenger.Default.Send(new ShoppingCartStateChangedMessage());
     }
 

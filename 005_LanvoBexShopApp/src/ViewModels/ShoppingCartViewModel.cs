@@ -1,3 +1,6 @@
+using System.Windows.Input;
+using Acr.UserDialogs;
+using CommunityToolkit.Maui.Alerts;
 using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.Mvvm.Messaging;
 using LanvoBex.Mobile.Core;

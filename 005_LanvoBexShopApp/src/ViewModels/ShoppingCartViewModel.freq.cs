@@ -1,3 +1,4 @@
+using System.Windows.Input;
 using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.Mvvm.Messaging;
 using LanvoBex.Mobile.Framework;
@@ -24,7 +25,7 @@ partial class ShoppingCartViewModel
         // items are projected and displayed.
         await ProductStockRunningModel.Instance.GetIsStockVisibleAsync(true);
 
-        await _productService.SearchProductAsync(condition, "sales", SortType.Descending).Subscribe(result =>
+        await _productService.SearchProductAsync(condition, "sales", SortType.Descending, 1).Subscribe(result =>
         {
             var items = result.ProjectedAs<ProductItemDataModel>();
             foreach (var item in items)

@@ -1,4 +1,5 @@
 using CommunityToolkit.Maui.Core;
+using LanvoBex.Mobile.Framework;
 using CommunityToolkit.Mvvm.Messaging;
 using LanvoBex.ShopApp.Blazor;
 using LanvoBex.ShopApp.Messages;

@@ -1,7 +1,6 @@
 using LanvoBex.ShopApp.ViewModels;
 using LanvoBex.Mobile.Shared;
 using Microsoft.AppCenter.Crashes;
-using LanvoBex.Mobile.Core.Common;
 using LanvoBex.Mobile.Framework;
 using Microsoft.Extensions.Primitives;
 using LanvoBex.Mobile.Framework.Helper;

@@ -1,4 +1,3 @@
-using InfiniteScreen;
 using LanvoBex.Mobile.Framework;
 using LanvoBex.ShopApp.ViewModels;
 using Microsoft.Maui.Controls;

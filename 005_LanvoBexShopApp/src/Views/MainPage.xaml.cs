@@ -94,8 +94,8 @@ public partial class MainPage : BasePage, IHasStatusBarBehavior
         RouterHelper.GotoAsync("//root", true);
         StrongReferenceMessenger.Default.Send(
             new MainTabChangeRequestMessage(
-                tabIndex: newIndex,
-                next: next)
+                index: newIndex,
+                nextAction: next)
             );
     }
 }

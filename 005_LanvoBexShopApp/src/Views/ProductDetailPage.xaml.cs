@@ -1,6 +1,5 @@
 using LanvoBex.Mobile.Framework;
 using LanvoBex.Mobile.Framework.Lifecycle;
-using LanvoBex.Mobile.Framework.ViewModel;
 using LanvoBex.ShopApp.ViewModels.Sales;
 using LanvoBex.ShopApp.Views.Base;
 using CommunityToolkit.Mvvm.Messaging;

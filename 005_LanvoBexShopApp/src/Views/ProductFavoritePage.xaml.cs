@@ -1,4 +1,5 @@
 using CommunityToolkit.Maui.Core;
+using LanvoBex.Mobile.Framework;
 using LanvoBex.ShopApp.ViewModels;
 
 namespace LanvoBex.ShopApp.Views;

@@ -64,7 +64,7 @@ public class ProductSuggestionProvider
             };
 
             // Page 1 with size 10, sorted by sales descending, gives the top ten.
-            await _service.SearchProductAsync(query, "sales", SortType.Desc, pageIndex: 1, pageSize: 10)
+            await _service.SearchProductAsync(query, "sales", SortType.Desc, page: 1, size: 10)
                 .Subscribe(result =>
                 {
                     // Clearing happens only in the success callback, so a failed fetch leaves the

@@ -90,7 +90,7 @@ public partial class RegisterPage : ContentPage, IHasStatusBarBehavior, IQueryAt
                            ResizeMode.Stretch))
                 using (var destStream = File.OpenWrite(localFile))
                 {
-                    await smallSizeImage.SaveAsync(destStream, compression: 1);
+                    await smallSizeImage.SaveAsync(destStream, quality: 1);
 
                     _viewmodel.AddPhoto(localFile);
                 }

@@ -3,7 +3,6 @@ using Microsoft.AspNetCore.Components.WebView;
 using Microsoft.AspNetCore.Components.WebView.Maui;
 using CommunityToolkit.Mvvm.Messaging;
 using LanvoBex.ShopApp.ViewModels;
-using LanvoBex.ShopApp.Repository.Extensions;
 using LanvoBex.ShopApp.Messages;
 using LanvoBex.ShopApp.Blazor;
 

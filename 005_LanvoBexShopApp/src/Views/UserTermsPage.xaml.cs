@@ -45,7 +45,7 @@ public partial class UserTermsPage : ContentPage, IQueryAttributable
     private void OnDocumentLoaded(object sender, PdfDocumentLoadedEventArgs e)
     {
         Acr.UserDialogs.UserDialogs.Instance.HideLoading();
-        if (e.Status == PdfDocumentLoadStatus.Failed)
+        if (e.Status == PdfDocumentLoadStatus.Failure)
         {
             Acr.UserDialogs.UserDialogs.Instance.Alert("文档加载失败...");
         }

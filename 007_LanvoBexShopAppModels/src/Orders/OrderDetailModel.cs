@@ -211,6 +211,18 @@ namespace LanvoBex.ShopApp.Models.Orders
         private string _orderSourceName = null!;
 
         /// <summary>
+        /// 来源系统
+        /// </summary>
+        [ObservableProperty()]
+        private SourceSysTypeEnum _sourceSysType;
+
+        /// <summary>
+        /// 商品种数
+        /// </summary>
+        [ObservableProperty()]
+        private int _productKindCount;
+
+        /// <summary>
         /// 支付方式
         /// </summary>
         [ObservableProperty()]

@@ -24,6 +24,11 @@ namespace LanvoBex.ShopApp.Models.Orders
         public List<OrderDetailUnitModel> Units { get; set; }
 
         /// <summary>
+        /// 是否可售
+        /// </summary>
+        public bool IsAvailableForSale { get; set; }
+
+        /// <summary>
         /// Null Units gives 0; otherwise all detail quantities are summed, e.g. 2 and 3 give 5.
         /// </summary>
         public decimal TotalPieces => Units?.Sum(u => u.Details.Sum(detail => detail.Quantity)) ?? 0;

@@ -64,6 +64,11 @@ public partial class OrderListItemModel : ObservableObject
     public long ProductKindCount { get; set; }
 
     /// <summary>
+    ///     来源系统
+    /// </summary>
+    public SourceSysTypeEnum SourceSysType { get; set; }
+
+    /// <summary>
     ///     商品数
     /// </summary>
     public long TotalQty { get; set; }

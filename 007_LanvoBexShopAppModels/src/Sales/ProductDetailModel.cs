@@ -21,7 +21,7 @@ public class ProductDetailModel : IModel
     public string StandardName { get; set; }
     public bool IsDomestic { get; set; }
     public string DomesticName { get; set; }
-    public bool IsWilmar { get; set; }
+    public bool IsWelnoto { get; set; }
     public long StoreTempId { get; set; }
     public string StoreTemp { get; set; }
     public string BarCode { get; set; }

@@ -42,6 +42,9 @@ public class AccountServerTests
         var notification = f.Get<INotificationService>();
         var account = f.Get<IAccountService>();
         const string phone = "13700000009";
+        var around = await f.Get<IBaseDataService>().SearchAroundAsync(new AmapPoiSearchRequest { Latitude = 23.13, Longitude = 113.27 }, 1, 10);
+        Assert.Equal(new[] { "越秀粮油店", "天河便利店", "南山小超市" }, around.Select(p => p.Name));
+        Assert.True(around[0].Distance < 1000 && around[1].Distance > 1000);
         var request = new RegisterRequestDto
         {
             PhoneNumber = phone, Password = "Reg@123", Name = "周店长", CustName = "珠江新城店", RegionId = 440106, BranchId = 501, EmployeeId = 601,
@@ -74,9 +77,9 @@ public class AccountServerTests
         Assert.Equal("13800000001", user.PhoneNumber);
 
         await notification.SendVerificationCodeAsync("tianhe", false, requestToken);
-        await Assert.ThrowsAnyAsync<Exception>(() => account.ResetPasswordAsync(new ResetPasswordRequestDto { Username = "tianhe", NewPassword = "New@456" }, requestToken));
+        await Assert.ThrowsAnyAsync<Exception>(() => account.ResetPasswordAsync(new ResetPasswordRequestDto { Username = "tianhe", NewPassword = Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("New@456")) }, requestToken));
         await notification.CheckVerificationCodeAsync("tianhe", f.Store.Codes.LastSent("reset:1001"), false, requestToken);
-        await account.ResetPasswordAsync(new ResetPasswordRequestDto { Username = "tianhe", NewPassword = "New@456" }, requestToken);
+        await account.ResetPasswordAsync(new ResetPasswordRequestDto { Username = "tianhe", NewPassword = Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("New@456")) }, requestToken);
 
         await f.LoginAsync(password: "New@456");
         await Assert.ThrowsAnyAsync<Exception>(() => f.LoginAsync());

@@ -3,15 +3,15 @@ using LanvoBex.ShopApp.Data;
 using LanvoBex.ShopApp.Data.Enums.Orders;
 using LanvoBex.ShopApp.Data.Orders;
 using LanvoBex.ShopApp.Data.Request.Orders;
-using LanvoBex.ShopApp.Data.Request.Products;
 using LanvoBex.ShopApp.Models.Orders;
 using System.Collections.Specialized;
+using ProductDetailDto = LanvoBex.ShopApp.Data.Orders.ProductDetailDto;
 
 namespace LanvoBex.ShopApp.Models.Extension;
 #nullable disable
 public static class OrderExtension
 {
-    public static List<OrderProductModel> ConvertToOrderProduct(this IEnumerable<ProductDetailDto> productDetails)
+    public static List<OrderDetailProductModel> ConvertToOrderProduct(this IEnumerable<ProductDetailDto> productDetails)
     {
         var mapper = ServiceLocator.GetService<IMapper>();
         if (productDetails == null)
@@ -28,7 +28,7 @@ public static class OrderExtension
                // A group from GroupBy always holds at least one element, so the first item is
                // never null here; its name and image stand for the whole group.
                var unit = group.FirstOrDefault();
-               return new OrderProductModel
+               return new OrderDetailProductModel
                {
                    Id = unit.ShopProductId,
                    Name = unit.ProdName,
@@ -42,7 +42,7 @@ public static class OrderExtension
                        // false, true.
                        model.IsLast = index == group.Count() - 1;
                        return model;
-                   }).ToList(),
+                   }).ToList<OrderDetailUnitModel>(),
                };
            })
            .ToList();

@@ -1,3 +1,4 @@
+using CommunityToolkit.Mvvm.Messaging;
 using LanvoBex.Mobile.Core;
 using LanvoBex.ShopApp.Messages;
 

@@ -4,17 +4,12 @@ using AutoMapper;
 using CommunityToolkit.Maui.Core;
 using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.Mvvm.Messaging;
-using LanvoBex.Mobile.Core.Events;
-using LanvoBex.Mobile.Core.Framework;
 using LanvoBex.Mobile.Framework;
 using LanvoBex.Mobile.Framework.Helper;
-using LanvoBex.Mobile.Framework.Rest;
 using LanvoBex.Mobile.Shared;
-using LanvoBex.Mobile.Shared.Forwarding;
 using LanvoBex.ShopApp.Data.Enums.Orders;
 using LanvoBex.ShopApp.Data.Orders;
 using LanvoBex.ShopApp.Data.Request.Orders;
-using LanvoBex.ShopApp.Data.Request.User;
 using LanvoBex.ShopApp.Models.Extension;
 using LanvoBex.ShopApp.Models.Orders;
 using LanvoBex.ShopApp.Services;
@@ -100,7 +95,7 @@ public partial class AfterSaleApplyViewModel : RouterViewModel
         {
             Id = this.OrderId,
             AfterSalesType = AfterSaleType.OnlyRefund,
-        }).SubscribeOn(Scheduler.Default).ObserveOn(Helper.MainScheduler.Instance).UntilToDispose(this).Subscribe(
+        }).SubscribeOn(Scheduler.Default).ObserveOn(MainScheduler.Instance).UntilToDispose(this).Subscribe(
             (amount) =>
             {
                 Model.OnlyRefundMaxAmount = amount.MayRefundAmount;
@@ -140,7 +135,7 @@ public partial class AfterSaleApplyViewModel : RouterViewModel
                          ReturnQty = detail.ReturnQuantity,
                      })).ToList()
 
-        }).SubscribeOn(Scheduler.Default).ObserveOn(Helper.MainScheduler.Instance).UntilToDispose(this).Subscribe(
+        }).SubscribeOn(Scheduler.Default).ObserveOn(MainScheduler.Instance).UntilToDispose(this).Subscribe(
                     (amount) =>
                     {
                         Model.ReturnRefundAmount = amount.MayRefundAmount;
@@ -250,7 +245,7 @@ public partial class AfterSaleApplyViewModel : RouterViewModel
         // The loading overlay is hidden in both the success and the error callback, so it never
         // stays up after the request ends.
         UserDialogs.Instance.ShowLoading("正在提交...");
-        this._orderService.SubmitAfterSaleObservable(this.GenerateSubmitDto()).SubscribeOn(Scheduler.Default).ObserveOn(Helper.MainScheduler.Instance).UntilToDispose(this).Subscribe(
+        this._orderService.SubmitAfterSaleObservable(this.GenerateSubmitDto()).SubscribeOn(Scheduler.Default).ObserveOn(MainScheduler.Instance).UntilToDispose(this).Subscribe(
             (id) =>
             {
                 UserDialogs.Instance.HideLoading();

@@ -41,7 +41,7 @@ public partial class AfterSaleDetailViewModel : RouterViewModel
         // The request runs off the UI thread, and the result is applied on the main scheduler
         // because Model is bound to the view. UntilToDispose ties the subscription to this view
         // model's lifetime.
-        this._orderService.GetAfterSaleObservable(this.OrderId).SubscribeOn(Scheduler.Default).ObserveOn(Helper.MainScheduler.Instance).UntilToDispose(this)
+        this._orderService.GetAfterSaleObservable(this.OrderId).SubscribeOn(Scheduler.Default).ObserveOn(MainScheduler.Instance).UntilToDispose(this)
             .Subscribe(
             (detail) =>
             {

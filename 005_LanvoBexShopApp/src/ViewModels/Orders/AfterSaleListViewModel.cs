@@ -11,19 +11,11 @@ using LanvoBex.Mobile.Framework;
 using LanvoBex.Mobile.Framework.Extensions;
 using LanvoBex.Mobile.Framework.Helper;
 using LanvoBex.Mobile.Framework.ViewModels;
-using LanvoBex.ShopApp.Common.Constants;
-using LanvoBex.ShopApp.Common.Extensions;
-using LanvoBex.ShopApp.Common.Helper;
 using LanvoBex.ShopApp.Data;
 using LanvoBex.ShopApp.Data.Enums.Orders;
-using LanvoBex.ShopApp.Data.Family;
 using LanvoBex.ShopApp.Data.Orders;
 using LanvoBex.ShopApp.Data.Request.Orders;
-using LanvoBex.ShopApp.Data.Response.Orders;
-using LanvoBex.ShopApp.Data.Response.Premotions;
-using LanvoBex.ShopApp.Data.Response.System;
 using LanvoBex.ShopApp.Messages;
-using LanvoBex.ShopApp.Mobile.Utils;
 using LanvoBex.ShopApp.Models.Extension;
 using LanvoBex.ShopApp.Models.Orders;
 using LanvoBex.ShopApp.Services;
@@ -111,7 +103,7 @@ public partial class AfterSaleListViewModel : BaseListPagingViewModel<OrderListI
     private Task RefundDetail(AfterSaleItemModel itemModel)
     {
         // 售后退款详情
-        return GotoAsync<RefundDetailPage>(param: new Dictionary<string, object>
+        return GotoAsync<RefundDetailPage>(args: new Dictionary<string, object>
         {
             { "OrderId", itemModel.OrderId },
         });
@@ -122,7 +114,7 @@ public partial class AfterSaleListViewModel : BaseListPagingViewModel<OrderListI
     private Task AfterSaleDetail(AfterSaleItemModel itemModel)
     {
         // 售后详情
-        return GotoAsync<AfterSaleDetailPage>(param: new Dictionary<string, object>
+        return GotoAsync<AfterSaleDetailPage>(args: new Dictionary<string, object>
         {
             { "OrderId", itemModel.OrderId },
         });

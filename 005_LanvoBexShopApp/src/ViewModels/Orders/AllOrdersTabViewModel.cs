@@ -4,24 +4,17 @@ using CommunityToolkit.Maui.Views;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using LanvoBex.Mobile.Framework.Extensions;
-using LanvoBex.ShopApp.Common.Configuration;
-using LanvoBex.ShopApp.Common.Constants;
 using LanvoBex.ShopApp.Data.Enums;
 using LanvoBex.ShopApp.Data.Enums.Orders;
 using LanvoBex.ShopApp.Data.Request.Orders;
-using LanvoBex.ShopApp.Data.Response.Orders;
 using LanvoBex.ShopApp.Models.Orders;
-using LanvoBex.ShopApp.Mobile.Utils;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using LanvoBex.Mobile.Framework;
-using LanvoBex.Mobile.Framework.Utils;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Compatibility;
-using Microsoft.Maui.Extensions;
 using Mopups.Services;
-using LanvoBex.ShopApp.Common.Extensions;
 using Microsoft.Maui.Platform;
 using LanvoBex.Mobile.Framework.Helper;
 using LanvoBex.ShopApp.Services;
@@ -31,10 +24,7 @@ using ZXing;
 using LanvoBex.ShopApp.Views.Orders;
 using LanvoBex.ShopApp.Data.Orders;
 using LanvoBex.ShopApp.Data;
-using LanvoBex.ShopApp.Data.Enums.Logistics;
 using LanvoBex.Mobile.Core;
-using LanvoBex.ShopApp.Client.Message;
-using LanvoBex.ShopApp.Models.Premotions;
 using Mopups.Pages;
 
 namespace LanvoBex.ShopApp.ViewModels.Orders;
@@ -101,7 +91,7 @@ public partial class AllOrdersTabViewModel : BaseListPagingViewModel<OrderListIt
     [RelayCommand]
     private Task ToDetail(OrderListItemModel item)
     {
-        return GotoAsync<OrderDetailPage>(param: new Dictionary<string, object>
+        return GotoAsync<OrderDetailPage>(args: new Dictionary<string, object>
         {
             {"ParamOrderId",item.Id}
         });

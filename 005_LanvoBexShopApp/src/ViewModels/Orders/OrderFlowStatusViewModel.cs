@@ -2,8 +2,6 @@ using Acr.UserDialogs;
 using CommunityToolkit.Maui.Core;
 using CommunityToolkit.Mvvm.ComponentModel;
 using LanvoBex.Mobile.Core;
-using LanvoBex.ShopApp.Common.Constants;
-using LanvoBex.ShopApp.Common.Extensions;
 using LanvoBex.ShopApp.Data.Orders;
 using LanvoBex.ShopApp.Services;
 

@@ -17,6 +17,7 @@ using LanvoBex.Mobile.Framework.Helper;
 using LanvoBex.Mobile.Shared;
 using LanvoBex.Mobile.Shared.Services;
 using LanvoBex.ShopApp.Data.Enums.Orders;
+using LanvoBex.ShopApp.Data.Orders;
 using LanvoBex.ShopApp.Data.Request.Orders;
 using LanvoBex.ShopApp.Messages;
 using LanvoBex.ShopApp.Models;
@@ -221,7 +222,7 @@ namespace LanvoBex.ShopApp.ViewModels.Orders {
         /// <summary>地址选择</summary>
         [RelayCommand]
         private void PickDeliveryAddress() {
-            GotoAsync<DeliveryManagePage>(queryDict: new Dictionary<string, object> {
+            GotoAsync<DeliveryManagePage>(args: new Dictionary<string, object> {
                 ["ParamIsPickAddress"] = true,
                 ["PickedId"] = Model.DeliveryAddress?.Id ?? 0
             });

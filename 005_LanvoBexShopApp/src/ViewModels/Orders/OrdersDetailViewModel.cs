@@ -20,7 +20,6 @@ using LanvoBex.ShopApp.Models.Extension;
 using LanvoBex.ShopApp.Models.Orders;
 using LanvoBex.ShopApp.Services;
 using LanvoBex.ShopApp.Utils;
-using LanvoBex.ShopApp.ViewModels.MyAccount;
 using LanvoBex.ShopApp.Views.Orders;
 using LanvoBex.ShopApp.Views.Sales;
 using Microsoft.Extensions.Caching.Memory;
@@ -67,7 +66,7 @@ public partial class OrdersDetailViewModel : RouterViewModel, IQueryAttributable
         // ExpireTime is read as a number of hours: a value of 1.5 gives a countdown of 90 minutes.
         Model.RemainPaymentTime = TimeSpan.FromHours(order.ExpireTime);
         Model.SourceSysType = order.SourceSysType;
-        Model.OrderSourceName = order.SourceSysType == SourceSysType.SelfService ? "自主下单" : "业务员下单";
+        Model.OrderSourceName = order.SourceSysType == SourceSysTypeEnum.SelfService ? "自主下单" : "业务员下单";
         // This counts distinct product ids, so several lines of the same product count as one
         // kind.
         Model.ProductKindCount = order.Details.Select(a => a.ProdId).Distinct().Count();

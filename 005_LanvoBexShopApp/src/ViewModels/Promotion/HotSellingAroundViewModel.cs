@@ -63,7 +63,7 @@ namespace LanvoBex.ShopApp.ViewModels.Promotion
         private Task ItemClick(ProductItemDataModel model)
         {
             var id = model.Id;
-            return RouterHelper.GotoAsync<ProductDetailPage>(param:new Dictionary<string, object>
+            return RouterHelper.GotoAsync<ProductDetailPage>(args:new Dictionary<string, object>
             {
                 {"ParamProductId",Convert.ToInt64(id) }
             });

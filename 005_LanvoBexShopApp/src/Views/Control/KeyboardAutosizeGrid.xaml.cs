@@ -1,6 +1,7 @@
+#if ANDROID
 using Android.Text;
 using Android.Views;
-using LanvoBex.Mobile.Framework.Device;
+#endif
 using LanvoBex.Mobile.Framework.Services;
 using Microsoft.Maui.Controls.PlatformConfiguration.AndroidSpecific;
 using Microsoft.Maui.Controls.Xaml;
@@ -17,7 +18,9 @@ public partial class KeyboardAutosizeGrid : Grid
     /// Mode captured on load so unload can put it back; null means nothing was captured and unload
     /// leaves the window alone.
     /// </summary>
+#if ANDROID
     Android.Views.SoftInput? _preWindowSoftInputModeAdjust;
+#endif
 
     private IKeyboardService _keyboardService;
     public KeyboardAutosizeGrid()
@@ -29,20 +32,24 @@ public partial class KeyboardAutosizeGrid : Grid
 
     private void OnUnloaded(object sender, EventArgs e)
     {
+#if ANDROID
         if (MainApplication.CurrentContext is Android.App.Activity a && _preWindowSoftInputModeAdjust != null)
             a.Window?.SetSoftInputMode(_preWindowSoftInputModeAdjust.Value);
+#endif
     }
 
     private void OnLoaded(object sender, EventArgs e)
     {
         // AdjustResize applies to the whole activity window while this grid is loaded, so Android
         // shrinks the window when the keyboard opens.
+#if ANDROID
         if (MainApplication.CurrentContext is Android.App.Activity a && a.Window != null)
         {
             _preWindowSoftInputModeAdjust = a.Window.Attributes?.SoftInputMode;
 
             a.Window.SetSoftInputMode(SoftInput.AdjustResize);
         }
+#endif
     }
 
     private void LifecycleEffect_Loaded(object sender, EventArgs e)

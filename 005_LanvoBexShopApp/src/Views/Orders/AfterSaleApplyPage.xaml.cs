@@ -1,17 +1,11 @@
 using CommunityToolkit.Maui.Core.Extensions;
-using LanvoBex.ShopApp.Common.Extensions;
-using LanvoBex.ShopApp.Controls;
-using LanvoBex.ShopApp.Converts;
 using LanvoBex.ShopApp.Data;
 using LanvoBex.ShopApp.Models;
-using LanvoBex.ShopApp.Rest.Models;
 using LanvoBex.ShopApp.ViewModels.Orders;
 using LanvoBex.ShopApp.Views.Base;
 using LanvoBex.Mobile.Core.Services;
-using LanvoBex.Mobile.Core.Utils;
 using LanvoBex.Mobile.Framework;
 using LanvoBex.Mobile.Shared;
-using LanvoBex.Mobile.Shared.Extensions;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Media;
 using Microsoft.Maui.Storage;

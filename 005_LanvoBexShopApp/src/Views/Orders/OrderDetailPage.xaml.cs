@@ -13,7 +13,7 @@ public partial class OrderDetailPage: ToolbarPage {
 	
 	// 툴팁
 	private readonly Lazy<Tooltip> _toolTipLz = new(() => new() {
-				ArrowAlign = ArrowAlign.Left, TextAlign = TextAlign.Left, Position = Position.Left });
+				ArrowAlign = ArrowAlign.AlignStart, TextAlign = TextAlign.AlignStart, Position = Position.Left });
 
 	public OrderDetailPage() {
 		InitializeComponent();

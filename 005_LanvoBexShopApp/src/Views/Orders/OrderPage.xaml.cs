@@ -1,8 +1,5 @@
 using CommunityToolkit.Maui.Core;
 using LanvoBex.Mobile.Framework;
-using LanvoBex.Mobile.Shared.Ext.ShellRoute;
-using LanvoBex.ShopApp.Common.Extensions;
-using LanvoBex.ShopApp.Services.Model;
 using LanvoBex.ShopApp.ViewModels.Orders;
 using LanvoBex.ShopApp.Views.Base;
 using Microsoft.Maui.Graphics.Text;

@@ -1,4 +1,5 @@
 using System.Reactive.Concurrency;
+using System.Reactive.Linq;
 using Acr.UserDialogs;
 using CommunityToolkit.Maui.Core;
 using LanvoBex.Mobile.Framework;
@@ -8,6 +9,7 @@ using LanvoBex.ShopApp.Extensions;
 using LanvoBex.ShopApp.Models.Orders;
 using LanvoBex.ShopApp.Services;
 using LanvoBex.ShopApp.Utils;
+using LanvoBex.ShopApp.ViewModels.Orders;
 using LanvoBex.ShopApp.Views.Base;
 
 namespace LanvoBex.ShopApp.Views.Orders;
@@ -147,9 +149,9 @@ public partial class OrderPayNotCompletePage : ToolbarPage,IQueryAttributable
         // with no service call. PayClicked is the path that fetches a new one.
         RouterHelper.GotoAsync<PayOrderPage>("..", true, new Dictionary<string, object>()
         {
-            {nameof(PayOrderPage.OrderId),OrderId},
-            {nameof(PayOrderPage.PartPayId),PartPayId},
-            {nameof(PayOrderPage.PendingPaidAmount),PendingPaidAmount}
+            {nameof(PayOrderViewModel.OrderId),OrderId},
+            {nameof(PayOrderViewModel.PartPayId),PartPayId},
+            {nameof(PayOrderViewModel.PendingPaidAmount),PendingPaidAmount}
         });
     }
 
@@ -177,12 +179,12 @@ public partial class OrderPayNotCompletePage : ToolbarPage,IQueryAttributable
             // it.
             RouterHelper.GotoAsync<PayOrderPage>("../",true, new Dictionary<string, object>()
             {
-                {nameof(PayOrderPage.OrderId),OrderId},
-                {nameof(PayOrderPage.PartPayId),partPayId},
-                {nameof(PayOrderPage.OrderNumber),OrderNumber},
-                {nameof(PayOrderPage.PendingPaidAmount),PendingPaidAmount},
-                {nameof(PayOrderPage.CurrentState),OrderStatus},
-                {nameof(PayOrderPage.ExpirePayTime),RemainTime}
+                {nameof(PayOrderViewModel.OrderId),OrderId},
+                {nameof(PayOrderViewModel.PartPayId),partPayId},
+                {nameof(PayOrderViewModel.OrderNumber),OrderNumber},
+                {nameof(PayOrderViewModel.PendingPaidAmount),PendingPaidAmount},
+                {nameof(PayOrderViewModel.CurrentState),OrderStatus},
+                {nameof(PayOrderViewModel.ExpirePayTime),RemainTime}
             });
             UserDialogs.Instance.HideLoading();
         },exception =>

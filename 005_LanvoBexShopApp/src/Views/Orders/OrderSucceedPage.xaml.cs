@@ -119,7 +119,7 @@ public partial class OrderSucceedPage : ToolbarPage
                 // 刷新购物车
                 CartCommonViewModel.Default.RefreshCommand?.Execute(null);
             })
-            .UntilToDispose(eventView: this)
+            .UntilToDispose(this)
             .Subscribe(r =>
             {
                 UserDialogs.Instance.HideLoading();

@@ -1,13 +1,6 @@
 using System.Reactive.Concurrency;
 using System.Reactive.Linq;
-using LanvoBex.Mobile.ExViewModels.ListViewModels;
-using LanvoBex.Mobile.Framework.Mvvm;
-using LanvoBex.ShopApp.ExViewModels.PromotionVMs;
-using LanvoBex.ShopApp.Services.Client;
-using LanvoBex.ShopApp.Services.Util;
 using LanvoBex.ShopApp.Views.Base;
-using LanvoBex.ShopApp.Views.Components.Base;
-using LanvoBex.ShopApp.Views.Components.List;
 using LanvoBex.ShopApp.Views.Promotion.SubViews;
 using Microsoft.Maui.Layouts;
 using Microsoft.AppCenter.Crashes;

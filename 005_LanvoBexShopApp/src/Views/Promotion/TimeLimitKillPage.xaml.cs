@@ -1,8 +1,6 @@
 using System.Linq;
 using CommunityToolkit.Maui.Behaviors;
 using CommunityToolkit.Maui.Core;
-using LanvoBex.ShopApp.Common.Helpers;
-using LanvoBex.ShopApp.Common.Models;
 using LanvoBex.ShopApp.Repository;
 using LanvoBex.ShopApp.ViewModels.Promotion;
 using LanvoBex.ShopApp.Views.Base;

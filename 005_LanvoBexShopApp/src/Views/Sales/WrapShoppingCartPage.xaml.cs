@@ -1,3 +1,6 @@
+using LanvoBex.Mobile.Framework;
+using LanvoBex.Mobile.Framework.Helper;
+
 namespace LanvoBex.ShopApp.Views.Sales;
 
 [ShellRoute("shopping_cart"), StatusBarBehavior("#fffff0ed", CommunityToolkit.Maui.Core.StatusBarStyle.LightContent)]

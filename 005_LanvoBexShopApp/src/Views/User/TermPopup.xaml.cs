@@ -1,6 +1,5 @@
+using Mopups.Pages;
 using CommunityToolkit.Mvvm.Messaging;
-using LanvoBex.Mobile.Framework.Dialogs;
-using LanvoBex.Mobile.Framework.Services.Implementations;
 using LanvoBex.ShopApp.Common;
 using LanvoBex.ShopApp.Messages;
 

@@ -28,6 +28,8 @@ namespace LanvoBex.ShopApp.Data.Enums.Common
         [Description("收货地址")]
         Address = 1,
         [Description("发票地址")]
-        InvoiceAddress
+        InvoiceAddress,
+        Detail = Address,
+        Delivery = Address
     }
 }

@@ -264,7 +264,7 @@ public partial class AddDeliveryAddressViewModel : RouterViewModel, IQueryAttrib
             
             // Looks up the region id by full name; no match gives 0, and exceptions from the
             // lookup are ignored.
-            Model.CurrentRegionId = await _baseDataService.QueryRegionByFullNameAsync(Model.RegionFullName, ToDisposeToken())
+            Model.CurrentRegionId = await _baseDataService.QueryRegionByFullNameAsync(Model.RegionFullName, this.ToDisposeToken())
                 .ContinueWith(task => task.Result?.Id ?? 0)
                 .IgnoreExceptionAsync();
             return;

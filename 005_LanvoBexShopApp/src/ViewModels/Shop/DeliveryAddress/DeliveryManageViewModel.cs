@@ -60,7 +60,7 @@ public partial class DeliveryManageViewModel : BaseListObservablePagingViewModel
     [RelayCommand]
     private Task ItemClick(ShopDeliveryModel model)
     {
-        return GotoAsync<AddDeliveryAddressPage>(parameters: new()
+        return GotoAsync<AddDeliveryAddressPage>(args: new()
         {
             [AddDeliveryAddressViewModel.ParamUpdateDeliveryId] = model.Id
         });

@@ -1,4 +1,5 @@
-#if !ANDROID
+// Stand-in for the UnionPay (UMS) payment plug-in (Android-only, a billing service): no payment
+// client can be opened here, so every payment comes back as "not paid".
 using LanvoBex.Mobile.Shared.UMS;
 
 namespace LanvoBex.Mobile.Shared.Services
@@ -52,4 +53,3 @@ namespace LanvoBex.Mobile.Shared.Services
         }
     }
 }
-#endif
