@@ -50,7 +50,8 @@ public static class OrderEndpoints
         {
             var p = c.Body<SubmitOrderDto>();
             var customer = c.Customer;
-            var lines = Priced(s, customer.Id, p.Details?.Select(d => (d.ShopProductId, d.ShopProductUnitId, d.Qty)));
+            // The app sends back the settlement's lines, gifts included; gifts come from the promotions again.
+            var lines = Priced(s, customer.Id, p.Details?.Where(d => !d.IsGift).Select(d => (d.ShopProductId, d.ShopProductUnitId, d.Qty)));
             var goods = lines.Sum(l => l.Amount);
             if (goods < s.StartingAmount)
             {

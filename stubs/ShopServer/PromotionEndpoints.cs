@@ -92,6 +92,7 @@ public static class PromotionEndpoints
             _ = c.User;
             var q = c.Query<TimeLimitSecondsKillQueryDto>();
             return Times(s, "Miaosha").Where(p => q.PromotionId <= 0 || p.Id == q.PromotionId)
+                .Where(p => (p.StartTime <= DateTime.Now) == (q.Status == PromotionStatus.Underway))
                 .Page(q.PageNum, q.PageSize <= 0 ? int.MaxValue : q.PageSize).ToList();
         });
 

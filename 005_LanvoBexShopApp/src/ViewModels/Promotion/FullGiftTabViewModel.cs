@@ -90,6 +90,7 @@ namespace LanvoBex.ShopApp.ViewModels.Promotion
             var task = _service.GetPromotionFullGiftProductAsync(new SpecialQueryDto
             {
                 PageNum = pageNumber,
+                PageSize = PageSize,
                 PromotionId = CurrentFullGiftDto.Id,
             }).ContinueWith(task =>
             {

@@ -17,8 +17,8 @@ namespace LanvoBex.ShopApp.ViewModels.Promotion
     {
         public TimeLimitKillViewModel()
         {
-            FQTabViewModel = new TimeLimitKillTabViewModel((PromotionStatus)0, true, BuyCommand);
-            WillStartTabViewModel = new TimeLimitKillTabViewModel((PromotionStatus)1, false, BuyCommand);
+            FQTabViewModel = new TimeLimitKillTabViewModel(PromotionStatus.Underway, true, BuyCommand);
+            WillStartTabViewModel = new TimeLimitKillTabViewModel(PromotionStatus.NotStarted, false, BuyCommand);
         }
 
         /// <summary>

@@ -13,6 +13,14 @@ namespace LanvoBex.ShopApp.Data.Enums.Promotion
     /// </summary>
     public enum PromotionStatus
     {
+        /// <summary>
+        /// 进行中 (the first tab of the flash-sale page)
+        /// </summary>
+        Underway = 0,
+        /// <summary>
+        /// 即将开始
+        /// </summary>
+        NotStarted = 1
     }
 
     /// <summary>

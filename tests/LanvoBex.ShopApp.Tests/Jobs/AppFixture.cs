@@ -1,0 +1,134 @@
+using System.Net;
+using System.Net.Sockets;
+using LanvoBex.MauiHost;
+using LanvoBex.Mobile.Framework.Control.TabView;
+using LanvoBex.ShopApp.Views;
+using LanvoBex.ShopApp.Data;
+using LanvoBex.ShopApp.Services;
+using LanvoBex.ShopServer;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.Extensions.DependencyInjection;
+
+namespace LanvoBex.ShopApp.Tests.Jobs;
+
+[CollectionDefinition(Name, DisableParallelization = true)]
+public class JobsCollection : ICollectionFixture<AppFixture>
+{
+    public const string Name = "Jobs";
+}
+
+/// <summary>
+/// The app as the phone starts it (MauiProgram, App, Window), terms already agreed,
+/// against the shop server on a free loopback port; toasts and dialogs are read off the console.
+/// </summary>
+public sealed class AppFixture : IAsyncLifetime
+{
+    WebApplication _server;
+    readonly StringWriter _console = new();
+    TextWriter _stdout;
+    MainPage _main;
+
+    public ShopStore Store { get; private set; }
+
+    public Window Window { get; private set; }
+
+    public async Task InitializeAsync()
+    {
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+        listener.Stop();
+        _server = ShopServerHost.Start($"http://127.0.0.1:{port}");
+        Store = _server.Services.GetRequiredService<ShopStore>();
+        Environment.SetEnvironmentVariable(MauiAppBuilderExtensions.ApiUrlSetting, $"http://127.0.0.1:{port}/");
+        Environment.SetEnvironmentVariable(MauiHost.MauiHost.AppDataSetting, Directory.CreateTempSubdirectory("lanvobex-jobs-").FullName);
+        MauiHost.MauiHost.Install();
+        LanvoBex.Mobile.Framework.Helper.WPlatform.Init(new() { LocationFactory = new LanvoBex.Device.Stub.HostLocationFactory() });
+        // A fresh process: drop the shared view models and message registrations that an app
+        // started by another test collection left behind (they talk to its stopped server).
+        LanvoBex.Mobile.Framework.Singleton._container.Clear();
+        CommunityToolkit.Mvvm.Messaging.StrongReferenceMessenger.Default.Reset();
+        PreferenceService.Persistent.IsAgreeTerm = true;
+        _stdout = Console.Out;
+        Console.SetOut(TextWriter.Synchronized(new Tee(Console.Out, _console)));
+        Window = await MainThread.InvokeOnMainThreadAsync(() =>
+        {
+            var mauiApp = MauiProgram.CreateMauiApp();
+            var platform = new HostApplication(mauiApp);
+            // No start event: App.OnStart (the local web server on its fixed port, the token check)
+            // is the Startup test's; one process cannot hold that port twice.
+            return (Window)platform.Application.CreateWindow(new ActivationState(new MauiContext(mauiApp.Services)));
+        });
+        _main = (MainPage)Shell.Current.CurrentPage;
+    }
+
+    /// <summary>What the app wrote on the console (its toasts and dialogs) since the last call.</summary>
+    public string TakeConsole()
+    {
+        lock (_console)
+        {
+            var text = _console.ToString();
+            _console.GetStringBuilder().Clear();
+            return text;
+        }
+    }
+
+    /// <summary>The page the shell shows.</summary>
+    public Page Current => Shell.Current.CurrentPage;
+
+    /// <summary>The view model of the main page's tab that has one of that type.</summary>
+    public T Tab<T>() => _main.FindByName<TabView>("MainTabView").TabItems.Select(t => t.CurrentContent.BindingContext).OfType<T>().Single();
+
+    /// <summary>Signs the shop user in as the login page does on success.</summary>
+    public async Task SignInAsync()
+    {
+        if (PreferenceService.IsAuthenticated)
+            return;
+        var token = await Get<IAccountService>().GrantTokenAsync("password", new TokenRequestDto { Username = "tianhe", Password = "Shop@123" });
+        await MainThread.InvokeOnMainThreadAsync(() => PreferenceService.SetToken(token));
+    }
+
+    public T Get<T>() => IPlatformApplication.Current.Services.GetRequiredService<T>();
+
+    /// <summary>Runs on the main thread, as the app's UI work does.</summary>
+    public Task Ui(Func<Task> work) => MainThread.InvokeOnMainThreadAsync(work);
+
+    /// <summary>Waits until the main thread sees the condition hold.</summary>
+    public async Task Until(Func<bool> condition, string what)
+    {
+        for (var i = 0; i < 200; i++)
+        {
+            if (await MainThread.InvokeOnMainThreadAsync(condition))
+                return;
+            await Task.Delay(25);
+        }
+        Assert.Fail("Timed out waiting for: " + what);
+    }
+
+    sealed class Tee(TextWriter console, StringWriter copy) : TextWriter
+    {
+        public override System.Text.Encoding Encoding => console.Encoding;
+
+        public override void Write(char value)
+        {
+            console.Write(value);
+            lock (copy) copy.Write(value);
+        }
+
+        public override void Write(string value)
+        {
+            console.Write(value);
+            lock (copy) copy.Write(value);
+        }
+    }
+
+    public async Task DisposeAsync()
+    {
+        Console.SetOut(_stdout);
+        // Later collections get their own app folder, not this app's, which may still be writing.
+        Environment.SetEnvironmentVariable(MauiHost.MauiHost.AppDataSetting, null);
+        Environment.SetEnvironmentVariable(MauiAppBuilderExtensions.ApiUrlSetting, null);
+        await _server.StopAsync();
+        await _server.DisposeAsync();
+    }
+}

@@ -1,0 +1,87 @@
+using CommunityToolkit.Mvvm.Input;
+using LanvoBex.Mobile.Shared.Components;
+using LanvoBex.ShopApp.Models.Shop.Cp;
+using LanvoBex.ShopApp.ViewModels;
+using LanvoBex.ShopApp.ViewModels.Shop;
+using LanvoBex.ShopApp.ViewModels.Shop.DeliveryAddress;
+using LanvoBex.ShopApp.Views.Shop;
+using LanvoBex.ShopApp.Views.Shop.DeliveryAddress;
+using Mopups.Services;
+
+namespace LanvoBex.ShopApp.Tests.Jobs;
+
+/// <summary>Shop and profile jobs from the Mine tab.</summary>
+[Collection(JobsCollection.Name)]
+public class ShopJobTests(AppFixture app)
+{
+    /// <summary>J43: the fields are checked in order, the region comes from the picker, then the address is added and edited.</summary>
+    [Fact]
+    public async Task A_delivery_address_is_checked_added_with_a_picked_region_and_edited()
+    {
+        await app.SignInAsync();
+        await app.Ui(() => ((IAsyncRelayCommand)app.Tab<MineViewModel>().DeliverAddressManageCommand).ExecuteAsync(null));
+        var list = Assert.IsType<DeliveryManageViewModel>(Assert.IsType<DeliveryManagePage>(app.Current).BindingContext);
+        await app.Until(() => list.ItemsSource.Any(a => a.Id == 4001), "address list");
+        await app.Ui(() => list.AddDeliveryAddressCommand.ExecuteAsync(null));
+        var add = Assert.IsType<AddDeliveryAddressViewModel>(app.Current.BindingContext);
+        app.TakeConsole();
+
+        add.Model.Linkman = "周店长";
+        await app.Ui(() => { add.SaveAddressCommand.Execute(null); add.Model.Phone = "13700000001"; add.SaveAddressCommand.Execute(null); return Task.CompletedTask; });
+        Assert.Matches("请输入联系电话(.|\n)*请选择地区", app.TakeConsole());
+
+        await app.Ui(() => add.PickRegionCommand.ExecuteAsync(null));
+        var region = (RegionPickViewModel)MopupService.Instance.PopupStack[^1].BindingContext;
+        foreach (var name in new[] { "广东省", "广州市", "天河区" })
+        {
+            await app.Until(() => region.Items.Any(i => i.Name == name), name);
+            await app.Ui(() => ((IAsyncRelayCommand)region.SelectCommand).ExecuteAsync(region.Items.Single(i => i.Name == name)));
+        }
+        await app.Ui(() => { region.DoneCommand.Execute(null); return Task.CompletedTask; });
+        await app.Until(() => add.Model.CurrentRegionId == 440106, "picked region");
+
+        add.Model.Address = "体育西路 1 号";
+        await app.Ui(() => { add.SaveAddressCommand.Execute(null); return Task.CompletedTask; });
+        await app.Until(() => app.Current.BindingContext == list && list.ItemsSource.Any(a => a.Address == "体育西路 1 号"), "added address listed");
+        var added = app.Store.Addresses.Single(a => a.Address == "体育西路 1 号");
+        Assert.Equal((440106L, "周店长", "13700000001"), (added.RegionId, added.Contactor, added.Telephone));
+
+        await app.Ui(() => list.ItemClickCommand.ExecuteAsync(list.ItemsSource.Single(a => a.Id == added.Id)));
+        var edit = Assert.IsType<AddDeliveryAddressViewModel>(app.Current.BindingContext);
+        await app.Until(() => edit.Model.Linkman == "周店长", "address detail");
+        edit.Model.Address = "体育西路 2 号";
+        await app.Ui(() => { edit.SaveAddressCommand.Execute(null); return Task.CompletedTask; });
+        await app.Until(() => added.Address == "体育西路 2 号", "address edited");
+        Assert.Equal(440106L, added.RegionId);
+    }
+
+    /// <summary>J44 and J42: the Mine overview shows the shop and its salesperson; the shop info needs a photo, then saves.</summary>
+    [Fact]
+    public async Task Mine_shows_the_shop_and_the_shop_info_saves_only_with_a_photo()
+    {
+        await app.SignInAsync();
+        var mine = app.Tab<MineViewModel>();
+        await app.Ui(() => ((IAsyncRelayCommand)mine.RefreshCommand).ExecuteAsync(null));
+        await app.Until(() => (mine.UserInfoModel.CustomerName, mine.UserInfoModel.EmployeeName) == ("天河便利店", "王小明"), "Mine overview");
+        Assert.True(PreferenceService.IsShopReview);
+
+        await app.Ui(() => mine.ShopManageCommand.ExecuteAsync(null));
+        var shop = Assert.IsType<ShopManageViewModel>(Assert.IsType<ShopManagedPage>(app.Current).BindingContext);
+        await app.Until(() => shop.Inited, "shop info");
+        app.TakeConsole();
+        await app.Ui(() => { shop.SaveCommand.Execute(null); return Task.CompletedTask; });
+        Assert.Contains("请至少上传一张门店照片", app.TakeConsole());
+
+        var path = Path.Combine(FileSystem.CacheDirectory, "shop.png");
+        await File.WriteAllBytesAsync(path, Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNk+M9QDwADhgGAWjR9awAAAABJRU5ErkJggg=="));
+        await app.Ui(() => { shop.AddPhoto(path); return Task.CompletedTask; });
+        await app.Until(() => shop.Photos.Count == 1 && shop.Photos[0].IsRemote, "photo uploaded");
+        var cp = Assert.IsType<CpManageModel>(shop.Model);
+        (cp.Area, cp.OilShelfCount, cp.OilGroundPromotionCount, cp.IndependentCashier, cp.Remark) = (60, 2, 1, 1, "新门头");
+        await app.Ui(() => { shop.SaveCommand.Execute(null); return Task.CompletedTask; });
+        await app.Until(() => app.Current is not ShopManagedPage, "saved and back");
+        var customer = app.Store.Customers.Single(c => c.Id == 3001);
+        Assert.Equal(("新门头", 60m), (customer.Remark, customer.TakeArea));
+        Assert.Single(customer.Photos);
+    }
+}
