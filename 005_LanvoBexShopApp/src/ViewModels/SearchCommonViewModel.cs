@@ -45,7 +45,7 @@ namespace LanvoBex.ShopApp.ViewModels
                 // Each read of this property builds a new command object.
                 return new AsyncRelayCommand(async () =>
                 {
-                    await RouterHelper.GotoAsync<ProductSearchPage>(null, true, null);
+                    await RouterHelper.GotoAsync<SearchPage>(null, true, null);
                 });
             }
         }
