@@ -5,7 +5,7 @@ namespace LanvoBex.ShopApp.Models;
 
 /// <summary>
 /// Coupons offered for receiving and coupons already received map to one list model; a received
-/// coupon is always granted.
+/// coupon is always granted and carries the coupon's id, by which its product list is searched.
 /// </summary>
 public class CouponMapperProfile : Profile
 {
@@ -14,6 +14,7 @@ public class CouponMapperProfile : Profile
         CreateMap<CouponItemDto, CouponItemDataModel>()
             .ForMember(dest => dest.Granted, options => options.MapFrom(src => src.CustomerStatistics != null && src.CustomerStatistics.ReveiveCount > 0));
         CreateMap<ReceivedCouponItemDto, CouponItemDataModel>()
+            .ForMember(dest => dest.Id, options => options.MapFrom(src => src.CouponId))
             .ForMember(dest => dest.Granted, options => options.MapFrom(src => true));
     }
 }

@@ -83,5 +83,10 @@ sealed class HostPreferences : IPreferences
         return store;
     }
 
-    void Save() => File.WriteAllText(_file, JsonSerializer.Serialize(_stores));
+    // Written beside the file, then moved over it, so a reader never sees a half-written file.
+    void Save()
+    {
+        File.WriteAllText(_file + ".tmp", JsonSerializer.Serialize(_stores));
+        File.Move(_file + ".tmp", _file, true);
+    }
 }

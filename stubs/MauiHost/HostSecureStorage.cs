@@ -77,5 +77,9 @@ sealed class HostSecureStorage : ISecureStorage
         }
     }
 
-    void Save() => File.WriteAllText(_file, JsonSerializer.Serialize(_values));
+    void Save()
+    {
+        File.WriteAllText(_file + ".tmp", JsonSerializer.Serialize(_values));
+        File.Move(_file + ".tmp", _file, true);
+    }
 }

@@ -1,5 +1,5 @@
 // Stand-in: the phone platform's part of MAUI that plain net10.0 lacks. Install() gives MAUI a main
-// thread with a dispatcher, and Preferences, SecureStorage, FileSystem and MainThread
+// thread with a dispatcher, and Preferences, SecureStorage, FileSystem, Vibration and MainThread
 // implementations, put where MAUI looks for them.
 using System.Reflection;
 using Microsoft.Maui.Dispatching;
@@ -42,6 +42,7 @@ public static class MauiHost
             Call(typeof(FileSystem), "SetCurrent", fileSystem);
             Call(typeof(Preferences), "SetDefault", new HostPreferences(Path.Combine(fileSystem.AppDataDirectory, "preferences.json")));
             Call(typeof(SecureStorage), "SetDefault", new HostSecureStorage(Path.Combine(fileSystem.AppDataDirectory, "securestorage")));
+            Call(typeof(Vibration), "SetDefault", new HostVibration());
         }
     }
 

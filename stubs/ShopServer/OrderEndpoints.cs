@@ -84,7 +84,7 @@ public static class OrderEndpoints
             };
             // Online orders wait for payment; offline ones and orders with nothing to pay go on to shipment.
             order.Status = order.TotalAmount > 0 && p.PayType != PayMethod.Offline ? 0 : 1;
-            order.Flow.Add((order.CreateTime, "CREATE", "订单已提交"));
+            order.Flow.Add((order.CreateTime, "10", "订单已生成"));
             foreach (var l in lines)
             {
                 l.Product.Stock -= l.Qty * l.Unit.Factor;
@@ -253,7 +253,7 @@ public static class OrderEndpoints
             }
             o.Status = 3;
             o.CompleteTime = DateTime.Now;
-            o.Flow.Add((DateTime.Now, "SIGN", "已确认收货"));
+            o.Flow.Add((DateTime.Now, "T50", "已确认收货"));
             return true;
         });
 
@@ -377,8 +377,8 @@ public static class OrderEndpoints
             var refund = s.Refunds.FirstOrDefault(r => r.OrderId == o.Id) ?? throw new ShopException("RefundNotFound", "没有退款单");
             return new RefundDetailDto
             {
-                TotalAmount = o.TotalAmount, PayedAmount = o.PayedAmount, RefundAmount = refund.Amount, BillNo = refund.BillNo,
-                CreateTime = refund.ApplyTime, RefundStatus = (int)AfterSaleState.Applied, RefundStatusName = "退款处理中",
+                TotalAmount = o.TotalAmount, PayedAmount = o.PayedAmount, RefundAmount = refund.Amount, BillNo = o.BillNo,
+                CreateTime = o.CreateTime, RefundStatus = (int)AfterSaleState.Applied, RefundStatusName = "退款处理中",
                 AllDetails = AllDetails(s, o).ToList(),
             };
         });

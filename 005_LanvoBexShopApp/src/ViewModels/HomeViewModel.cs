@@ -180,7 +180,8 @@ public class HomeViewModel : MainTabViewModel
             return Tuple.Create(false, 0, 0);
         }
 
-        var queryType = type.ToString().ToLower();
+        // Records are saved under the popup's type, "new" or "normal".
+        var queryType = type == ShelfCouponPopupType.NewCoupon ? "new" : "normal";
         var popup = await _localDataService.Value.GetAsync<LanvoBex.ShopApp.Repository.CouponPopupRecordEntity>(t => t.UserId == PreferenceService.UserId && t.Type == queryType);
         if (popup == null)
         {

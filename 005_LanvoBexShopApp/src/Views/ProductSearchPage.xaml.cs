@@ -1,9 +1,7 @@
-using LanvoBex.Mobile.Framework;
 using LanvoBex.ShopApp.ViewModels;
 
 namespace LanvoBex.ShopApp.Views;
 
-[ShellRoute()]
 public partial class ProductSearchPage : ContentPage
 {
 	/// <summary>

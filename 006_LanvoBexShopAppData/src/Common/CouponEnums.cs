@@ -91,7 +91,7 @@ namespace LanvoBex.ShopApp.Common
     }
 
     /// <summary>
-    /// 首页优惠券弹窗类型; its lower-case name is the popup record type.
+    /// 首页优惠券弹窗类型; its popup record type is "new" or "normal".
     /// </summary>
     public enum ShelfCouponPopupType
     {

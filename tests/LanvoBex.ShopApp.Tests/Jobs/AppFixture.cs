@@ -105,6 +105,10 @@ public sealed class AppFixture : IAsyncLifetime
         Assert.Fail("Timed out waiting for: " + what);
     }
 
+    /// <summary>The open popup of that type shown with ShowPopupAsync (the page it is shown over keeps it among its resource listeners).</summary>
+    public T ShownPopup<T>() => ((IEnumerable<Delegate>)typeof(Element).GetField("_changeHandlers", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+        .GetValue(Window.Page) ?? []).Select(d => d.Target).OfType<T>().LastOrDefault();
+
     sealed class Tee(TextWriter console, StringWriter copy) : TextWriter
     {
         public override System.Text.Encoding Encoding => console.Encoding;

@@ -9,6 +9,7 @@ namespace LanvoBex.ShopApp.Views.Common;
 /// <summary>
 /// 选择门店/收货位置：定位到的位置按“result”返回上一页（PoiResultItem）
 /// </summary>
+[ShellRoute()]
 public partial class CustomerAddressPickPage : ToolbarPage
 {
     public CustomerAddressPickPage()

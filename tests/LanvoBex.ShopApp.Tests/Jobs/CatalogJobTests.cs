@@ -1,0 +1,125 @@
+using System.Net;
+using CommunityToolkit.Mvvm.Input;
+using LanvoBex.Mobile.Framework.Helper;
+using LanvoBex.Mobile.Shared.Components;
+using LanvoBex.ShopApp.Models;
+using LanvoBex.ShopApp.ViewModels;
+using LanvoBex.ShopApp.ViewModels.Common;
+using LanvoBex.ShopApp.ViewModels.Promotion;
+using LanvoBex.ShopApp.Views;
+using LanvoBex.ShopApp.Views.Common;
+using LanvoBex.ShopApp.Views.Promotion;
+using Microsoft.AspNetCore.Components.WebView.Maui;
+using ZXing.Net.Maui;
+using ZXing.Net.Maui.Controls;
+
+namespace LanvoBex.ShopApp.Tests.Jobs;
+
+/// <summary>Browsing jobs: J12 categories, J13 keyword search, J16 detail, J17 favorites, J19 flash sale, J20 special price and
+/// full gift, J21 recommended.</summary>
+[Collection(JobsCollection.Name)]
+public class CatalogJobTests(AppFixture app)
+{
+    Task Run(System.Windows.Input.ICommand command, object parameter = null) => app.Ui(() => ((IAsyncRelayCommand)command).ExecuteAsync(parameter));
+
+    static string Html(Element page) => WebUtility.HtmlDecode(page.GetVisualTreeDescendants().OfType<BlazorWebView>().Single().Html);
+
+    /// <summary>J12: a shelf link to a third-level category, then a tap on another primary category.</summary>
+    [Fact]
+    public async Task The_category_tab_lists_the_products_of_the_chosen_category_levels()
+    {
+        await app.SignInAsync();
+        var category = app.Tab<ProductCategoryViewModel>();
+        await app.Ui(() => app.Tab<HomeViewModel>().Navigate("{\"url\":\"Category3?id1=10&id2=11&id3=112\"}"));
+        var page = await AccountJobTests.TabPageAsync<ProductCategoryPage>(app);
+        await app.Until(() => category.PrimaryCategories.SingleOrDefault(c => c.IsSelected)?.Id == 10
+                              && category.SecondaryCategories.Any(c => c.IsSelected && c.Id == 11), "category levels");
+        await app.Until(() => Html(page).Contains("高筋面粉 2.5kg"), "third-level products");
+        Assert.DoesNotContain("五常大米", Html(page));
+
+        await Run(category.SelectPrimaryCategoryCommand, category.PrimaryCategories.Single(c => c.Id == 20));
+        await app.Until(() => category.SecondaryCategories.Any(c => c.Name == "饮用水") && Html(page).Contains("矿泉水 550ml"), "drinks");
+        Assert.DoesNotContain("高筋面粉", Html(page));
+    }
+
+    /// <summary>J13: the search page offers the hot words; picking one lists the products matching it.</summary>
+    [Fact]
+    public async Task A_hot_word_picked_on_the_search_page_lists_the_matching_products()
+    {
+        await app.SignInAsync();
+        await Run(SearchCommonViewModel.Default.SearchCommand);
+        var page = Assert.IsType<SearchPage>(app.Current);
+        var search = Assert.IsType<SearchViewModel>(page.BindingContext);
+        await app.Until(() => search.HotsColloction.Any(h => h.KeyWords == "花生油"), "hot words");
+        await app.Ui(() => { var hot = search.HotsColloction.First(h => h.KeyWords == "花生油"); hot.SelectCommand.Execute(hot); return Task.CompletedTask; });
+        await app.Until(() => search.IsShowSearchResult && Html(page).Contains("金龙鱼花生油 5L"), "search results");
+        Assert.DoesNotContain("五常大米", Html(page));
+    }
+
+    /// <summary>J21, J16, J17: the recommended list is the best sellers; one collected shows so in its detail and among the favorites until removed there.</summary>
+    [Fact]
+    public async Task A_recommended_product_collected_is_a_favorite_until_removed()
+    {
+        await app.SignInAsync();
+        var suggestions = ProductSuggestionProvider.Default;
+        await Run(suggestions.RefreshCommand);
+        var best = app.Store.Products.MaxBy(p => p.Sales).Id;
+        ProductItemDataModel item = null;
+        await app.Until(() => (item = suggestions.Items.FirstOrDefault())?.Id == best, "recommended products, best seller first");
+        Assert.False(item.IsCollected);
+        await Run(item.CollectCommand);
+        Assert.True(item.IsCollected);
+        Assert.Contains(item.Id, app.Store.Favorites[PreferenceService.UserId]);
+        await Run(item.GotoDetailCommand);
+        var detail = Assert.IsType<ProductDetailPage>(app.Current);
+        await app.Until(() => Html(detail).Contains(item.Name) && Html(detail).Contains("已收藏"), "product detail, collected");
+
+        await app.Ui(() => RouterHelper.GotoAsync<ProductFavoritePage>());
+        var favorites = Assert.IsType<ProductFavoriteViewModel>(app.Current.BindingContext);
+        await app.Until(() => favorites.Items.Any(p => p.Id == item.Id), "favorites");
+        await Run(favorites.RemoveCommand, favorites.Items.Single(p => p.Id == item.Id));
+        Assert.DoesNotContain(favorites.Items, p => p.Id == item.Id);
+        Assert.DoesNotContain(item.Id, app.Store.Favorites[PreferenceService.UserId]);
+    }
+
+    /// <summary>J19 and J20: the shelf's flash-sale and full-promotion links list the running promotions' products.</summary>
+    [Fact]
+    public async Task Shelf_promotion_links_list_flash_sale_special_price_and_full_gift_products()
+    {
+        await app.SignInAsync();
+        await app.Ui(() => app.Tab<HomeViewModel>().Navigate("{\"url\":\"Miaosha\"}"));
+        var kill = Assert.IsType<TimeLimitKillViewModel>(Assert.IsType<TimeLimitKillPage>(app.Current).BindingContext);
+        await app.Until(() => kill.FQTabViewModel.ItemsSource.Any(p => p.Id == 2003), "flash sale products");
+
+        await app.Ui(() => app.Tab<HomeViewModel>().Navigate("{\"url\":\"FullPromotion\"}"));
+        var promo = Assert.IsType<SpecialPriceAndGiftViewModel>(Assert.IsType<SpecialPriceAndGiftPage>(app.Current).BindingContext);
+        await app.Until(() => promo.SpecialPriceTabViewModel.ItemsSource.Any(p => p.Id == 2002), "special price products");
+        await app.Until(() => promo.GiftTabViewModel.ItemsSource.Any(p => p.Id == 2004), "full gift products");
+    }
+
+    /// <summary>J14 and J16: an unknown barcode is reported and scanning goes on; a known one opens the product detail.</summary>
+    [Fact]
+    public async Task A_scanned_barcode_opens_its_product_detail_and_an_unknown_one_is_reported()
+    {
+        await app.SignInAsync();
+        await Run(SearchCommonViewModel.Default.ScanCodeCommand);
+        var scan = Assert.IsType<BarcodeScanPage>(app.Window.Navigation.ModalStack.LastOrDefault());
+        var reader = scan.FindByName<CameraBarcodeReaderView>("ReaderView");
+        Task Scan(string code)
+        {
+            ((ICameraBarcodeReaderView)reader).BarcodesDetected(new BarcodeDetectionEventArgs([new BarcodeResult(code, BarcodeFormat.Ean13)]));
+            return Task.CompletedTask;
+        }
+
+        await app.Ui(() => Scan("6900000000000"));
+        BarcodeScanAlert alert = null;
+        await app.Until(() => (alert = app.ShownPopup<BarcodeScanAlert>()) != null, "not-found alert");
+        Assert.Equal("抱歉！没有找到条码为6900000000000的商品", alert.Message);
+        await app.Ui(() => { alert.Content.GetVisualTreeDescendants().OfType<Button>().Single().SendClicked(); return Task.CompletedTask; });
+        await app.Until(() => reader.IsDetecting, "scanning again");
+
+        await app.Ui(() => Scan("6901234500041"));
+        await app.Until(() => app.Current is ProductDetailPage && app.Window.Navigation.ModalStack.Count == 0, "detail page");
+        await app.Until(() => Html(app.Current).Contains("高筋面粉 2.5kg"), "product detail");
+    }
+}

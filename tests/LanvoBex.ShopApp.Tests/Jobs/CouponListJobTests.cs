@@ -1,0 +1,98 @@
+using CommunityToolkit.Mvvm.Input;
+using CommunityToolkit.Mvvm.Messaging;
+using LanvoBex.Mobile.Framework.Helper;
+using LanvoBex.ShopApp.Messages;
+using LanvoBex.ShopApp.Repository;
+using LanvoBex.ShopApp.ViewModels;
+using LanvoBex.ShopApp.ViewModels.Sales;
+using LanvoBex.ShopApp.Views;
+using LanvoBex.ShopApp.Views.Sales;
+using LanvoBex.ShopServer;
+using Microsoft.AspNetCore.Components.WebView.Maui;
+using Mopups.Services;
+
+namespace LanvoBex.ShopApp.Tests.Jobs;
+
+/// <summary>Coupon jobs J11, J39, J40 and J41.</summary>
+[Collection(JobsCollection.Name)]
+public class CouponListJobTests(AppFixture app)
+{
+    static string Html(Page page) => System.Net.WebUtility.HtmlDecode(page.GetVisualTreeDescendants().OfType<BlazorWebView>().Single().Html);
+
+    /// <summary>J11 and J41: the shelf's pop-up shows the coupon held once a day; tapping it lists the coupon's products.</summary>
+    [Fact]
+    public async Task The_home_coupon_popup_shows_once_a_day_and_leads_to_the_coupon_products()
+    {
+        await app.SignInAsync();
+        // Held for this test only: the coupon centre's test receives this coupon itself.
+        var held = new ReceivedCouponRecord { Id = app.Store.NextId(), CustomerId = 3001, CouponId = 5003, ReceiveTime = DateTime.Now, EffectiveEndTime = DateTime.Now.AddDays(9) };
+        app.Store.ReceivedCoupons.Add(held);
+        try
+        {
+            var popups = (await app.Get<LanvoBex.ShopApp.Services.IShelfService>().GetShelfSkeletonAsync()).Popups;
+            StrongReferenceMessenger.Default.Send(new ShelfStateChangedMessage("Normal", popups: popups));
+            await app.Until(() => MopupService.Instance.PopupStack.OfType<CouponPopup>().Any(), "coupon pop-up");
+            var popup = (CouponPopupViewModel)MopupService.Instance.PopupStack.OfType<CouponPopup>().Single().BindingContext;
+
+            await app.Ui(() => ((IAsyncRelayCommand)popup.Items[0].Command).ExecuteAsync(null));
+            await app.Until(() => app.Current is CouponProductPage page && Html(page).Contains("金龙鱼花生油"), "coupon products");
+            Assert.DoesNotContain("五常大米", Html(app.Current));
+            var record = await app.Get<ILocalDataService>().GetAsync<CouponPopupRecordEntity>(r => r.UserId == 1001);
+            Assert.Equal(1, record.TimesOfDate);
+
+            // Signed in again the same day: the shelf allows one pop-up a day, so none shows.
+            PreferenceService.Logout();
+            await app.SignInAsync();
+            StrongReferenceMessenger.Default.Send(new ShelfStateChangedMessage("Normal", popups: popups));
+            await Task.Delay(1500);
+            Assert.Empty(MopupService.Instance.PopupStack.OfType<CouponPopup>());
+        }
+        finally
+        {
+            app.Store.ReceivedCoupons.Remove(held);
+        }
+    }
+
+    /// <summary>J39: used and expired coupons are counted and listed on their own tabs.</summary>
+    [Fact]
+    public async Task Used_and_expired_coupons_are_listed_on_their_tabs()
+    {
+        await app.SignInAsync();
+        app.Store.ReceivedCoupons.Add(new ReceivedCouponRecord { Id = app.Store.NextId(), CustomerId = 3001, CouponId = 5002, ReceiveTime = DateTime.Now.AddDays(-3), EffectiveEndTime = DateTime.Now.AddDays(4), UseTime = DateTime.Now.AddDays(-1) });
+        app.Store.ReceivedCoupons.Add(new ReceivedCouponRecord { Id = app.Store.NextId(), CustomerId = 3001, CouponId = 5001, ReceiveTime = DateTime.Now.AddDays(-31), EffectiveEndTime = DateTime.Now.AddDays(-1) });
+        var used = app.Store.ReceivedCoupons.Count(r => r.CustomerId == 3001 && r.UseTime != null);
+        var expired = app.Store.ReceivedCoupons.Count(r => r.CustomerId == 3001 && r.UseTime == null && r.EffectiveEndTime <= DateTime.Now);
+        await app.Ui(() => ((IAsyncRelayCommand)PromotionCommonViewModel.Default.GotoCommand).ExecuteAsync("coupon/invalid"));
+        var page = Assert.IsType<CouponInvalidListPage>(app.Current);
+        await app.Until(() => page.Viewmodel.UsedCount == used && page.Viewmodel.ExpiredCount == expired, "counts");
+        await app.Until(() => Html(page).Contains("新人券 5 元") && Html(page).Contains("已使用"), "used tab");
+
+        await app.Ui(() => { page.Viewmodel.ChangeTabCommand.Execute("1"); return Task.CompletedTask; });
+        await app.Until(() => Html(page).Contains("满100减10") && Html(page).Contains("已过期"), "expired tab");
+        Assert.DoesNotContain("已使用", Html(page));
+    }
+
+    /// <summary>J40: the product page's coupons are the ones that apply to the product, and one is received.</summary>
+    [Fact]
+    public async Task The_product_page_offers_its_coupons_and_receives_one()
+    {
+        await app.SignInAsync();
+        ProductDetailViewModel detail = null;
+        var bridge = new object();
+        StrongReferenceMessenger.Default.Register<ProductDetailBridgeMessage>(bridge, (_, m) => detail = m.ViewModel);
+        await app.Ui(() => RouterHelper.GotoAsync<ProductDetailPage>(null, true, new() { [ProductDetailPage.ParamProductId] = 2001L }));
+        await app.Until(() => detail?.Model.ProductId == 2001, "product detail");
+        StrongReferenceMessenger.Default.Unregister<ProductDetailBridgeMessage>(bridge);
+
+        await app.Ui(() => detail.OpenPickUpCouponsPage());
+        var pick = (PickUpCouponsViewModel)MopupService.Instance.PopupStack.OfType<PickUpCouponPopup>().Single().BindingContext;
+        await app.Until(() => pick.ItemsSource.Any(c => c.Id == 5001), "coupons of the product");
+        Assert.DoesNotContain(pick.ItemsSource, c => c.Id == 5003);
+        var received = app.Store.ReceivedCoupons.Count(r => r.CouponId == 5001);
+        var coupon = pick.ItemsSource.Single(c => c.Id == 5001);
+        await app.Ui(() => { pick.PickUpCouponCommand.Execute(coupon); return Task.CompletedTask; });
+        await app.Until(() => !coupon.IsPickingUp, "received");
+        Assert.Equal(received + 1, app.Store.ReceivedCoupons.Count(r => r.CouponId == 5001));
+        await app.Ui(() => MopupService.Instance.PopAsync());
+    }
+}
