@@ -14,7 +14,7 @@ using Microsoft.AspNetCore.Components.WebView.Maui;
 
 namespace LanvoBex.ShopApp.Tests.Jobs;
 
-/// <summary>Jobs on placed orders: J24, J31, J33 and J36 (with J35's submit). J32 needs a shipped order, which the shop stand-in cannot make.</summary>
+/// <summary>Jobs on placed orders: J24, J31, J32, J33 and J36 (with J35's submit).</summary>
 [Collection(JobsCollection.Name)]
 public class OrderFlowJobTests(AppFixture app)
 {
@@ -56,6 +56,23 @@ public class OrderFlowJobTests(AppFixture app)
         await app.Ui(() => { pay.StartPayCommand.Execute(null); return Task.CompletedTask; });
         await app.Until(() => app.Current is OrderPayNotCompletePage, "not complete page");
         Assert.Equal((0, 0m), (order.Status, order.PayedAmount));
+    }
+
+    /// <summary>J32: receipt of a paid order is confirmed from its detail after the confirm dialog.</summary>
+    [Fact]
+    public async Task Confirming_receipt_completes_a_paid_order()
+    {
+        var placed = await PlaceAsync();
+        var orders = app.Get<IOrderService>();
+        var trade = await orders.PayObservable(new OrderPrePayDto { SedoId = placed.SedoId, PartPayId = await orders.PayObservable(placed.SedoId), PaymentType = OnlinePaymentType.WechatPay });
+        app.Store.Payments.ReportPaid(trade.MerOrderId);
+        await orders.CheckOrderPayStatusAsync(placed.SedoId, 0);
+
+        var detail = await OpenDetailAsync(placed.SedoId, OrderStatus.PendingShipment);
+        Console.SetIn(new StringReader("确认\n"));
+        await app.Ui(() => detail.ConfirmReceivingCommand.ExecuteAsync(null));
+        await app.Until(() => detail.Model.OrderState == OrderStatus.Completed && app.TakeConsole().Contains("成功确认收货"), "receipt confirmed");
+        Assert.Equal(3, app.Store.Orders.Single(o => o.Id == placed.SedoId).Status);
     }
 
     /// <summary>J35 and J36: a paid order's refund request lands on its after-sale detail and is listed with its refund.</summary>
