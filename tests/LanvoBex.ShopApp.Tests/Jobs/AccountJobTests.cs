@@ -1,5 +1,4 @@
 using System.Text.RegularExpressions;
-using CommunityToolkit.Mvvm.Input;
 using LanvoBex.Mobile.Framework;
 using LanvoBex.Mobile.Framework.Control;
 using LanvoBex.Mobile.Framework.Control.TabView;
@@ -25,15 +24,11 @@ public class AccountJobTests(AppFixture app)
     async Task<LoginViewModel> OpenLoginAsync()
     {
         PreferenceService.Logout();
-        await Run(app.Tab<MineViewModel>().LoginCommand);
+        await app.Run(app.Tab<MineViewModel>().LoginCommand);
         return Assert.IsType<LoginViewModel>(app.Current.BindingContext);
     }
 
-    Task Run(System.Windows.Input.ICommand command, object parameter = null) => app.Ui(() => ((IAsyncRelayCommand)command).ExecuteAsync(parameter));
-
-    Task Do(Action action) => app.Ui(() => { action(); return Task.CompletedTask; });
-
-    Task Click(Element root, Func<Button, bool> which) => Do(() => root.GetVisualTreeDescendants().OfType<Button>().Single(which).SendClicked());
+    Task Click(Element root, Func<Button, bool> which) => app.Do(() => root.GetVisualTreeDescendants().OfType<Button>().Single(which).SendClicked());
 
     /// <summary>The main page's tab content of that type, once the shell is back at the main page.</summary>
     internal static async Task<T> TabPageAsync<T>(AppFixture app)
@@ -48,16 +43,16 @@ public class AccountJobTests(AppFixture app)
     public async Task A_shop_picked_on_the_map_registers_through_the_four_steps()
     {
         var login = await OpenLoginAsync();
-        await Run(login.GotoCommand, "amap");
+        await app.Run(login.GotoCommand, "amap");
         var pick = Assert.IsType<AmapPoiPickViewModel>(Assert.IsType<AmapPoiPickPage>(app.Current).BindingContext);
-        await Do(() => app.Current.FindByName<AMapView>("MapView").InvokeCmeraPostionChanged(new Latlng(23.13, 113.27)));
+        await app.Do(() => app.Current.FindByName<AMapView>("MapView").InvokeCmeraPostionChanged(new Latlng(23.13, 113.27)));
         await app.Until(() => pick.Items.Count >= 2, "shops around");
         app.TakeConsole();
-        await Run(pick.Items.Single(i => i.Data.Name == "天河便利店").SelectCommand);
+        await app.Run(pick.Items.Single(i => i.Data.Name == "天河便利店").SelectCommand);
         Assert.Contains("所选门店与当前门店位置差异超过1KM，无法关联", app.TakeConsole());
-        await Run(pick.Items.Single(i => i.Data.Name == "越秀粮油店").SelectCommand);
+        await app.Run(pick.Items.Single(i => i.Data.Name == "越秀粮油店").SelectCommand);
 
-        var submit = Run(pick.SubmitCommand);
+        var submit = app.Run(pick.SubmitCommand);
         Dialog dialog = null;
         await app.Until(() => (dialog = app.ShownPopup<Dialog>()) != null, "confirm dialog");
         Assert.Equal("是否关联高德门店越秀粮油店?", dialog.Message);
@@ -68,27 +63,27 @@ public class AccountJobTests(AppFixture app)
         Assert.Equal((440104L, "中山五路 20 号"), (reg.Model.RegionId, reg.Model.Address));
         (reg.Model.Contact, reg.Model.PhoneNumber) = ("黄先生", "13700000005");
         app.TakeConsole();
-        await Do(() => reg.NextStepCommand.Execute(2));
+        await app.Do(() => reg.NextStepCommand.Execute(2));
         await app.Until(() => app.TakeConsole().Contains("请添加至少1张门头照"), "photo needed");
         var path = Path.Combine(FileSystem.CacheDirectory, "front.png");
         await File.WriteAllBytesAsync(path, Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNk+M9QDwADhgGAWjR9awAAAABJRU5ErkJggg=="));
         reg.AddPhoto(path);
 
-        await Run(reg.ShowDataPickPageCommand, "branch");
+        await app.Run(reg.ShowDataPickPageCommand, "branch");
         var branch = (GenericPickViewModel)MopupService.Instance.PopupStack[^1].BindingContext;
         await app.Until(() => branch.Items.Any(b => b.Id == 501), "branches of the region");
-        await Do(() => branch.SelectCommand.Execute(branch.Items.Single(b => b.Id == 501)));
+        await app.Do(() => branch.SelectCommand.Execute(branch.Items.Single(b => b.Id == 501)));
         await app.Until(() => reg.Model.BranchId == 501, "branch picked");
 
-        await Do(() => reg.NextStepCommand.Execute(2));
+        await app.Do(() => reg.NextStepCommand.Execute(2));
         await app.Until(() => reg.Step == 2 && reg.SendVerifyCodeEnabled, "step 2");
-        await Run(reg.SendVerifyCodeCommand);
+        await app.Run(reg.SendVerifyCodeCommand);
         await app.Until(() => reg.IsVerifyCodeSent, "code sent");
         reg.Model.VerifyCode = app.Store.Codes.LastSent("13700000005");
-        await Do(() => reg.NextStepCommand.Execute("3"));
+        await app.Do(() => reg.NextStepCommand.Execute("3"));
         await app.Until(() => reg.Step == 3, "step 3");
         reg.Model.Password = reg.Model.Confirm = "Abcd1234";
-        await Do(() => reg.NextStepCommand.Execute(4));
+        await app.Do(() => reg.NextStepCommand.Execute(4));
         await app.Until(() => reg.Step == 4, "registered");
 
         var user = app.Store.Users.Single(u => u.PhoneNumber == "13700000005");
@@ -102,7 +97,7 @@ public class AccountJobTests(AppFixture app)
     {
         var login = await OpenLoginAsync();
         app.TakeConsole();
-        await Run(login.GotoCommand, "password/reset");
+        await app.Run(login.GotoCommand, "password/reset");
         var reset = Assert.IsType<ResetPasswordViewModel>(Assert.IsType<ResetPasswordPage>(app.Current).BindingContext);
         var console = "";
         ImageSource shown = null;
@@ -117,21 +112,21 @@ public class AccountJobTests(AppFixture app)
         var captcha = await CaptchaAsync();
         reset.Model.Username = "nanshan";
         reset.Model.Captcha = captcha == "1234" ? "4321" : "1234";
-        await Do(() => reset.NextStepCommand.Execute(2));
+        await app.Do(() => reset.NextStepCommand.Execute(2));
         await app.Until(() => (console += app.TakeConsole()).Contains("图形验证码错误"), "wrong captcha refused");
         Assert.Equal(1, reset.Step);
 
         reset.Model.Captcha = await CaptchaAsync();
-        await Do(() => reset.NextStepCommand.Execute(2));
+        await app.Do(() => reset.NextStepCommand.Execute(2));
         await app.Until(() => reset.Step == 2, "step 2");
         Assert.Equal("13800000002", reset.Model.PhoneNumber);
-        await Run(reset.SendVerifyCodeCommand);
+        await app.Run(reset.SendVerifyCodeCommand);
         await app.Until(() => reset.SendVerifyCodeRemainSeconds > 0, "code sent");
         reset.Model.VerifyCode = app.Store.Codes.LastSent("reset:1002");
-        await Do(() => reset.NextStepCommand.Execute(3));
+        await app.Do(() => reset.NextStepCommand.Execute(3));
         await app.Until(() => reset.Step == 3, "step 3");
         reset.Model.Password = reset.Model.Confirm = "Abcd5678";
-        await Do(() => reset.NextStepCommand.Execute(4));
+        await app.Do(() => reset.NextStepCommand.Execute(4));
         await app.Until(() => reset.Step == 4, "password reset");
         Assert.Equal("Abcd5678", app.Store.Users.Single(u => u.Id == 1002).Password);
     }
@@ -144,11 +139,11 @@ public class AccountJobTests(AppFixture app)
         var user = new UserRecord { Id = 1099, Username = "yuexiu", Password = "Yuexiu123", PhoneNumber = "13800000003", Name = "黄先生", CustomerId = 3003 };
         app.Store.Users.Add(user);
         var token = await app.Get<IAccountService>().GrantTokenAsync("password", new TokenRequestDto { Username = "yuexiu", Password = "Yuexiu123" });
-        await Do(() => PreferenceService.SetToken(token));
+        await app.Do(() => PreferenceService.SetToken(token));
         var mine = app.Tab<MineViewModel>();
-        await Run(mine.RefreshCommand);
+        await app.Run(mine.RefreshCommand);
         await app.Until(() => mine.UserInfoModel.CustomerName == "越秀粮油店", "Mine overview");
-        await Run(mine.UserInfoCommand);
+        await app.Run(mine.UserInfoCommand);
         var info = Assert.IsType<UserInfoViewModel>(Assert.IsType<UserInfoPage>(app.Current).BindingContext);
         Assert.Equal(("越秀粮油店", "138 0000 0003"), (info.UserInfoModel.CustomerName, info.UserInfoModel.EmployeePhone));
 
@@ -159,14 +154,14 @@ public class AccountJobTests(AppFixture app)
         await app.Until(() => app.Current is DeregisterPage, "deregister page");
         var de = (DeregisterViewModel)app.Current.BindingContext;
         de.Model.ToggleAgreeTermsCommand.Execute(null);
-        await Run(de.NextStepCommand, "step2");
+        await app.Run(de.NextStepCommand, "step2");
         Assert.Equal("step2", de.CurrentStep);
-        await Run(de.SendVerifyCodeCommand);
+        await app.Run(de.SendVerifyCodeCommand);
         await app.Until(() => de.SendVerifyCodeRemainSeconds > 0, "code sent");
         de.Model.VerifyCode = app.Store.Codes.LastSent("13800000003");
-        await Run(de.NextStepCommand, "step3");
+        await app.Run(de.NextStepCommand, "step3");
         Assert.Equal("step3", de.CurrentStep);
-        await Run(de.SubmitCommand);
+        await app.Run(de.SubmitCommand);
         Assert.NotNull(user.DeregisterTime);
         Assert.False(PreferenceService.IsAuthenticated);
     }

@@ -105,6 +105,14 @@ public sealed class AppFixture : IAsyncLifetime
         Assert.Fail("Timed out waiting for: " + what);
     }
 
+    /// <summary>Runs an async command on the main thread, as a tap on its button does.</summary>
+    public Task Run(System.Windows.Input.ICommand command, object parameter = null) => Ui(() => ((CommunityToolkit.Mvvm.Input.IAsyncRelayCommand)command).ExecuteAsync(parameter));
+
+    public Task Do(Action action) => Ui(() => { action(); return Task.CompletedTask; });
+
+    /// <summary>The HTML the page's Blazor view rendered last.</summary>
+    public static string Html(Element page) => System.Net.WebUtility.HtmlDecode(page.GetVisualTreeDescendants().OfType<Microsoft.AspNetCore.Components.WebView.Maui.BlazorWebView>().Single().Html);
+
     /// <summary>The open popup of that type shown with ShowPopupAsync (the page it is shown over keeps it among its resource listeners).</summary>
     public T ShownPopup<T>() => ((IEnumerable<Delegate>)typeof(Element).GetField("_changeHandlers", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
         .GetValue(Window.Page) ?? []).Select(d => d.Target).OfType<T>().LastOrDefault();

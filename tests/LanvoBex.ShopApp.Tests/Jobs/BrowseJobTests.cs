@@ -10,8 +10,6 @@ namespace LanvoBex.ShopApp.Tests.Jobs;
 [Collection(JobsCollection.Name)]
 public class BrowseJobTests(AppFixture app)
 {
-    Task Do(Action action) => app.Ui(() => { action(); return Task.CompletedTask; });
-
     [Fact]
     public async Task The_product_list_shows_the_server_order_of_the_chosen_sort_and_stock_filter()
     {
@@ -33,13 +31,13 @@ public class BrowseJobTests(AppFixture app)
 
         Assert.Contains(app.Store.Products, p => p.Stock == 0);
         await Expect(p => p.Sales, false, false, "best sellers first");
-        await Do(() => filter.ChangeSortCommand.Execute("price"));
+        await app.Do(() => filter.ChangeSortCommand.Execute("price"));
         await Expect(p => p.MinUnit.Price, false, false, "dearest first");
-        await Do(() => filter.ChangeSortCommand.Execute("price"));
+        await app.Do(() => filter.ChangeSortCommand.Execute("price"));
         await Expect(p => p.MinUnit.Price, true, false, "cheapest first");
-        await Do(() => filter.ToggleStockFilterCommand.Execute(null));
+        await app.Do(() => filter.ToggleStockFilterCommand.Execute(null));
         await Expect(p => p.MinUnit.Price, true, true, "cheapest in stock first");
-        await Do(() => filter.ChangeSortCommand.Execute("sales"));
+        await app.Do(() => filter.ChangeSortCommand.Execute("sales"));
         await Expect(p => p.Sales, false, true, "best sellers in stock first");
         await app.Ui(() => Shell.Current.GoToAsync(".."));
     }
@@ -54,14 +52,14 @@ public class BrowseJobTests(AppFixture app)
             app.Store.MallOpen = false;
             await app.SignInAsync();
             await app.Until(() => Notice() != null, "closed-mall notice");
-            await Do(() => Notice().GetVisualTreeDescendants().OfType<ImageButton>().Single().SendClicked());
+            await app.Do(() => Notice().GetVisualTreeDescendants().OfType<ImageButton>().Single().SendClicked());
             await app.Until(() => Notice() == null, "notice left");
             Assert.False(PreferenceService.IsAuthenticated);
 
             await app.SignInAsync();
             await app.Until(() => Notice() != null, "closed-mall notice again");
             app.Store.MallOpen = true;
-            await Do(() => Notice().GetVisualTreeDescendants().OfType<Button>().Single(b => b.Text == "点击刷新").SendClicked());
+            await app.Do(() => Notice().GetVisualTreeDescendants().OfType<Button>().Single(b => b.Text == "点击刷新").SendClicked());
             await app.Until(() => Notice() == null, "notice gone once the mall opens");
             Assert.True(PreferenceService.IsAuthenticated);
         }

@@ -1,5 +1,3 @@
-using System.Net;
-using CommunityToolkit.Mvvm.Input;
 using LanvoBex.Mobile.Framework.Helper;
 using LanvoBex.Mobile.Shared.Components;
 using LanvoBex.ShopApp.Models;
@@ -9,7 +7,6 @@ using LanvoBex.ShopApp.ViewModels.Promotion;
 using LanvoBex.ShopApp.Views;
 using LanvoBex.ShopApp.Views.Common;
 using LanvoBex.ShopApp.Views.Promotion;
-using Microsoft.AspNetCore.Components.WebView.Maui;
 using ZXing.Net.Maui;
 using ZXing.Net.Maui.Controls;
 
@@ -20,9 +17,6 @@ namespace LanvoBex.ShopApp.Tests.Jobs;
 [Collection(JobsCollection.Name)]
 public class CatalogJobTests(AppFixture app)
 {
-    Task Run(System.Windows.Input.ICommand command, object parameter = null) => app.Ui(() => ((IAsyncRelayCommand)command).ExecuteAsync(parameter));
-
-    static string Html(Element page) => WebUtility.HtmlDecode(page.GetVisualTreeDescendants().OfType<BlazorWebView>().Single().Html);
 
     /// <summary>J12: a shelf link to a third-level category, then a tap on another primary category.</summary>
     [Fact]
@@ -34,12 +28,12 @@ public class CatalogJobTests(AppFixture app)
         var page = await AccountJobTests.TabPageAsync<ProductCategoryPage>(app);
         await app.Until(() => category.PrimaryCategories.SingleOrDefault(c => c.IsSelected)?.Id == 10
                               && category.SecondaryCategories.Any(c => c.IsSelected && c.Id == 11), "category levels");
-        await app.Until(() => Html(page).Contains("高筋面粉 2.5kg"), "third-level products");
-        Assert.DoesNotContain("五常大米", Html(page));
+        await app.Until(() => AppFixture.Html(page).Contains("高筋面粉 2.5kg"), "third-level products");
+        Assert.DoesNotContain("五常大米", AppFixture.Html(page));
 
-        await Run(category.SelectPrimaryCategoryCommand, category.PrimaryCategories.Single(c => c.Id == 20));
-        await app.Until(() => category.SecondaryCategories.Any(c => c.Name == "饮用水") && Html(page).Contains("矿泉水 550ml"), "drinks");
-        Assert.DoesNotContain("高筋面粉", Html(page));
+        await app.Run(category.SelectPrimaryCategoryCommand, category.PrimaryCategories.Single(c => c.Id == 20));
+        await app.Until(() => category.SecondaryCategories.Any(c => c.Name == "饮用水") && AppFixture.Html(page).Contains("矿泉水 550ml"), "drinks");
+        Assert.DoesNotContain("高筋面粉", AppFixture.Html(page));
     }
 
     /// <summary>J13: the search page offers the hot words; picking one lists the products matching it.</summary>
@@ -47,13 +41,13 @@ public class CatalogJobTests(AppFixture app)
     public async Task A_hot_word_picked_on_the_search_page_lists_the_matching_products()
     {
         await app.SignInAsync();
-        await Run(SearchCommonViewModel.Default.SearchCommand);
+        await app.Run(SearchCommonViewModel.Default.SearchCommand);
         var page = Assert.IsType<SearchPage>(app.Current);
         var search = Assert.IsType<SearchViewModel>(page.BindingContext);
         await app.Until(() => search.HotsColloction.Any(h => h.KeyWords == "花生油"), "hot words");
         await app.Ui(() => { var hot = search.HotsColloction.First(h => h.KeyWords == "花生油"); hot.SelectCommand.Execute(hot); return Task.CompletedTask; });
-        await app.Until(() => search.IsShowSearchResult && Html(page).Contains("金龙鱼花生油 5L"), "search results");
-        Assert.DoesNotContain("五常大米", Html(page));
+        await app.Until(() => search.IsShowSearchResult && AppFixture.Html(page).Contains("金龙鱼花生油 5L"), "search results");
+        Assert.DoesNotContain("五常大米", AppFixture.Html(page));
     }
 
     /// <summary>J21, J16, J17: the recommended list is the best sellers; one collected shows so in its detail and among the favorites until removed there.</summary>
@@ -62,22 +56,22 @@ public class CatalogJobTests(AppFixture app)
     {
         await app.SignInAsync();
         var suggestions = ProductSuggestionProvider.Default;
-        await Run(suggestions.RefreshCommand);
+        await app.Run(suggestions.RefreshCommand);
         var best = app.Store.Products.MaxBy(p => p.Sales).Id;
         ProductItemDataModel item = null;
         await app.Until(() => (item = suggestions.Items.FirstOrDefault())?.Id == best, "recommended products, best seller first");
         Assert.False(item.IsCollected);
-        await Run(item.CollectCommand);
+        await app.Run(item.CollectCommand);
         Assert.True(item.IsCollected);
         Assert.Contains(item.Id, app.Store.Favorites[PreferenceService.UserId]);
-        await Run(item.GotoDetailCommand);
+        await app.Run(item.GotoDetailCommand);
         var detail = Assert.IsType<ProductDetailPage>(app.Current);
-        await app.Until(() => Html(detail).Contains(item.Name) && Html(detail).Contains("已收藏"), "product detail, collected");
+        await app.Until(() => AppFixture.Html(detail).Contains(item.Name) && AppFixture.Html(detail).Contains("已收藏"), "product detail, collected");
 
         await app.Ui(() => RouterHelper.GotoAsync<ProductFavoritePage>());
         var favorites = Assert.IsType<ProductFavoriteViewModel>(app.Current.BindingContext);
         await app.Until(() => favorites.Items.Any(p => p.Id == item.Id), "favorites");
-        await Run(favorites.RemoveCommand, favorites.Items.Single(p => p.Id == item.Id));
+        await app.Run(favorites.RemoveCommand, favorites.Items.Single(p => p.Id == item.Id));
         Assert.DoesNotContain(favorites.Items, p => p.Id == item.Id);
         Assert.DoesNotContain(item.Id, app.Store.Favorites[PreferenceService.UserId]);
     }
@@ -102,7 +96,7 @@ public class CatalogJobTests(AppFixture app)
     public async Task A_scanned_barcode_opens_its_product_detail_and_an_unknown_one_is_reported()
     {
         await app.SignInAsync();
-        await Run(SearchCommonViewModel.Default.ScanCodeCommand);
+        await app.Run(SearchCommonViewModel.Default.ScanCodeCommand);
         var scan = Assert.IsType<BarcodeScanPage>(app.Window.Navigation.ModalStack.LastOrDefault());
         var reader = scan.FindByName<CameraBarcodeReaderView>("ReaderView");
         Task Scan(string code)
@@ -120,6 +114,6 @@ public class CatalogJobTests(AppFixture app)
 
         await app.Ui(() => Scan("6901234500041"));
         await app.Until(() => app.Current is ProductDetailPage && app.Window.Navigation.ModalStack.Count == 0, "detail page");
-        await app.Until(() => Html(app.Current).Contains("高筋面粉 2.5kg"), "product detail");
+        await app.Until(() => AppFixture.Html(app.Current).Contains("高筋面粉 2.5kg"), "product detail");
     }
 }

@@ -1,7 +1,6 @@
 using CommunityToolkit.Mvvm.Input;
 using LanvoBex.ShopApp.ViewModels;
 using LanvoBex.ShopApp.Views;
-using Microsoft.AspNetCore.Components.WebView.Maui;
 
 namespace LanvoBex.ShopApp.Tests.Jobs;
 
@@ -26,6 +25,6 @@ public class CouponJobTests(AppFixture app)
 
         await app.Ui(() => ((IAsyncRelayCommand)PromotionCommonViewModel.Default.GotoCommand).ExecuteAsync("coupon/my"));
         var mine = Assert.IsType<CouponNormalListPage>(app.Current);
-        await app.Until(() => System.Net.WebUtility.HtmlDecode(mine.GetVisualTreeDescendants().OfType<BlazorWebView>().Single().Html).Contains("花生油立减 20"), "my coupons");
+        await app.Until(() => AppFixture.Html(mine).Contains("花生油立减 20"), "my coupons");
     }
 }

@@ -8,7 +8,6 @@ using LanvoBex.ShopApp.ViewModels.Sales;
 using LanvoBex.ShopApp.Views;
 using LanvoBex.ShopApp.Views.Sales;
 using LanvoBex.ShopServer;
-using Microsoft.AspNetCore.Components.WebView.Maui;
 using Mopups.Services;
 
 namespace LanvoBex.ShopApp.Tests.Jobs;
@@ -17,7 +16,6 @@ namespace LanvoBex.ShopApp.Tests.Jobs;
 [Collection(JobsCollection.Name)]
 public class CouponListJobTests(AppFixture app)
 {
-    static string Html(Page page) => System.Net.WebUtility.HtmlDecode(page.GetVisualTreeDescendants().OfType<BlazorWebView>().Single().Html);
 
     /// <summary>J11 and J41: the shelf's pop-up shows the coupon held once a day; tapping it lists the coupon's products.</summary>
     [Fact]
@@ -35,8 +33,8 @@ public class CouponListJobTests(AppFixture app)
             var popup = (CouponPopupViewModel)MopupService.Instance.PopupStack.OfType<CouponPopup>().Single().BindingContext;
 
             await app.Ui(() => ((IAsyncRelayCommand)popup.Items[0].Command).ExecuteAsync(null));
-            await app.Until(() => app.Current is CouponProductPage page && Html(page).Contains("金龙鱼花生油"), "coupon products");
-            Assert.DoesNotContain("五常大米", Html(app.Current));
+            await app.Until(() => app.Current is CouponProductPage page && AppFixture.Html(page).Contains("金龙鱼花生油"), "coupon products");
+            Assert.DoesNotContain("五常大米", AppFixture.Html(app.Current));
             var record = await app.Get<ILocalDataService>().GetAsync<CouponPopupRecordEntity>(r => r.UserId == 1001);
             Assert.Equal(1, record.TimesOfDate);
 
@@ -65,11 +63,11 @@ public class CouponListJobTests(AppFixture app)
         await app.Ui(() => ((IAsyncRelayCommand)PromotionCommonViewModel.Default.GotoCommand).ExecuteAsync("coupon/invalid"));
         var page = Assert.IsType<CouponInvalidListPage>(app.Current);
         await app.Until(() => page.Viewmodel.UsedCount == used && page.Viewmodel.ExpiredCount == expired, "counts");
-        await app.Until(() => Html(page).Contains("新人券 5 元") && Html(page).Contains("已使用"), "used tab");
+        await app.Until(() => AppFixture.Html(page).Contains("新人券 5 元") && AppFixture.Html(page).Contains("已使用"), "used tab");
 
         await app.Ui(() => { page.Viewmodel.ChangeTabCommand.Execute("1"); return Task.CompletedTask; });
-        await app.Until(() => Html(page).Contains("满100减10") && Html(page).Contains("已过期"), "expired tab");
-        Assert.DoesNotContain("已使用", Html(page));
+        await app.Until(() => AppFixture.Html(page).Contains("满100减10") && AppFixture.Html(page).Contains("已过期"), "expired tab");
+        Assert.DoesNotContain("已使用", AppFixture.Html(page));
     }
 
     /// <summary>J40: the product page's coupons are the ones that apply to the product, and one is received.</summary>

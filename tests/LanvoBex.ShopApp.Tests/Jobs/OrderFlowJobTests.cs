@@ -10,7 +10,6 @@ using LanvoBex.ShopApp.Services;
 using LanvoBex.ShopApp.ViewModels;
 using LanvoBex.ShopApp.ViewModels.Orders;
 using LanvoBex.ShopApp.Views.Orders;
-using Microsoft.AspNetCore.Components.WebView.Maui;
 
 namespace LanvoBex.ShopApp.Tests.Jobs;
 
@@ -99,7 +98,7 @@ public class OrderFlowJobTests(AppFixture app)
         var list = Assert.IsType<AfterSaleListPage>(app.Current);
         var sales = (AfterSaleListViewModel)list.BindingContext;
         await app.Until(() => sales.ItemsSource.Any(i => i.OrderId == placed.SedoId)
-                              && System.Net.WebUtility.HtmlDecode(list.GetVisualTreeDescendants().OfType<BlazorWebView>().Single().Html).Contains("退款详情"), "after-sale list");
+                              && AppFixture.Html(list).Contains("退款详情"), "after-sale list");
         await app.Ui(() => sales.RefundDetailCommand.ExecuteAsync(sales.ItemsSource.Single(i => i.OrderId == placed.SedoId)));
         var refund = Assert.IsType<RefundDetailViewModel>(app.Current.BindingContext);
         await app.Until(() => refund.Model.RefundAmount == 20m && refund.Model.AlreadyPaidAmount == 35.5m, "refund detail");

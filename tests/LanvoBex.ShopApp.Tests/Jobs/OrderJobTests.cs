@@ -11,7 +11,6 @@ using LanvoBex.ShopApp.Messages;
 using CommunityToolkit.Mvvm.Messaging;
 using LanvoBex.ShopApp.Models.Orders;
 using LanvoBex.ShopApp.Views.Sales;
-using Microsoft.AspNetCore.Components.WebView.Maui;
 using Mopups.Services;
 
 namespace LanvoBex.ShopApp.Tests.Jobs;
@@ -92,7 +91,7 @@ public class OrderJobTests(AppFixture app)
         // J28: the Mine tab's "to ship" counter opens the list, which shows the order; its row opens the detail.
         await app.Ui(() => app.Tab<MineViewModel>().GoOrderListCommand.ExecuteAsync("1"));
         var orders = Assert.IsType<OrderListPage>(app.Current);
-        await app.Until(() => System.Net.WebUtility.HtmlDecode(orders.GetVisualTreeDescendants().OfType<BlazorWebView>().Single().Html).Contains(placed.BillNo), "order list");
+        await app.Until(() => AppFixture.Html(orders).Contains(placed.BillNo), "order list");
         await app.Ui(() => RouterHelper.GotoAsync<OrderDetailPage>(null, true, new() { [OrdersDetailViewModel.ParamOrderId] = placed.Id }));
         var detail = Assert.IsAssignableFrom<OrdersDetailViewModel>(app.Current.BindingContext);
         await app.Until(() => detail.Model.OrderState == OrderStatus.PendingShipment, "order detail");
