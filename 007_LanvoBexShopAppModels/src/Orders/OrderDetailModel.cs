@@ -187,6 +187,24 @@ namespace LanvoBex.ShopApp.Models.Orders
         private string _deliveryAddress = null!;
 
         /// <summary>
+        /// 收货人
+        /// </summary>
+        [ObservableProperty()]
+        private string? _contactor;
+
+        /// <summary>
+        /// 联系电话
+        /// </summary>
+        [ObservableProperty()]
+        private string? _telePhone;
+
+        /// <summary>
+        /// 派送方式
+        /// </summary>
+        [ObservableProperty()]
+        private string? _deliveryTypeName;
+
+        /// <summary>
         /// 发货时间
         /// </summary>
         [ObservableProperty()]

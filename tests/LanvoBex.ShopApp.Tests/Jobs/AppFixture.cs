@@ -113,6 +113,12 @@ public sealed class AppFixture : IAsyncLifetime
     /// <summary>The HTML the page's Blazor view rendered last.</summary>
     public static string Html(Element page) => System.Net.WebUtility.HtmlDecode(page.GetVisualTreeDescendants().OfType<Microsoft.AspNetCore.Components.WebView.Maui.BlazorWebView>().Single().Html);
 
+    /// <summary>The text of the page's shown labels, each label's spans joined, one label a line.</summary>
+    public static string Texts(Element page) => string.Join("\n", page.GetVisualTreeDescendants().OfType<Label>().Where(l => l.IsVisible).Select(l => l.FormattedText == null ? l.Text : string.Concat(l.FormattedText.Spans.Select(s => s.Text))));
+
+    /// <summary>The page's button with that text.</summary>
+    public static Button Button(Element page, string text) => page.GetVisualTreeDescendants().OfType<Button>().Single(b => b.Text == text);
+
     /// <summary>The open popup of that type shown with ShowPopupAsync (the page it is shown over keeps it among its resource listeners).</summary>
     public T ShownPopup<T>() => ((IEnumerable<Delegate>)typeof(Element).GetField("_changeHandlers", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
         .GetValue(Window.Page) ?? []).Select(d => d.Target).OfType<T>().LastOrDefault();

@@ -41,7 +41,7 @@ public class OrderJobTests(AppFixture app)
 
         var order = Assert.IsType<OrderViewModel>(Assert.IsType<OrderPage>(app.Current).BindingContext);
         await app.Until(() => order.IsOrderEnabled, "settlement");
-        Assert.Equal(51m + 10m, order.Model.ActualPayment);
+        Assert.Contains("实付：￥61", AppFixture.Texts(app.Current));
         await app.Ui(() => { order.SubmitOrderCommand.Execute(null); return Task.CompletedTask; });
         await app.Until(() => app.Current is PayOrderPage, "pay page");
         var pay = (PayOrderViewModel)app.Current.BindingContext;
@@ -55,9 +55,12 @@ public class OrderJobTests(AppFixture app)
         await app.Ui(() => RouterHelper.GotoAsync<OrderDetailPage>(null, true, new() { [OrdersDetailViewModel.ParamOrderId] = pay.OrderId }));
         var detail = Assert.IsAssignableFrom<OrdersDetailViewModel>(app.Current.BindingContext);
         await app.Until(() => detail.Model.OrderState == OrderStatus.PendingPayment, "order detail");
+        var page = app.Current;
+        Assert.All(new[] { "待付款", placed.Address, placed.Contactor, placed.TelePhone, "高筋面粉 2.5kg", "￥25.5x2.0袋" }, t => Assert.Contains(t, AppFixture.Texts(page)));
+        Assert.Equal((true, true, false), (AppFixture.Button(page, "立即支付").IsVisible, AppFixture.Button(page, "取消订单").IsVisible, AppFixture.Button(page, "确认收货").IsVisible));
         Console.SetIn(new StringReader("确认\n"));
-        await app.Ui(() => detail.CancelOrderCommand.ExecuteAsync(null));
-        await app.Until(() => detail.Model.OrderState == OrderStatus.Cancelled, "cancelled");
+        await app.Run(AppFixture.Button(page, "取消订单").Command);
+        await app.Until(() => AppFixture.Texts(page).Contains("已取消") && !AppFixture.Button(page, "取消订单").IsVisible, "cancelled");
         Assert.Equal(4, placed.Status);
 
         // J34: buy the cancelled order again.
@@ -99,6 +102,9 @@ public class OrderJobTests(AppFixture app)
         var apply = Assert.IsType<AfterSaleApplyViewModel>(Assert.IsType<AfterSaleApplyPage>(app.Current).BindingContext);
         await app.Until(() => apply.Model.Specs.Count == 1 && apply.Model.OnlyRefundCalculateState == RefundCalculateState.Reject, "after-sale form");
         Assert.Equal(0m, apply.Model.OnlyRefundMaxAmount);
+        var add = app.Current.GetVisualTreeDescendants().OfType<Image>().Single(i => i.Source is FileImageSource { File: "icon_add_quantity" }).GestureRecognizers.OfType<TapGestureRecognizer>().Single();
+        await app.Do(() => add.Command.Execute(add.CommandParameter));
+        Assert.Equal(1, apply.Model.Specs.Single().Details.Single().ReturnQuantity);
         app.TakeConsole();
         apply.Model.OnlyRefundAmount = 0;
         await app.Ui(() => apply.SubmitAfterSaleCommand.ExecuteAsync(null));

@@ -108,6 +108,7 @@ public static class OrderExtension
                       OriginalPrice = detail.OriginalPrice,
                       Price = detail.Price,
                       Quantity = detail.Qty,
+                      UnitName = detail.UnitName,
                       LimitPurchaseQty = detail.IsMiaosha ? detail.MiaoshaLimitCount : 0m,
                       TotalLimitPurchaseQty = detail.IsSpecial ? detail.SpecialLimitCount : 0m,
                       MinPurchaseQty = detail.SpecialStartCount,

@@ -101,9 +101,9 @@ namespace LanvoBex.ShopApp.Views.Orders
             };
             Grid.SetRow(details, 1);
             details.SetBinding(BindableLayout.ItemsSourceProperty, "Details");
-            // Each entry in the bound Details list is rendered by LoadProductDetailItem as a new
-            // row in the stack.
-            BindableLayout.SetItemTemplate(details, new DataTemplate(LoadProductDetailItem));
+            // Each entry in the bound Details list is rendered by the detail-line template as a new
+            // row in the stack; the page is its parent, for resources and the view model.
+            BindableLayout.SetItemTemplate(details, new DataTemplate(() => new hz.ia { parentValues = new object[] { this } }.LoadDataTemplate()));
             infoGrid.Children.Add(details);
 
             grid.Children.Add(infoGrid);

@@ -12,6 +12,8 @@ public partial class AfterSaleApplyPage : ToolbarPage
     {
         internal sealed partial class ia
         {
+            internal object[] parentValues;
+
             internal object LoadDataTemplate()
             {
                 // There are three auto-height rows: the price and badge line, the received and
@@ -88,7 +90,7 @@ public partial class AfterSaleApplyPage : ToolbarPage
                 // The entry and both step buttons act on the same ReturnQuantity, so a typed value
                 // and a tap on a button change one number.
                 quantityEntry.SetBinding(Entry.TextProperty, "ReturnQuantity");
-                quantityEntry.KeyboardExt = KeyboardExt.Numeric;
+                quantityEntry.KeyboardExt = KeyboardExt.ForceInteger;
                 stepperLayout.Children.Add(quantityEntry);
                 stepperLayout.Children.Add(CreateStepButton("icon_add_quantity", FindReference("ViewModel"), "AddReturnQuantityCommand"));
                 quantityGrid.Children.Add(stepperLayout);

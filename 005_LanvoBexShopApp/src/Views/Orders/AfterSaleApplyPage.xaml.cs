@@ -23,6 +23,7 @@ namespace LanvoBex.ShopApp.Views.Orders
         {
             // Builds the controls declared in the page's XAML; they are null until this runs.
             InitializeComponent();
+            BindableLayout.SetItemTemplate(SpecsLayout, new DataTemplate(LoadProductItem));
         }
     }
 }

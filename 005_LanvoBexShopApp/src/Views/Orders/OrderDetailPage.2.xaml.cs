@@ -85,9 +85,9 @@ public partial class OrderDetailPage: ToolbarPage
         };
         Grid.SetRow(unitsLayout, 1);
         unitsLayout.SetBinding(BindableLayout.ItemsSourceProperty, "Units");
-        // Each unit becomes its own view built by LoadUnitView, stacked with no spacing under the
-        // name.
-        BindableLayout.SetItemTemplate(unitsLayout, new DataTemplate(LoadUnitView));
+        // Each unit becomes its own view built by the unit template, stacked with no spacing under
+        // the name.
+        BindableLayout.SetItemTemplate(unitsLayout, CreateChildUnitTemplate());
         nameLayout.Children.Add(unitsLayout);
         itemLayout.Children.Add(nameLayout);
 

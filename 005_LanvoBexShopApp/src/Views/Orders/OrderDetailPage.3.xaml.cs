@@ -1,10 +1,8 @@
 using LanvoBex.Mobile.Framework;
 using LanvoBex.Mobile.Framework.Extensions;
-using LanvoBex.Mobile.Shared.Extensions;
 using LanvoBex.ShopApp.Data.Enums.Orders;
 using LanvoBex.ShopApp.ViewModels.Orders;
 using LanvoBex.ShopApp.Views.Base;
-using LanvoBex.ShopApp.Views.Dialogs;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Shapes;
 using Microsoft.Maui.Graphics;
@@ -76,8 +74,8 @@ public partial class OrderDetailPage : ToolbarPage
             var details = new VerticalStackLayout();
             Grid.SetRow(details, 1);
             details.SetBinding(BindableLayout.ItemsSourceProperty, "Details");
-            // Detail lines are built from Details with their own template.
-            BindableLayout.SetItemTemplate(details, CreateDetailItemTemplate());
+            // Detail lines are built from Details with the page's price-line template.
+            BindableLayout.SetItemTemplate(details, (DataTemplate)LookupStaticResource("OrderDetailPriceTemplate"));
             grid.Children.Add(details);
 
             // Dash lengths scale with stroke thickness, so {2, 2} at thickness 6 draws 12-unit

@@ -17,6 +17,7 @@ public partial class OrderDetailPage: ToolbarPage {
 
 	public OrderDetailPage() {
 		InitializeComponent();
+		BindableLayout.SetItemTemplate(ProductsLayout, new DataTemplate(LoadOrderItemView));
 	}
 
 	/// <summary>

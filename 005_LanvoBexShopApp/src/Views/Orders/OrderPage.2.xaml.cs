@@ -76,7 +76,7 @@ public partial class OrderPage : ToolbarPage, IHasStatusBarBehavior
             // Each unit becomes one line from the unit template, stacked without gaps under the
             // name.
             units.SetBinding(BindableLayout.ItemsSourceProperty, "Units");
-            BindableLayout.SetItemTemplate(units, CreateUnitTemplate());
+            BindableLayout.SetItemTemplate(units, CreateProductGroupTemplate());
             details.Children.Add(units);
 
             grid.Children.Add(details);

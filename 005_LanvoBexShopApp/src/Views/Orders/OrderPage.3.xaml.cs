@@ -65,7 +65,7 @@ public partial class OrderPage : ToolbarPage, IHasStatusBarBehavior
             // Each detail becomes a row inside this entry; an empty or null Details collection
             // leaves the row with no height because the row is Auto.
             details.SetBinding(BindableLayout.ItemsSourceProperty, "Details");
-            BindableLayout.SetItemTemplate(details, CreateProductDetailTemplate());
+            BindableLayout.SetItemTemplate(details, CreateOrderItemTemplate());
             grid.Children.Add(details);
 
             //最后一项不显示分隔线

@@ -12,18 +12,13 @@ namespace LanvoBex.ShopApp.Views.Orders;
 [ShellRoute("order")]
 public partial class OrderPage : ToolbarPage, IHasStatusBarBehavior
 {
-	public OrderPage()
-	{
-		InitializeComponent();
-	}
-
 	/// <summary>
 	/// 订单商品项模板
 	/// </summary>
 	private DataTemplate CreateOrderItemTemplate()
 	{
 		// Each item gets its own grid from this factory; resources are resolved per item via
-		// FindResource.
+		// GetResource.
 		return new DataTemplate(() =>
 		{
 			var grid = new Grid
@@ -49,7 +44,7 @@ public partial class OrderPage : ToolbarPage, IHasStatusBarBehavior
 			var priceLabel = new Label
 			{
 				FontSize = 14,
-				TextColor = (Color)FindResource("TextColor666Dark")
+				TextColor = (Color)GetResource("TextColor666Dark")
 			};
 			var priceText = new FormattedString();
 			priceText.Spans.Add(new Span { Text = "￥" });
@@ -73,7 +68,7 @@ public partial class OrderPage : ToolbarPage, IHasStatusBarBehavior
 			{
 				Padding = new Thickness(4, 0),
 				FontSize = 12,
-				TextColor = (Color)FindResource("TextColor666Dark")
+				TextColor = (Color)GetResource("TextColor666Dark")
 			};
 			var originalPriceText = new FormattedString();
 			originalPriceText.Spans.Add(new Span { Text = "￥" });
@@ -118,9 +113,9 @@ public partial class OrderPage : ToolbarPage, IHasStatusBarBehavior
 			Grid.SetRow(descLabel, 1);
 			// Collapses the description row when Desc is null or empty, so items without a
 			// description take no extra height.
-			descLabel.SetBinding(VisualElement.IsVisibleProperty, new Binding("Desc", converter: (IValueConverter)FindResource("IsStringNotNullOrEmptyConverter")));
+			descLabel.SetBinding(VisualElement.IsVisibleProperty, new Binding("Desc", converter: (IValueConverter)GetResource("IsStringNotNullOrEmptyConverter")));
 			descLabel.SetBinding(Label.TextProperty, "Desc");
-			descLabel.TextColor = (Color)FindResource("TextColor666Dark");
+			descLabel.TextColor = (Color)GetResource("TextColor666Dark");
 			grid.Children.Add(descLabel);
 
 			// 虚线分隔
@@ -134,7 +129,7 @@ public partial class OrderPage : ToolbarPage, IHasStatusBarBehavior
 			Grid.SetColumnSpan(divider, 2);
 			// Shown only when IsLast is false, so the dashed divider is hidden after the last
 			// item; relies on the InvertedBoolConvert resource flipping the bool.
-			divider.SetBinding(VisualElement.IsVisibleProperty, new Binding("IsLast", converter: (IValueConverter)FindResource("InvertedBoolConvert")));
+			divider.SetBinding(VisualElement.IsVisibleProperty, new Binding("IsLast", converter: (IValueConverter)GetResource("InvertedBoolConvert")));
 			divider.Stroke = new SolidColorBrush(new Color(0.93333334f, 0.93333334f, 0.93333334f, 1f));
 			// Dashes and gaps of 2 each, measured in units of StrokeThickness, so with thickness 4
 			// each dash and gap is 8 wide.
@@ -152,7 +147,7 @@ public partial class OrderPage : ToolbarPage, IHasStatusBarBehavior
 	/// application lookup uses the indexer, so a key missing from both throws rather than returning
 	/// null.
 	/// </summary>
-	private object FindResource(string key)
+	private object GetResource(string key)
 	{
 		if (Resources.TryGetValue(key, out var value))
 			return value;

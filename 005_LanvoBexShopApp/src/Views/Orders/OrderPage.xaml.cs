@@ -13,6 +13,7 @@ public partial class OrderPage : ToolbarPage, IHasStatusBarBehavior
     public OrderPage()
     {
         InitializeComponent();
+        BindableLayout.SetItemTemplate(ProductsLayout, CreateProductTemplate());
     }
     
     /// <summary>
