@@ -164,9 +164,9 @@ public static class BaseDataEndpoints
             return true;
         });
 
+        // Guests see the shelf too: its links send them to the login page.
         app.On("GET", "/api/v1/shelf/skeleton", c =>
         {
-            _ = c.User;
             if (s.Shelf == null)
             {
                 return Results.NotFound();
@@ -175,14 +175,21 @@ public static class BaseDataEndpoints
             {
                 return Results.StatusCode(503);
             }
+            // The skeleton is JSON served under a name that carries its id and version; its images
+            // are "![](key)" tags, and the answer carries their addresses.
+            var host = $"{c.Http.Request.Scheme}://{c.Http.Request.Host}";
+            var file = $"shelf_{s.Shelf.Id}_{s.Shelf.Version}.json";
+            var images = new Dictionary<string, string>();
+            var sections = s.Shelf.Sections.Select(t => new { t.Title, Items = t.Links.Select(l => ShelfItem(s, l, host, images)).ToList() }).ToList();
+            s.Images[file] = System.Text.Encoding.UTF8.GetBytes(Newtonsoft.Json.JsonConvert.SerializeObject(new { s.Shelf.Id, s.Shelf.Version, Sections = sections }));
             return new ShelfSkeletonInfoDto
             {
                 Id = s.Shelf.Id,
-                Url = $"{c.Http.Request.Scheme}://{c.Http.Request.Host}/files/{s.Shelf.File}",
-                File = s.Shelf.File,
+                Url = $"{host}/files/{file}",
+                File = file,
                 SearchText = s.Shelf.SearchText,
                 Maintenance = false,
-                Images = new(),
+                Images = images,
                 Popups = s.Shelf.Popups.Select(p => new ShelfCouponPopupDto
                 {
                     Type = (ShelfCouponPopupType)p.Type, Delay = p.Delay, ShowTimes = p.ShowTimes,
@@ -190,6 +197,21 @@ public static class BaseDataEndpoints
                 }).ToList(),
             };
         });
+    }
+
+    /// <summary>A product link shows the product's name and photo, a category link its deepest category's name.</summary>
+    private static object ShelfItem(ShopStore s, ShelfLinkRecord link, string host, Dictionary<string, string> images)
+    {
+        var code = link.Url.Split('?')[0];
+        var query = System.Web.HttpUtility.ParseQueryString(link.Url[code.Length..]);
+        if (code == "Product")
+        {
+            var product = s.Product(long.Parse(query["id"]));
+            images[$"product{product.Id}"] = host + product.Photo;
+            return new { product.Name, link.Url, Image = $"![](product{product.Id})", ProductId = product.Id };
+        }
+        var category = code.StartsWith("Category") ? s.Categories.FirstOrDefault(t => t.Id.ToString() == query["id" + code[^1]]) : null;
+        return new { Name = category?.Name ?? link.Name, link.Url };
     }
 
     private static double Metres(double lat1, double lng1, double lat2, double lng2)

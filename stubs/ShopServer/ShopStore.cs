@@ -60,10 +60,6 @@ public class ShopStore
             promotion.StartTime = DateTime.Now.AddHours(promotion.StartHours);
             promotion.EndTime = DateTime.Now.AddHours(promotion.EndHours);
         }
-        if (store.Shelf?.Html != null)
-        {
-            store.Images[store.Shelf.File] = System.Text.Encoding.UTF8.GetBytes(store.Shelf.Html);
-        }
         return store;
     }
 
@@ -274,13 +270,25 @@ public class NoticeRecord
 public class ShelfRecord
 {
     public long Id { get; set; }
-    public string Url { get; set; }
-    public string File { get; set; }
-    /// <summary>the template's content, served under File.</summary>
-    public string Html { get; set; }
+    /// <summary>raised when the sections change, so the app fetches the skeleton anew.</summary>
+    public int Version { get; set; }
     public bool Maintenance { get; set; }
     public string SearchText { get; set; }
+    public List<ShelfSectionRecord> Sections { get; set; } = new();
     public List<ShelfPopupRecord> Popups { get; set; } = new();
+}
+
+public class ShelfSectionRecord
+{
+    public string Title { get; set; }
+    public List<ShelfLinkRecord> Links { get; set; } = new();
+}
+
+/// <summary>a link code as HomeViewModel.Navigate reads it ("Product?id=2001"); product and category links take their name from the store.</summary>
+public class ShelfLinkRecord
+{
+    public string Url { get; set; }
+    public string Name { get; set; }
 }
 
 public class ShelfPopupRecord

@@ -34,10 +34,7 @@ public sealed class AppFixture : IAsyncLifetime
 
     public async Task InitializeAsync()
     {
-        var listener = new TcpListener(IPAddress.Loopback, 0);
-        listener.Start();
-        var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-        listener.Stop();
+        var port = FreePort();
         _server = ShopServerHost.Start($"http://127.0.0.1:{port}");
         Store = _server.Services.GetRequiredService<ShopStore>();
         Environment.SetEnvironmentVariable(MauiAppBuilderExtensions.ApiUrlSetting, $"http://127.0.0.1:{port}/");
@@ -60,6 +57,30 @@ public sealed class AppFixture : IAsyncLifetime
             return (Window)platform.Application.CreateWindow(new ActivationState(new MauiContext(mauiApp.Services)));
         });
         _main = (MainPage)Shell.Current.CurrentPage;
+    }
+
+    static int FreePort()
+    {
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+        listener.Stop();
+        return port;
+    }
+
+    /// <summary>Posts to the app's local web server as its pages do. It is built as WebapiHostService builds it, on a free
+    /// port: its fixed port is the Startup test's.</summary>
+    public async Task<string> PostLocalAsync(string path, string body)
+    {
+        var url = $"http://127.0.0.1:{FreePort()}/";
+        using var stop = new CancellationTokenSource();
+        var server = (EmbedIO.IWebServer)typeof(WebapiHostService).GetMethod("CreateWebServer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, [url]);
+        var running = server.RunAsync(stop.Token);
+        using var http = new HttpClient();
+        var answer = await (await http.PostAsync(url + path, new StringContent(body))).EnsureSuccessStatusCode().Content.ReadAsStringAsync();
+        stop.Cancel();
+        await running;
+        return answer;
     }
 
     /// <summary>What the app wrote on the console (its toasts and dialogs) since the last call.</summary>

@@ -1,3 +1,4 @@
+using LanvoBex.Mobile.Framework.Control;
 using LanvoBex.Mobile.Framework.Helper;
 using LanvoBex.Mobile.Shared.Components;
 using LanvoBex.ShopApp.Models;
@@ -7,12 +8,14 @@ using LanvoBex.ShopApp.ViewModels.Promotion;
 using LanvoBex.ShopApp.Views;
 using LanvoBex.ShopApp.Views.Common;
 using LanvoBex.ShopApp.Views.Promotion;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 using ZXing.Net.Maui;
 using ZXing.Net.Maui.Controls;
 
 namespace LanvoBex.ShopApp.Tests.Jobs;
 
-/// <summary>Browsing jobs: J12 categories, J13 keyword search, J16 detail, J17 favorites, J19 flash sale, J20 special price and
+/// <summary>Browsing jobs: J10 the home shelf, J12 categories, J13 keyword search, J16 detail, J17 favorites, J19 flash sale, J20 special price and
 /// full gift, J21 recommended.</summary>
 [Collection(JobsCollection.Name)]
 public class CatalogJobTests(AppFixture app)
@@ -76,16 +79,30 @@ public class CatalogJobTests(AppFixture app)
         Assert.DoesNotContain(item.Id, app.Store.Favorites[PreferenceService.UserId]);
     }
 
-    /// <summary>J19 and J20: the shelf's flash-sale and full-promotion links list the running promotions' products.</summary>
+    /// <summary>J10, J19 and J20: the shelf page's request answers the skeleton with its images filled in; its links, tapped
+    /// through the page's bridge, open the product and list the flash-sale, special price and full gift products.</summary>
     [Fact]
-    public async Task Shelf_promotion_links_list_flash_sale_special_price_and_full_gift_products()
+    public async Task The_shelf_answers_its_skeleton_and_its_links_open_the_product_and_the_promotions()
     {
         await app.SignInAsync();
-        await app.Ui(() => app.Tab<HomeViewModel>().Navigate("{\"url\":\"Miaosha\"}"));
+        var home = app.Tab<HomeViewModel>();
+        await app.Do(() => home.ShelfState = "Error");
+        var shelf = JObject.Parse(await app.PostLocalAsync("request", "{\"Url\":\"/shop/api/shop/shelf\",\"Methods\":\"get\"}"));
+        await app.Until(() => home.ShelfState == "Normal", "shelf shown");
+        var links = shelf["Sections"].SelectMany(s => s["Items"]).ToDictionary(i => (string)i["Url"]);
+        Assert.Matches(@"^http://127\.0\.0\.1:\d+/files/products/2001\.jpg$", (string)links["Product?id=2001"]["Image"]);
+        var web = (await AccountJobTests.TabPageAsync<HomePage>(app)).FindByName<WebContentEntrance>("webView").WebView;
+        Task Tap(string url) => app.Do(() => web.NativeEventHandler(web, new("native:Navigate?" + new JObject { ["url"] = links[url]["Url"] }.ToString(Formatting.None), "shelfCallback")));
+
+        await Tap("Product?id=2001");
+        await app.Until(() => app.Current is ProductDetailPage page && AppFixture.Html(page).Contains("五常大米 5kg"), "product detail");
+        await Tap("Miaosha");
+        await app.Until(() => app.Current is TimeLimitKillPage, "flash sale page");
         var kill = Assert.IsType<TimeLimitKillViewModel>(Assert.IsType<TimeLimitKillPage>(app.Current).BindingContext);
         await app.Until(() => kill.FQTabViewModel.ItemsSource.Any(p => p.Id == 2003), "flash sale products");
 
-        await app.Ui(() => app.Tab<HomeViewModel>().Navigate("{\"url\":\"FullPromotion\"}"));
+        await Tap("FullPromotion");
+        await app.Until(() => app.Current is SpecialPriceAndGiftPage, "promotion page");
         var promo = Assert.IsType<SpecialPriceAndGiftViewModel>(Assert.IsType<SpecialPriceAndGiftPage>(app.Current).BindingContext);
         await app.Until(() => promo.SpecialPriceTabViewModel.ItemsSource.Any(p => p.Id == 2002), "special price products");
         await app.Until(() => promo.GiftTabViewModel.ItemsSource.Any(p => p.Id == 2004), "full gift products");

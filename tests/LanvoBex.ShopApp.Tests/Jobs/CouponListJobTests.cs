@@ -17,7 +17,8 @@ namespace LanvoBex.ShopApp.Tests.Jobs;
 public class CouponListJobTests(AppFixture app)
 {
 
-    /// <summary>J11 and J41: the shelf's pop-up shows the coupon held once a day; tapping it lists the coupon's products.</summary>
+    /// <summary>J11 and J41: the shelf's pop-ups show once a day each: the coupon held, whose tap lists its products, then the
+    /// coupons to receive, one received from it.</summary>
     [Fact]
     public async Task The_home_coupon_popup_shows_once_a_day_and_leads_to_the_coupon_products()
     {
@@ -38,7 +39,23 @@ public class CouponListJobTests(AppFixture app)
             var record = await app.Get<ILocalDataService>().GetAsync<CouponPopupRecordEntity>(r => r.UserId == 1001);
             Assert.Equal(1, record.TimesOfDate);
 
-            // Signed in again the same day: the shelf allows one pop-up a day, so none shows.
+            // Signed in again the same day: that pop-up has had its one showing a day, so the one offering coupons comes.
+            PreferenceService.Logout();
+            await app.SignInAsync();
+            StrongReferenceMessenger.Default.Send(new ShelfStateChangedMessage("Normal", popups: popups));
+            await app.Until(() => MopupService.Instance.PopupStack.OfType<CouponPopup>().Any(), "pop-up of coupons to receive");
+            var offer = MopupService.Instance.PopupStack.OfType<CouponPopup>().Single();
+            app.TakeConsole();
+            await app.Run(((CouponPopupViewModel)offer.BindingContext).Items.Single(c => c.Id == 5004).Command);
+            var said = "";
+            await app.Until(() => (said += app.TakeConsole()).Contains("领取成功，还可以领2次"), "received, two more to receive");
+            await app.Do(() => offer.GetVisualTreeDescendants().OfType<ImageButton>().Single().SendClicked());
+            CouponPopupRecordEntity shown = null;
+            for (var i = 0; i < 100 && shown == null; i++, await Task.Delay(25))
+                shown = await app.Get<ILocalDataService>().GetAsync<CouponPopupRecordEntity>(r => r.UserId == 1001 && r.Type == "normal");
+            Assert.Equal(1, shown?.TimesOfDate);
+
+            // Signed in a third time: both pop-ups have had their showing today, so none shows.
             PreferenceService.Logout();
             await app.SignInAsync();
             StrongReferenceMessenger.Default.Send(new ShelfStateChangedMessage("Normal", popups: popups));
@@ -47,7 +64,7 @@ public class CouponListJobTests(AppFixture app)
         }
         finally
         {
-            app.Store.ReceivedCoupons.Remove(held);
+            app.Store.ReceivedCoupons.RemoveAll(r => r == held || r.CouponId == 5004);
         }
     }
 
