@@ -1,5 +1,3 @@
-using Android.Content;
-using Android.OS;
 using Microsoft.Maui.ApplicationModel;
 
 namespace LanvoBex.Mobile.Framework;

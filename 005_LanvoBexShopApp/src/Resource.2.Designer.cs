@@ -11,7 +11,9 @@ namespace LanvoBex.ShopApp
 
             static Color()
             {
+#if ANDROID
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+#endif
             }
 
             private Color()

@@ -1,6 +1,5 @@
 namespace LanvoBex.ShopApp
 {
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "13.1.99.94")]
     public partial class Resource
     {
         public partial class String

@@ -8,7 +8,9 @@ namespace LanvoBex.ShopApp
 		{			
 			static Style()
 			{
+#if ANDROID
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+#endif
 			}
 			
 			private Style()

@@ -13,7 +13,6 @@ namespace LanvoBex.ShopApp
 	///  resources (BAR) file; if Button01 is deleted, added, or renamed, you
 	///  must clean your application project.
 	/// </summary>
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "13.1.99.94")]
 	public partial class Resource
 	{
 		public partial class Styleable
@@ -36,7 +35,9 @@ namespace LanvoBex.ShopApp
 			
 			static Xml()
 			{
+#if ANDROID
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+#endif
 			}
 			
 			private Xml()

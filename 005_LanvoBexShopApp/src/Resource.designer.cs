@@ -7,7 +7,9 @@ namespace LanvoBex.ShopApp
 	{
 		static Resource()
 		{
+#if ANDROID
 			global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+#endif
 		}
 	}
 }

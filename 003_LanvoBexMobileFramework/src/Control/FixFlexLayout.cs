@@ -1,4 +1,3 @@
-using Android.Widget;
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Layouts;

@@ -1,15 +1,8 @@
-using Android.App;
-using Android.Content;
-using Android.OS;
-using Android.Runtime;
-using Android.Views;
-using Android.Widget;
 using LanvoBex.Mobile.Core.Services;
 using LanvoBex.Mobile.Framework.Helper;
 using NLog;
 using System;
 using System.Collections.Generic;
-using LanvoBex.Mobile.Framework.Android.ALocation;
 using LanvoBex.Mobile.Framework.ALocation;
 using Microsoft.Extensions.DependencyInjection;
 

@@ -301,7 +301,7 @@ public class ShoppingCartDataModel : ObservableObject
             _semaphoreSlim.Release();
         }
 
-        await CalculateShoppingCartAmountAsync();
+        await MainThread.InvokeOnMainThreadAsync(CalculateShoppingCartAmountAsync);
     }
 
     private async Task GetShoppingCartItemsAsync()

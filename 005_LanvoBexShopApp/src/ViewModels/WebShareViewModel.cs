@@ -114,7 +114,7 @@ namespace LanvoBex.ShopApp.ViewModels
             EventTrack.New(dto.Name)
                 .WithUserInfo()
                 .WithDeviceInfo()
-                .Property(dto.Data)
+                .Property(nameof(dto.Data), dto.Data)
                 .Track();
         }
 

@@ -5,7 +5,6 @@ using Microsoft.Maui.Graphics;
 
 namespace LanvoBex.ShopApp.Views
 {
-    [XamlFilePath("Views\\User\\MinePage.xaml")]
     public partial class MinePage : ContentView
     {
         private static DataTemplate CreateTextItemTemplate()

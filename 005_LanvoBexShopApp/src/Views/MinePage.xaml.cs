@@ -16,6 +16,7 @@ public partial class MinePage : ContentView
     public MinePage()
     {
         this.InitializeComponent();
+        this.OrderMessageCarousel.ItemTemplate = CreateTextItemTemplate();
         this._viewmodel = (MineViewModel)this.BindingContext;
         this.Loaded += this.OnLoaded;
         this.Unloaded += this.OnUnloaded;

@@ -5,9 +5,6 @@ namespace LanvoBex.ShopApp.Views
 {
     public partial class ShoppingCartPage
     {
-        public bool IsBackVisible { get; set; }
-        public static readonly BindableProperty IsBackVisibleProperty = BindableProperty.Create(nameof(IsBackVisible), typeof(bool), typeof(ShoppingCartPage), default, BindingMode.TwoWay);
-
         /// <summary>
         /// Each card is a Border wrapping a ProductMultiItemView; the bindings without an explicit
         /// source resolve against the product item that the list assigns as the card's

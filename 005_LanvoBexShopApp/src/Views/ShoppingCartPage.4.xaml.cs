@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using LanvoBex.ShopApp.Models.Models;
 using LanvoBex.ShopApp.ViewModels;
-using LanvoBex.ShopApp.ViewModels.Models;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Internals;
 using Microsoft.Maui.Graphics;
@@ -12,6 +10,8 @@ public partial class ShoppingCartPage : ContentView, IBottomTabItem
 {
 	private sealed partial class go
 	{
+		internal object[] parentValues;
+
 		/// <summary>
 		/// Builds one cart row: a Border with its own name scope that wraps a product item view
 		/// bound to the row's data. A new row is returned on each call.

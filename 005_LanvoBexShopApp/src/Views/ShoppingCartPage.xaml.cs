@@ -5,6 +5,7 @@ using CommunityToolkit.Mvvm.Messaging;
 using LanvoBex.ShopApp.ViewModels;
 using LanvoBex.ShopApp.Messages;
 using LanvoBex.ShopApp.Blazor;
+using LanvoBex.ShopApp.Templates;
 
 namespace LanvoBex.ShopApp.Views
 {
@@ -43,6 +44,9 @@ namespace LanvoBex.ShopApp.Views
             // BindingContext is read after InitializeComponent, because the view model assigned in
             // the markup exists only from that point.
             _viewmodel = (ShoppingCartViewModel) BindingContext;
+            var productItemTemplate = (ProductItemTemplateSelector)Resources["ProductItemTemplate"];
+            productItemTemplate.Multiple = CreateProductItemTemplate();
+            productItemTemplate.Single = new DataTemplate(new go { parentValues = new object[] { this } }.LoadDataTemplate);
             this.Loaded += OnLoaded;
 
             StrongReferenceMessenger.Default.Register<

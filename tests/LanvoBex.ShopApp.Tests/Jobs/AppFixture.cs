@@ -79,6 +79,9 @@ public sealed class AppFixture : IAsyncLifetime
     /// <summary>The view model of the main page's tab that has one of that type.</summary>
     public T Tab<T>() => _main.FindByName<TabView>("MainTabView").TabItems.Select(t => t.CurrentContent.BindingContext).OfType<T>().Single();
 
+    /// <summary>The main page's tab view of that type.</summary>
+    public T TabView<T>() => _main.FindByName<TabView>("MainTabView").TabItems.Select(t => t.CurrentContent).OfType<T>().Single();
+
     /// <summary>Signs the shop user in as the login page does on success.</summary>
     public async Task SignInAsync()
     {

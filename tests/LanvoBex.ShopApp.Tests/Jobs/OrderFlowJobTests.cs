@@ -9,7 +9,9 @@ using LanvoBex.ShopApp.Models.Orders;
 using LanvoBex.ShopApp.Services;
 using LanvoBex.ShopApp.ViewModels;
 using LanvoBex.ShopApp.ViewModels.Orders;
+using LanvoBex.ShopApp.Views;
 using LanvoBex.ShopApp.Views.Orders;
+using Mopups.Services;
 
 namespace LanvoBex.ShopApp.Tests.Jobs;
 
@@ -105,18 +107,39 @@ public class OrderFlowJobTests(AppFixture app)
         Assert.Equal(placed.SedoBillNo, refund.Model.OrderNumber);
     }
 
-    /// <summary>J24: an ordered product is listed as frequently bought on the cart page, and its quantity there goes into the cart.</summary>
+    /// <summary>J24: ordered products are listed as frequently bought on the cart page; + on a one-unit row puts it into
+    /// the cart, a several-unit row's button opens the buy pop-up.</summary>
     [Fact]
     public async Task A_frequently_bought_product_is_put_into_the_cart_from_the_cart_page()
     {
         await PlaceAsync();
-        var cart = app.Tab<ShoppingCartViewModel>();
-        await app.Ui(() => { cart.SwitchTabCommand.Execute("freq"); return Task.CompletedTask; });
-        await app.Until(() => cart.FrequentlyBoughtModel.Items.Any(p => p.Id == 2004), "frequently bought");
-        var unit = cart.FrequentlyBoughtModel.Items.Single(p => p.Id == 2004).Units.Single();
-        await app.Ui(() => { unit.Quantity = 3; return Task.CompletedTask; });
-        await app.Until(() => app.Store.Cart.Any(l => l.ProductId == 2004 && l.Quantity == 3), "put into the cart");
-        await app.Ui(() => { unit.Quantity = 0; return Task.CompletedTask; });
+        await app.Get<IOrderService>().SubmitOrderObservable(new SubmitOrderDto { AddressId = 4001, DeliveryType = "SongHuo", PayType = PayMethod.Online, Details = new() { new() { ShopProductId = 2002, ShopProductUnitId = 20021, Qty = 1 } } });
+        var page = app.TabView<ShoppingCartPage>();
+        var cart = (ShoppingCartViewModel)page.BindingContext;
+        await app.Do(() => cart.ClearShoppingCartCommand.Execute(null));
+        await app.Until(() => app.Store.Cart.Count == 0 && CartCommonViewModel.Default.ProductCount == 0, "cart cleared");
+        await app.Do(() => cart.SwitchTabCommand.Execute("freq"));
+        await app.Until(() => cart.FrequentlyBoughtModel.Items.Count(p => p.Id is 2002 or 2004) == 2, "frequently bought");
+        var list = page.GetVisualTreeDescendants().OfType<CollectionView>().Single(c => c.ItemsSource == cart.FrequentlyBoughtModel.Items);
+        T Row<T>(long id)
+        {
+            var item = cart.FrequentlyBoughtModel.Items.Single(p => p.Id == id);
+            var row = (View)((DataTemplateSelector)list.ItemTemplate).SelectTemplate(item, list).CreateContent();
+            row.BindingContext = item;
+            return row.GetVisualTreeDescendants().OfType<T>().Single();
+        }
+        ImageButton Button(View row, string icon) => row.GetVisualTreeDescendants().OfType<ImageButton>().Single(b => ((FileImageSource)b.Source).File == icon);
+
+        var flour = Row<ProductSingleItemView>(2004);
+        Assert.Equal(("高筋面粉 2.5kg", 25.5m, "袋"), (flour.Name, flour.MinimumPrice, flour.Description));
+        Assert.EndsWith("2004.jpg", flour.Image);
+        await app.Do(() => Button(flour, "icon_cart_increase").SendClicked());
+        await app.Until(() => app.Store.Cart.Any(l => l.ProductId == 2004 && l.Quantity == 1) && CartCommonViewModel.Default.ProductCount == 1 && cart.ShoppingCartModel.TotalAmount == 25.5m, "put into the cart");
+        await app.Do(() => Button(flour, "icon_cart_decrease").SendClicked());
         await app.Until(() => !app.Store.Cart.Any(l => l.ProductId == 2004), "taken out again");
+
+        await app.Do(() => Button(Row<ProductMultiItemView>(2002), "icon_cart_add").SendClicked());
+        await app.Until(() => MopupService.Instance.PopupStack.OfType<ProductBuyPage>().Any(p => ((ProductBuyViewModel)p.BindingContext).Model.Name == "金龙鱼花生油 5L"), "buy pop-up");
+        await app.Ui(() => MopupService.Instance.PopAsync());
     }
 }
