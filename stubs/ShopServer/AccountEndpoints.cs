@@ -33,8 +33,8 @@ public static class AccountEndpoints
             }
             if (user.DeregisterTime != null)
             {
-                // Within the 24 h cooling-off period a new login revokes the deregistration.
-                if (DateTime.UtcNow - user.DeregisterTime > TimeSpan.FromHours(24))
+                // Within the 7 days before the account goes, a new login revokes the deregistration.
+                if (DateTime.UtcNow - user.DeregisterTime > TimeSpan.FromDays(7))
                 {
                     throw new ShopException("Deregistered", "账号已注销");
                 }
@@ -267,6 +267,7 @@ public static class AccountEndpoints
             customer.TakeArea = p.TakeArea;
             customer.PerConsumption = p.PerConsumption;
             customer.Remark = p.Remark;
+            (customer.OilShelfNum, customer.OilGroundPromotion, customer.IndependentCheckstand) = (p.OilShelfNum, p.OilGroundPromotion, p.IndependentCheckstand);
             if (p.CustomerPhotos != null)
             {
                 customer.Photos = p.CustomerPhotos.Select(t => new PhotoRecord { Id = t.Id > 0 ? t.Id : s.NextId(), Key = t.PhotoKey, Url = t.PhotoUrl, TypeId = t.PhotoTypeId }).ToList();
@@ -378,6 +379,7 @@ public static class AccountEndpoints
     {
         var branch = s.Branch(customer.BranchId);
         var region = s.Region(customer.RegionId);
+        var employee = s.Employee(customer.EmployeeId);
         return new ShopDto
         {
             Id = customer.Id, Code = customer.Code, Name = customer.Name, SimpleName = customer.Name,
@@ -393,6 +395,15 @@ public static class AccountEndpoints
             },
             CustomerPhotos = customer.Photos.Select(p => new ShopPhotoDto { Id = p.Id, PhotoKey = p.Key, PhotoUrl = p.Url, PhotoTypeId = p.TypeId }).ToList(),
             KaCustomer = new KaCustomerDto { PerConsumption = customer.PerConsumption },
+            CustomerCpExt = new CustomerCpExt
+            {
+                CustId = customer.Id, OilShelfNum = customer.OilShelfNum, OilGroundPromotion = customer.OilGroundPromotion,
+                IndependentCheckstand = customer.IndependentCheckstand,
+            },
+            CustomerEmployeesRels = employee == null ? new() : new()
+            {
+                new() { CustId = customer.Id, EmpId = employee.Id, EmpName = employee.Name, EmpCode = employee.Code, EmpMobilePhone = employee.Phone, IsDefault = true },
+            },
             CustContacts = new List<CustContactsDto> { new() { Contactor = customer.Contact, Telephone = customer.PhoneNumber } },
             CustomerAddresses = s.Addresses.Where(a => a.CustId == customer.Id).Select(a => ToAddress(s, a)).ToList(),
         };

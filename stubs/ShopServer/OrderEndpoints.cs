@@ -13,6 +13,7 @@ namespace LanvoBex.ShopServer;
 public static class OrderEndpoints
 {
     private static readonly string[] StatusNames = { "待付款", "待发货", "待收货", "已完成", "已取消" };
+    private static readonly string[] AfterSaleNames = { "已申请", "已受理", "已拒绝", "退款失败", "退款成功", "已撤销" };
 
     public static void Map(WebApplication app)
     {
@@ -42,7 +43,7 @@ public static class OrderEndpoints
                 Freight = freight, SubTotalAmount = goods, TotalAmount = total, FirstPartPayableAmount = total,
                 CouponCanUseList = usable.Select(r => ToCoupon(s, r)).ToList(),
                 CouponCanNotUseList = unusable.Select(r => ToCoupon(s, r)).ToList(),
-                DefaultPayType = p.PayType ?? PayMethod.Online,
+                DefaultPayType = (PayMethod)customer.DefaultPayType,
             };
         });
 
@@ -118,7 +119,7 @@ public static class OrderEndpoints
                     Id = o.Id, CreateTime = o.CreateTime, BillNo = o.BillNo, TotalAmount = o.TotalAmount,
                     IsApplyAfterSales = s.Refunds.Any(r => r.OrderId == o.Id), IsHasRefund = s.Refunds.Any(r => r.OrderId == o.Id),
                     ShopOrderStatus = (OrderStatus)o.Status, ShopOrderStatusName = StatusNames[o.Status],
-                    FirstPartAmount = o.TotalAmount, WaitingPayAmount = o.Status == 0 ? o.TotalAmount - o.PayedAmount : 0,
+                    FirstPartAmount = o.TotalAmount, WaitingPayAmount = Owed(o), IsOms = o.IsOms,
                     IsOpenOnlinePay = true, ProductKindCount = o.Lines.Select(l => l.ProductId).Distinct().Count(),
                     TotalQty = (long)o.Lines.Sum(l => l.Qty), PayType = (PayMethod)o.PayType,
                     Details = o.Lines.Select(l => new ShopOrderDetailForListDto { ProdId = s.Product(l.ProductId).ProdId, PhotoPath = s.Product(l.ProductId).Photo, PhotoPathUrl = s.Product(l.ProductId).Photo }).ToList(),
@@ -147,9 +148,9 @@ public static class OrderEndpoints
                 SourceSysType = SourceSysTypeEnum.SelfService, AddressId = o.AddressId, Address = o.Address, Contactor = o.Contactor,
                 TelePhone = o.TelePhone, DeliveryType = o.DeliveryType, ShopOrderStatus = (OrderStatus)o.Status,
                 ShopOrderStatusName = StatusNames[o.Status], IsOpenOnlinePay = true, PayType = (PayMethod)o.PayType,
-                CouponAmount = o.CouponAmount, ExpireTime = 24, ShopOrderCompleteTime = o.CompleteTime,
+                CouponAmount = o.CouponAmount, ExpireTime = 24, ShopOrderCompleteTime = o.CompleteTime, IsOms = o.IsOms, SettleWaitDays = s.SettleWaitDays,
                 OnlinePayAmount = o.PayedAmount, TotalOriginalAmount = o.OriginalAmount, TotalGoodsDiscount = o.GoodsDiscount,
-                Freight = o.Freight, FirstPartAmount = o.TotalAmount, WaitingPayAmount = o.Status == 0 ? o.TotalAmount - o.PayedAmount : 0,
+                Freight = o.Freight, FirstPartAmount = o.TotalAmount, WaitingPayAmount = Owed(o),
                 PayedAmount = o.PayedAmount, TotalAmount = o.TotalAmount,
                 IsApplyAfterSales = s.Refunds.Any(r => r.OrderId == o.Id), IsHasRefund = s.Refunds.Any(r => r.OrderId == o.Id),
                 Details = o.Lines.Select(l =>
@@ -170,9 +171,9 @@ public static class OrderEndpoints
         app.On("GET", "/api/v1/order/{id}/billPay", c =>
         {
             var o = Own(s, c, c.Route("id"));
-            if (o.Status != 0)
+            if (Owed(o) <= 0)
             {
-                throw new ShopException("NotPayable", "订单不是待付款状态");
+                throw new ShopException("NotPayable", "订单没有待支付的金额");
             }
             o.PartPayId = s.NextId();
             return o.PartPayId;
@@ -182,11 +183,11 @@ public static class OrderEndpoints
         {
             var p = c.Body<OrderPrePayDto>();
             var o = Own(s, c, p.SedoId);
-            if (o.Status != 0 || p.PartPayId != o.PartPayId)
+            var due = Owed(o);
+            if (due <= 0 || p.PartPayId != o.PartPayId)
             {
-                throw new ShopException("NotPayable", "订单不是待付款状态");
+                throw new ShopException("NotPayable", "订单没有待支付的金额");
             }
-            var due = o.TotalAmount - o.PayedAmount;
             if (p.PartPayAmount != 0 && p.PartPayAmount != due)
             {
                 throw new ShopException("AmountMismatch", "支付金额与订单不符");
@@ -218,7 +219,7 @@ public static class OrderEndpoints
         {
             var p = c.Body<OrderPayCheckDto>();
             var o = Own(s, c, p.SedoId);
-            if (Settle(s, o) || (o.Status is 1 or 2 or 3 && o.PayedAmount > 0))
+            if (Settle(s, o) || (o.Status is 1 or 2 or 3 && o.PayedAmount > 0 && Owed(o) == 0))
             {
                 return OrderPayStatus.Yes;
             }
@@ -288,23 +289,23 @@ public static class OrderEndpoints
         app.On("GET", "/api/v1/order/omsFlowStatus/{id}", c =>
         {
             var o = Own(s, c, c.Route("id"));
-            return new List<OmsRoutingResultDto>
+            // An order outside the OMS has no waybills of its own: its flow stands as one under the order's number.
+            var bills = o.IsOms ? o.Waybills : new() { new WaybillRecord { No = o.BillNo, ProductIds = o.Lines.Select(l => l.ProductId).ToList() } };
+            return bills.Select(w => new OmsRoutingResultDto
             {
-                new()
+                OrderNo = w.No,
+                Nodes = o.Flow.Concat(w.Flow).OrderBy(f => f.Time).Select((f, i) => new OmsRoutingNodeDto
                 {
-                    OrderNo = o.BillNo,
-                    Nodes = o.Flow.Select((f, i) => new OmsRoutingNodeDto
+                    Id = i + 1, BillId = o.Id, BillNo = w.No, NodeStatus = f.Status, NodeDesc = f.Desc,
+                    NodeOperationTime = f.Time.ToString("yyyy-MM-dd HH:mm:ss"),
+                    DriverName = w.DriverName, DriverPhone = w.DriverPhone, TruckPlate = w.TruckPlate,
+                    Products = o.Lines.Where(l => w.ProductIds.Contains(l.ProductId)).Select(l => new OmsRoutingProductDto
                     {
-                        Id = i + 1, BillId = o.Id, BillNo = o.BillNo, NodeStatus = f.Status, NodeDesc = f.Desc,
-                        NodeOperationTime = f.Time.ToString("yyyy-MM-dd HH:mm:ss"),
-                        Products = o.Lines.Select(l => new OmsRoutingProductDto
-                        {
-                            Code = s.Product(l.ProductId).SapCode, Name = s.Product(l.ProductId).Name, PlanQuantity = l.Qty,
-                            Quantity = l.Qty, UnitName = s.Product(l.ProductId).Unit(l.UnitId).Name, PhotoUrl = s.Product(l.ProductId).Photo,
-                        }).ToList(),
+                        Code = s.Product(l.ProductId).SapCode, Name = s.Product(l.ProductId).Name, PlanQuantity = l.Qty,
+                        Quantity = l.Qty, UnitName = s.Product(l.ProductId).Unit(l.UnitId).Name, PhotoUrl = s.Product(l.ProductId).Photo,
                     }).ToList(),
-                },
-            };
+                }).ToList(),
+            }).ToList();
         });
 
         app.On("POST", "/api/v1/order/refund/amount", c =>
@@ -350,8 +351,8 @@ public static class OrderEndpoints
             return new AfterSaleDetailDto
             {
                 Id = o.Id, IsApplyAfterSales = refund != null,
-                AfterSalesStatus = refund == null ? AfterSaleState.NotApplied : AfterSaleState.Applied,
-                AfterSalesStatusName = refund == null ? "未申请" : "已申请",
+                AfterSalesStatus = refund == null ? AfterSaleState.NotApplied : (AfterSaleState)refund.Status,
+                AfterSalesStatusName = refund == null ? "未申请" : AfterSaleNames[refund.Status],
                 AfterSalesType = (AfterSaleType)(refund?.Type ?? 1), AfterSalesTypeName = refund?.Type == 2 ? "退货退款" : "仅退款",
                 AfterSalesRemark = refund?.Remark, ApplyRefundTime = refund?.ApplyTime ?? default, ApplyRefundAmount = refund?.Amount,
                 RefundAmount = refund?.Amount, OnlineRefundAmount = refund?.Amount, OfflineRefundAmount = 0,
@@ -378,7 +379,8 @@ public static class OrderEndpoints
             return new RefundDetailDto
             {
                 TotalAmount = o.TotalAmount, PayedAmount = o.PayedAmount, RefundAmount = refund.Amount, BillNo = o.BillNo,
-                CreateTime = o.CreateTime, RefundStatus = (int)AfterSaleState.Applied, RefundStatusName = "退款处理中",
+                CreateTime = o.CreateTime, RefundStatus = refund.Status,
+                RefundStatusName = refund.Status == (int)AfterSaleState.Succeeded ? AfterSaleNames[refund.Status] : "退款处理中",
                 AllDetails = AllDetails(s, o).ToList(),
             };
         });
@@ -432,15 +434,18 @@ public static class OrderEndpoints
         return chosen;
     }
 
-    /// <summary>Marks the order paid when the payment stand-in reports one of its trades paid.</summary>
+    /// <summary>What is still to pay: the whole of an unpaid order, or the balance of a shipped one.</summary>
+    private static decimal Owed(OrderRecord o) => o.Status is 0 or 2 ? o.TotalAmount - o.PayedAmount : 0;
+
+    /// <summary>Marks what is owed paid when the payment stand-in reports one of the order's trades paid.</summary>
     private static bool Settle(ShopStore s, OrderRecord o)
     {
-        if (o.Status != 0 || !s.Payments.TradesOf(o.Id).Any(s.Payments.IsPaid))
+        if (Owed(o) <= 0 || !s.Payments.TradesOf(o.Id).Any(s.Payments.IsPaid))
         {
             return false;
         }
         o.PayedAmount = o.TotalAmount;
-        o.Status = 1;
+        o.Status = o.Status == 0 ? 1 : o.Status;
         o.Flow.Add((DateTime.Now, "PAY", "订单已支付"));
         return true;
     }

@@ -5,6 +5,7 @@ using LanvoBex.ShopApp.Common;
 using LanvoBex.ShopApp.Data;
 using LanvoBex.ShopApp.Data.Enums.Products;
 using LanvoBex.ShopApp.Data.Product;
+using LanvoBex.ShopApp.Data.Promotion;
 
 namespace LanvoBex.ShopServer;
 
@@ -54,6 +55,11 @@ public static class ProductEndpoints
             var user = c.User;
             var p = s.Product(c.Route("id"));
             var customer = c.Customer;
+            var coupons = s.Coupons.Where(t => t.ApplyType != 3 || t.ProductIds.Contains(p.Id)).Select(t => new ProductCouponDto
+            {
+                Id = t.Id, IsValid = true, Name = t.Name, Amount = t.Amount, ThresholdAmount = t.ThresholdAmount, Type = (CouponType)t.Type,
+                ApplyType = t.ApplyType, Description = t.Description, EffectiveBeginTime = DateTime.Now, EffectiveEndTime = DateTime.Now.AddDays(t.EffectiveDays),
+            }).ToList();
             return new ProductDetailDto
             {
                 Id = p.Id, IsValid = true, ProdId = p.ProdId, CompanyId = s.Branch(customer.BranchId)?.CompanyId ?? 0,
@@ -63,14 +69,38 @@ public static class ProductEndpoints
                 UnitPrices = p.Units.Select(u =>
                 {
                     var price = Pricing.Price(s, customer.Id, p, u);
+                    var (miaosha, special) = (price.Promotion?.Kind == "Miaosha", price.Promotion?.Kind == "Special");
+                    var gift = Pricing.Active(s, "FullGift").FirstOrDefault(g => g.Items.Any(i => i.ProductId == p.Id && i.UnitId == u.Id));
                     return new ProductUnitPriceDto
                     {
                         ShopProductUnitId = u.Id, UnitType = (ProductUnitType)u.Type, UnitId = u.UnitId, UnitName = u.Name,
                         UnitFactor = u.Factor, ShopProdCode = u.Code, ShopBarCode = u.BarCode, PriceSetId = customer.PriceSetId,
-                        SalePrice = price.Price, OriginalPrice = u.Price, MinUnitFactor = 1, MinUnitName = p.MinUnit.Name,
+                        SalePrice = u.Price, OriginalPrice = u.Price, MinUnitFactor = 1, MinUnitName = p.MinUnit.Name,
                         InCartCount = s.Cart.Where(l => l.CustomerId == customer.Id && l.ProductId == p.Id && l.UnitId == u.Id).Sum(l => l.Quantity),
                         UserLimitCount = price.Promotion == null ? null : (int)price.Limit,
                         PromotionRemainingCount = price.Promotion == null ? null : (int)price.Remaining,
+                        Promotion = new PromotionDto
+                        {
+                            MiaoshaId = miaosha ? price.Promotion.Id : null, MiaoshaPrice = miaosha ? price.Price : null,
+                            MiaoshaStartTime = miaosha ? price.Promotion.StartTime : default, MiaoshaEndTime = miaosha ? price.Promotion.EndTime : default,
+                            SpecialId = special ? price.Promotion.Id : null, SpecialPrice = special ? price.Price : null,
+                            GiftPromotionId = gift?.Id, HaveCoupon = coupons.Count > 0, LimitBuyCount = price.Limit,
+                            Activities = gift == null ? new() : new()
+                            {
+                                new PromotionActivityDto
+                                {
+                                    StartTime = gift.StartTime, EndTime = gift.EndTime, GiftPromotionName = gift.Name,
+                                    Rules = new()
+                                    {
+                                        new PromotionRuleDto
+                                        {
+                                            StartTime = gift.StartTime, EndTime = gift.EndTime, PromotionId = gift.Id, Threshold = gift.Threshold,
+                                            Gifts = new() { Gift(s, gift) },
+                                        },
+                                    },
+                                },
+                            },
+                        },
                     };
                 }).ToList(),
                 Product = new ProductMetadataDto
@@ -78,7 +108,7 @@ public static class ProductEndpoints
                     Code = p.SapCode, Name = p.Name, SimpleName = p.Name, SapCode = p.SapCode, IsWeight = p.IsWeight,
                     IsWelnoto = p.IsWelnoto, ProdBrandName = p.Brand, ProdSpecName = p.Spec,
                     ProdCategoryName = s.Categories.FirstOrDefault(t => t.Id == p.CategoryIds.LastOrDefault())?.Name,
-                    MinBarCode = p.MinUnit.BarCode, Coupons = new(),
+                    MinBarCode = p.MinUnit.BarCode, Coupons = coupons,
                 },
                 Categorys = new()
                 {
@@ -173,7 +203,7 @@ public static class ProductEndpoints
                 return new ProductSkuItemDto
                 {
                     Id = u.Id, IsValid = true, Name = u.Name, Type = (ProductUnitType)u.Type, Factor = u.Factor,
-                    MinUnitFactor = 1, MinUnitName = p.MinUnit.Name, Price = price.Price, OriginalPrice = u.Price,
+                    MinUnitFactor = 1, MinUnitName = p.MinUnit.Name, Price = u.Price, OriginalPrice = u.Price,
                     Quantity = s.Cart.Where(l => l.CustomerId == user.CustomerId && l.ProductId == p.Id && l.UnitId == u.Id).Sum(l => l.Quantity),
                     PromotionTotalCount = price.Promotion == null ? null : price.Limit,
                     PromotionRemainingCount = price.Promotion == null ? null : price.Remaining,
@@ -189,6 +219,12 @@ public static class ProductEndpoints
             }).ToList(),
         };
     }
+
+    private static PromotionGiftDto Gift(ShopStore s, PromotionRecord gift) => new()
+    {
+        ShopProductId = gift.GiftProductId, ProductName = s.Product(gift.GiftProductId).Name, ShopProductUnitId = gift.GiftUnitId,
+        UnitName = s.Product(gift.GiftProductId).Unit(gift.GiftUnitId).Name, GiftQty = gift.GiftQty,
+    };
 
     private static List<ProductPhotoDto> Photos(ProductRecord p) =>
         new() { new ProductPhotoDto { Id = p.Id, IsValid = true, ImageType = PhotoType.Main, PhotoPath = p.Photo, PhotoPathUrl = p.Photo } };

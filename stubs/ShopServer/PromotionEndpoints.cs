@@ -132,7 +132,15 @@ public static class PromotionEndpoints
             var user = c.User;
             var page = c.Query(new QueryPaginate());
             return s.Products.Where(p => p.Stock > 0).OrderByDescending(p => p.Sales).ThenBy(p => p.Id)
-                .Page(page.PageNum, page.PageSize).Select(p => ProductEndpoints.ToItem(s, user, p)).ToList();
+                .Page(page.PageNum, page.PageSize).Select(p =>
+                {
+                    // The other shops that ordered it.
+                    var item = ProductEndpoints.ToItem(s, user, p);
+                    item.CustNames = s.Orders.Where(o => o.CustomerId != user.CustomerId && o.Status != 4 && o.Lines.Any(l => l.ProductId == p.Id && !l.IsGift))
+                        .Select(o => s.Customer(o.CustomerId).Name).Distinct().ToList();
+                    item.CustCount = item.CustNames.Count;
+                    return item;
+                }).ToList();
         });
 
         app.On("POST", "/api/v1/promotion/matchActivity", c =>

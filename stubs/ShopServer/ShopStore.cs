@@ -13,6 +13,8 @@ public class ShopStore
     /// <summary>delivery charge below FreeFreightAmount.</summary>
     public decimal FreightAmount { get; set; }
     public decimal FreeFreightAmount { get; set; }
+    /// <summary>days after completion before an order settles: the after-sale window the app shows.</summary>
+    public int SettleWaitDays { get; set; }
     public List<RegionRecord> Regions { get; set; } = new();
     public List<BranchRecord> Branches { get; set; } = new();
     public List<EmployeeRecord> Employees { get; set; } = new();
@@ -28,9 +30,9 @@ public class ShopStore
     public ShelfRecord Shelf { get; set; }
 
     [JsonIgnore] public List<CartLine> Cart { get; } = new();
-    [JsonIgnore] public List<OrderRecord> Orders { get; } = new();
+    public List<OrderRecord> Orders { get; } = new();
     [JsonIgnore] public List<ReceivedCouponRecord> ReceivedCoupons { get; } = new();
-    [JsonIgnore] public List<RefundRecord> Refunds { get; } = new();
+    public List<RefundRecord> Refunds { get; } = new();
     [JsonIgnore] public Dictionary<long, HashSet<long>> Favorites { get; } = new();
     [JsonIgnore] public Dictionary<long, List<string>> SearchHistory { get; } = new();
     [JsonIgnore] public Dictionary<string, byte[]> Images { get; } = new();
@@ -55,6 +57,7 @@ public class ShopStore
             region.FullPath = string.Join("/", chain.Select(t => t.Id));
             region.FullName = string.Join("/", chain.Select(t => t.Name));
         }
+        store.LoadHistory();
         foreach (var promotion in store.Promotions)
         {
             promotion.StartTime = DateTime.Now.AddHours(promotion.StartHours);
@@ -65,6 +68,48 @@ public class ShopStore
             store.Images[store.Shelf.File] = System.Text.Encoding.UTF8.GetBytes(store.Shelf.Html);
         }
         return store;
+    }
+
+    /// <summary>Prices the seeded orders at the list prices, dates them from now and gives them their flow and refunds.</summary>
+    private void LoadHistory()
+    {
+        var now = DateTime.Now;
+        foreach (var o in Orders)
+        {
+            o.CreateTime = now.AddHours(o.CreateHours);
+            o.CompleteTime = o.CompleteHours == null ? null : now.AddHours(o.CompleteHours.Value);
+            o.BillNo = $"SO{o.CreateTime:yyyyMMdd}{o.Id}";
+            foreach (var l in o.Lines)
+            {
+                l.Id = NextId();
+                l.OriginalPrice = l.Price = Product(l.ProductId).Unit(l.UnitId).Price;
+                l.Amount = l.Qty * l.Price;
+            }
+            var address = Addresses.First(a => a.Id == o.AddressId);
+            (o.Address, o.Contactor, o.TelePhone) = (AccountEndpoints.ToAddress(this, address).FullAddress, address.Contactor, address.Telephone);
+            o.DeliveryType ??= "SongHuo";
+            o.OriginalAmount = o.Lines.Sum(l => l.Amount);
+            o.Freight = OrderEndpoints.Freight(this, o.OriginalAmount, true);
+            o.TotalAmount = o.OriginalAmount + o.Freight;
+            // Online orders were paid when placed; offline ones are paid on completion.
+            o.PayedAmount = o.PayType == 1 || o.Status == 3 ? o.TotalAmount : 0;
+            o.PartPayId = NextId();
+            o.Flow.Add((o.CreateTime, "10", "订单已生成"));
+            o.Waybills.ForEach(w => w.Flow.AddRange(w.Nodes.Select(n => (now.AddHours(n.Value), n.Key, (string)null))));
+            if (o.CompleteTime != null)
+            {
+                o.Flow.Add((o.CompleteTime.Value, "T50", "已确认收货"));
+            }
+        }
+        foreach (var r in Refunds)
+        {
+            var o = Orders.First(t => t.Id == r.OrderId);
+            r.ApplyTime = now.AddHours(r.ApplyHours);
+            r.BillNo = "RF" + r.Id;
+            o.Lines.Where(l => l.ReturnedQty > 0).ToList().ForEach(l => r.Lines.Add((l, l.ReturnedQty)));
+            r.Amount = Math.Min(o.PayedAmount, r.Lines.Sum(x => x.Qty * x.Line.Price));
+            o.Flow.Add((r.ApplyTime, "REFUND", "已申请售后"));
+        }
     }
 
     public RegionRecord Region(long id) => Regions.FirstOrDefault(t => t.Id == id);
@@ -131,6 +176,11 @@ public class CustomerRecord
     /// <summary>true once the shop has been reviewed (approved); a registered shop starts false.</summary>
     public bool IsShop { get; set; }
     public bool HasUser { get; set; }
+    /// <summary>PayMethod as its number that settlement proposes: 1 online, 2 offline.</summary>
+    public int DefaultPayType { get; set; } = 1;
+    public decimal? OilShelfNum { get; set; }
+    public decimal? OilGroundPromotion { get; set; }
+    public int? IndependentCheckstand { get; set; }
     public List<PhotoRecord> Photos { get; set; } = new();
 }
 
@@ -324,7 +374,26 @@ public class OrderRecord
     public decimal PayedAmount { get; set; }
     public long PartPayId { get; set; }
     public DateTime? CompleteTime { get; set; }
+    /// <summary>seeded orders: hours from the server start at which they were placed and completed.</summary>
+    public double CreateHours { get; set; }
+    public double? CompleteHours { get; set; }
+    /// <summary>an order of the order management system, delivered in waybills.</summary>
+    public bool IsOms { get; set; }
+    public List<WaybillRecord> Waybills { get; set; } = new();
     public List<(DateTime Time, string Status, string Desc)> Flow { get; } = new();
+}
+
+/// <summary>One waybill of an OMS order: the products it carries, its truck and its delivery nodes
+/// (node code to hours from the server start).</summary>
+public class WaybillRecord
+{
+    public string No { get; set; }
+    public List<long> ProductIds { get; set; } = new();
+    public string DriverName { get; set; }
+    public string DriverPhone { get; set; }
+    public string TruckPlate { get; set; }
+    public Dictionary<string, double> Nodes { get; set; } = new();
+    [JsonIgnore] public List<(DateTime Time, string Status, string Desc)> Flow { get; } = new();
 }
 
 public class OrderLine
@@ -365,6 +434,10 @@ public class RefundRecord
     public int Type { get; set; }
     public string Remark { get; set; }
     public DateTime ApplyTime { get; set; }
+    /// <summary>seeded refunds: hours from the server start at which they were requested.</summary>
+    public double ApplyHours { get; set; }
+    /// <summary>AfterSaleState as its number: 0 applied ... 4 succeeded.</summary>
+    public int Status { get; set; }
     public decimal Amount { get; set; }
     public List<(OrderLine Line, decimal Qty)> Lines { get; } = new();
 }

@@ -164,5 +164,10 @@ public class AccountJobTests(AppFixture app)
         await app.Run(de.SubmitCommand);
         Assert.NotNull(user.DeregisterTime);
         Assert.False(PreferenceService.IsAuthenticated);
+
+        // Within the page's 7 days a login takes the account back.
+        user.DeregisterTime = DateTime.UtcNow.AddDays(-6);
+        await app.Get<IAccountService>().GrantTokenAsync("password", new TokenRequestDto { Username = "yuexiu", Password = "Yuexiu123" });
+        Assert.Null(user.DeregisterTime);
     }
 }

@@ -84,6 +84,8 @@ public class CatalogJobTests(AppFixture app)
         await app.Ui(() => app.Tab<HomeViewModel>().Navigate("{\"url\":\"Miaosha\"}"));
         var kill = Assert.IsType<TimeLimitKillViewModel>(Assert.IsType<TimeLimitKillPage>(app.Current).BindingContext);
         await app.Until(() => kill.FQTabViewModel.ItemsSource.Any(p => p.Id == 2003), "flash sale products");
+        var box = kill.FQTabViewModel.ItemsSource.Single(p => p.Id == 2003).Units.Single(u => u.Id == 20032);
+        Assert.Equal((42m, 36m, 24m), (box.OriginalPrice, box.PromotionPrice, box.Factor));
 
         await app.Ui(() => app.Tab<HomeViewModel>().Navigate("{\"url\":\"FullPromotion\"}"));
         var promo = Assert.IsType<SpecialPriceAndGiftViewModel>(Assert.IsType<SpecialPriceAndGiftPage>(app.Current).BindingContext);
@@ -91,7 +93,7 @@ public class CatalogJobTests(AppFixture app)
         await app.Until(() => promo.GiftTabViewModel.ItemsSource.Any(p => p.Id == 2004), "full gift products");
     }
 
-    /// <summary>J14 and J16: an unknown barcode is reported and scanning goes on; a known one opens the product detail.</summary>
+    /// <summary>J14, J16, J40: an unknown barcode is reported and scanning goes on; a known one opens the product detail with its coupons and promotion.</summary>
     [Fact]
     public async Task A_scanned_barcode_opens_its_product_detail_and_an_unknown_one_is_reported()
     {
@@ -114,6 +116,6 @@ public class CatalogJobTests(AppFixture app)
 
         await app.Ui(() => Scan("6901234500041"));
         await app.Until(() => app.Current is ProductDetailPage && app.Window.Navigation.ModalStack.Count == 0, "detail page");
-        await app.Until(() => AppFixture.Html(app.Current).Contains("高筋面粉 2.5kg"), "product detail");
+        await app.Until(() => AppFixture.Html(app.Current) is var html && html.Contains("高筋面粉 2.5kg") && html.Contains("领券") && html.Contains("促销"), "product detail with coupons and its full-gift promotion");
     }
 }

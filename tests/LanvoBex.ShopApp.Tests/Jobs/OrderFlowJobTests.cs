@@ -13,7 +13,7 @@ using LanvoBex.ShopApp.Views.Orders;
 
 namespace LanvoBex.ShopApp.Tests.Jobs;
 
-/// <summary>Jobs on placed orders: J24, J31, J32, J33 and J36 (with J35's submit).</summary>
+/// <summary>Jobs on orders, placed and from the order history: J24, J31, J32, J33 and J36 (with J35's submit).</summary>
 [Collection(JobsCollection.Name)]
 public class OrderFlowJobTests(AppFixture app)
 {
@@ -35,74 +35,81 @@ public class OrderFlowJobTests(AppFixture app)
         return detail;
     }
 
-    /// <summary>J33 and J31: a pending order's detail shows its waybill, then pays again for the whole amount; payment does not complete.</summary>
-    [Fact]
-    public async Task A_pending_order_shows_its_waybill_and_its_payment_from_the_detail_does_not_complete()
+    /// <summary>Opens the Mine tab's order list of that status, waits until it shows the order, and opens its detail as a row tap does.</summary>
+    async Task<OrdersDetailViewModel> OpenFromListAsync(string status, long id, OrderStatus state)
     {
-        var placed = await PlaceAsync();
-        var detail = await OpenDetailAsync(placed.SedoId, OrderStatus.PendingPayment);
-        await app.Ui(() => detail.SeeLogisticsCommand.ExecuteAsync(null));
-        var flow = Assert.IsType<OrderFlowStatusViewModel>(Assert.IsType<OrderFlowStatusPage>(app.Current).BindingContext);
-        await app.Until(() => flow.SelectedItemModle.IsSelected && flow.SelectedItemModle.BillNo == placed.SedoBillNo, "waybill");
-        Assert.Contains(flow.SelectedItemModle.Nodes, n => n.Code == "10" && n.Title == "已生成");
-        await app.Ui(() => Shell.Current.GoToAsync(".."));
+        await app.SignInAsync();
+        await app.Ui(() => app.Tab<MineViewModel>().GoOrderListCommand.ExecuteAsync(status));
+        var list = Assert.IsType<OrderListPage>(app.Current);
+        var billNo = app.Store.Orders.Single(o => o.Id == id).BillNo;
+        await app.Until(() => AppFixture.Html(list).Contains(billNo), "order list");
+        return await OpenDetailAsync(id, state);
+    }
+
+    /// <summary>J31: a shipped order paid offline owes its balance, which its detail pays; payment does not complete.</summary>
+    [Fact]
+    public async Task A_shipped_order_owing_its_balance_pays_it_from_the_detail_and_payment_does_not_complete()
+    {
+        var order = app.Store.Orders.Single(o => o.CustomerId == 3001 && o.PayType == 2 && o.Status == 2);
+        var detail = await OpenFromListAsync("2", order.Id, OrderStatus.PendingReceipt);
+        Assert.Equal((true, false, order.TotalAmount), (detail.Model.IsNeedPayFinal, detail.Model.IsAllowConfirmReceiving, detail.Model.AmountDue));
 
         await app.Ui(() => { detail.PayCommand.Execute(null); return Task.CompletedTask; });
         await app.Until(() => app.Current is PayOrderPage, "pay page");
         var pay = (PayOrderViewModel)app.Current.BindingContext;
-        var order = app.Store.Orders.Single(o => o.Id == placed.SedoId);
-        Assert.Equal((35.5m, order.PartPayId), (pay.PendingPaidAmount, pay.PartPayId));
+        Assert.Equal((order.TotalAmount, order.PartPayId), (pay.PendingPaidAmount, pay.PartPayId));
         await app.Ui(() => { pay.StartPayCommand.Execute(null); return Task.CompletedTask; });
         await app.Until(() => app.Current is OrderPayNotCompletePage, "not complete page");
-        Assert.Equal((0, 0m), (order.Status, order.PayedAmount));
+        Assert.Equal((2, 0m), (order.Status, order.PayedAmount));
     }
 
-    /// <summary>J32: receipt of a paid order is confirmed from its detail after the confirm dialog.</summary>
+    /// <summary>J33 and J32: an OMS order awaiting receipt shows its waybills' nodes, and its receipt is confirmed after the confirm dialog.</summary>
     [Fact]
-    public async Task Confirming_receipt_completes_a_paid_order()
+    public async Task An_order_awaiting_receipt_shows_its_waybills_and_its_receipt_is_confirmed()
     {
-        var placed = await PlaceAsync();
-        var orders = app.Get<IOrderService>();
-        var trade = await orders.PayObservable(new OrderPrePayDto { SedoId = placed.SedoId, PartPayId = await orders.PayObservable(placed.SedoId), PaymentType = OnlinePaymentType.WechatPay });
-        app.Store.Payments.ReportPaid(trade.MerOrderId);
-        await orders.CheckOrderPayStatusAsync(placed.SedoId, 0);
+        var order = app.Store.Orders.Single(o => o.CustomerId == 3001 && o.IsOms);
+        var detail = await OpenFromListAsync("2", order.Id, OrderStatus.PendingReceipt);
+        Assert.True(detail.Model.IsCheckLogisticsEnabled && detail.Model.IsAllowConfirmReceiving);
 
-        var detail = await OpenDetailAsync(placed.SedoId, OrderStatus.PendingShipment);
+        await app.Ui(() => detail.SeeLogisticsCommand.ExecuteAsync(null));
+        var flow = Assert.IsType<OrderFlowStatusViewModel>(Assert.IsType<OrderFlowStatusPage>(app.Current).BindingContext);
+        await app.Until(() => flow.Items.Count == 2 && flow.SelectedItemModle.IsSelected, "waybills");
+        Assert.Equal(order.Waybills.Select(w => w.No), flow.Items.Select(i => i.BillNo));
+        Assert.Equal(("调度发运", "金龙鱼花生油 5L"), (flow.SelectedItemModle.CurrentNodeDesc, flow.SelectedItemModle.Products.Single().Name));
+        Assert.Contains(flow.SelectedItemModle.Nodes, n => n.Code == "T20" && n.Description.Contains("刘师傅"));
+        await app.Ui(() => Shell.Current.GoToAsync(".."));
+
         Console.SetIn(new StringReader("确认\n"));
         await app.Ui(() => detail.ConfirmReceivingCommand.ExecuteAsync(null));
         await app.Until(() => detail.Model.OrderState == OrderStatus.Completed && app.TakeConsole().Contains("成功确认收货"), "receipt confirmed");
-        Assert.Equal(3, app.Store.Orders.Single(o => o.Id == placed.SedoId).Status);
+        Assert.Equal(3, order.Status);
     }
 
-    /// <summary>J35 and J36: a paid order's refund request lands on its after-sale detail and is listed with its refund.</summary>
+    /// <summary>J35 and J36: a refund requested on a completed order lands on its after-sale detail and is listed with its refund.</summary>
     [Fact]
-    public async Task A_refund_requested_on_a_paid_order_shows_in_the_after_sale_list_and_details()
+    public async Task A_refund_requested_on_a_completed_order_shows_in_the_after_sale_list_and_details()
     {
-        var placed = await PlaceAsync();
-        var orders = app.Get<IOrderService>();
-        var trade = await orders.PayObservable(new OrderPrePayDto { SedoId = placed.SedoId, PartPayId = await orders.PayObservable(placed.SedoId), PaymentType = OnlinePaymentType.WechatPay });
-        app.Store.Payments.ReportPaid(trade.MerOrderId);
-        Assert.Equal(OrderPayStatus.Yes, await orders.CheckOrderPayStatusAsync(placed.SedoId, 0));
-
-        var detail = await OpenDetailAsync(placed.SedoId, OrderStatus.PendingShipment);
+        var order = app.Store.Orders.Single(o => o.CustomerId == 3001 && o.Status == 3 && o.IsOms == false && !app.Store.Refunds.Any(r => r.OrderId == o.Id));
+        var detail = await OpenFromListAsync("3", order.Id, OrderStatus.Completed);
+        Assert.False(detail.Model.IsSettlementWaitTimeOver);
         await app.Ui(() => detail.ApplyForAfterMarketCommand.ExecuteAsync(null));
         var apply = Assert.IsType<AfterSaleApplyViewModel>(app.Current.BindingContext);
         await app.Until(() => apply.Model.OnlyRefundCalculateState == RefundCalculateState.Complete, "refundable amount");
-        Assert.Equal(35.5m, apply.Model.OnlyRefundMaxAmount);
-        (apply.Model.OnlyRefundAmount, apply.Model.Remark) = (20m, "面粉受潮");
+        Assert.Equal(order.TotalAmount, apply.Model.OnlyRefundMaxAmount);
+        (apply.Model.OnlyRefundAmount, apply.Model.Remark) = (20m, "油桶漏了");
         Console.SetIn(new StringReader("确认\n"));
         await app.Ui(() => apply.SubmitAfterSaleCommand.ExecuteAsync(null));
-        await app.Until(() => app.Current.BindingContext is AfterSaleDetailViewModel d && d.Model.Remark == "面粉受潮" && d.Model.ApplyAmount == 20m, "after-sale detail");
+        await app.Until(() => app.Current.BindingContext is AfterSaleDetailViewModel d && d.Model.Remark == "油桶漏了" && d.Model.ApplyAmount == 20m, "after-sale detail");
 
         await app.Ui(() => ((IAsyncRelayCommand)app.Tab<MineViewModel>().AfterSaleAndRefundCommand).ExecuteAsync(null));
         var list = Assert.IsType<AfterSaleListPage>(app.Current);
         var sales = (AfterSaleListViewModel)list.BindingContext;
-        await app.Until(() => sales.ItemsSource.Any(i => i.OrderId == placed.SedoId)
+        await app.Until(() => sales.ItemsSource.Any(i => i.OrderId == order.Id)
                               && AppFixture.Html(list).Contains("退款详情"), "after-sale list");
-        await app.Ui(() => sales.RefundDetailCommand.ExecuteAsync(sales.ItemsSource.Single(i => i.OrderId == placed.SedoId)));
+        await app.Ui(() => sales.RefundDetailCommand.ExecuteAsync(sales.ItemsSource.Single(i => i.OrderId == order.Id)));
         var refund = Assert.IsType<RefundDetailViewModel>(app.Current.BindingContext);
-        await app.Until(() => refund.Model.RefundAmount == 20m && refund.Model.AlreadyPaidAmount == 35.5m, "refund detail");
-        Assert.Equal(placed.SedoBillNo, refund.Model.OrderNumber);
+        await app.Until(() => refund.Model.RefundAmount == 20m && refund.Model.AlreadyPaidAmount == order.TotalAmount, "refund detail");
+        Assert.Equal(order.BillNo, refund.Model.OrderNumber);
     }
 
     /// <summary>J24: an ordered product is listed as frequently bought on the cart page, and its quantity there goes into the cart.</summary>

@@ -12,6 +12,8 @@ using CommunityToolkit.Mvvm.Messaging;
 using LanvoBex.ShopApp.Models.Orders;
 using LanvoBex.ShopApp.Views.Sales;
 using Mopups.Services;
+using LanvoBex.ShopApp.Data;
+using LanvoBex.ShopApp.Services;
 
 namespace LanvoBex.ShopApp.Tests.Jobs;
 
@@ -27,6 +29,7 @@ public class OrderJobTests(AppFixture app)
         await app.Ui(() => app.Tab<HomeViewModel>().Navigate("{\"url\":\"CircumHotSale\"}"));
         var hot = Assert.IsType<HotSellingAroundViewModel>(Assert.IsType<HotSellingAroundPage>(app.Current).BindingContext);
         await app.Until(() => hot.ItemsSource.Any(p => p.Id == 2004), "hot-selling list");
+        Assert.Equal((1, "石牌粮油店"), (hot.ItemsSource.Single(p => p.Id == 2004).CustCount, hot.ItemsSource.Single(p => p.Id == 2004).HotShops));
         await app.Ui(() => ((IAsyncRelayCommand)hot.BuyCommand).ExecuteAsync(hot.ItemsSource.First(p => p.Id == 2004)));
         var buy = (ProductBuyViewModel)MopupService.Instance.PopupStack.OfType<ProductBuyPage>().Single().BindingContext;
         var unit = buy.Model.Units.Single();
@@ -65,28 +68,44 @@ public class OrderJobTests(AppFixture app)
         await app.Until(() => app.Current is WrapShoppingCartPage && cart.ShoppingCartModel.Items.Any(g => g.ProductId == 2004), "bought again");
     }
 
-    /// <summary>J23 (clear), J26 cash on delivery, J28, J29, J35: after-sale checks on an order with nothing paid online.</summary>
+    /// <summary>J23 (clear), J22 units, J26 cash on delivery, J28, J29, J35: the shop that pays offline orders a box, which succeeds at once;
+    /// its after-sale form checks amount and remark.</summary>
     [Fact]
     public async Task A_cash_on_delivery_order_succeeds_at_once_and_its_after_sale_form_checks_amount_and_remark()
     {
-        await app.SignInAsync();
+        PreferenceService.Logout();
+        var token = await app.Get<IAccountService>().GrantTokenAsync("password", new TokenRequestDto { Username = "shipai", Password = "Shop@123" });
+        await app.Do(() => PreferenceService.SetToken(token));
+        try
+        {
+            await OfflineOrderAsync();
+        }
+        finally
+        {
+            PreferenceService.Logout();
+        }
+    }
+
+    async Task OfflineOrderAsync()
+    {
         var cart = app.Tab<ShoppingCartViewModel>();
         cart.ClearShoppingCartCommand.Execute(null);
-        await app.Until(() => cart.ShoppingCartModel.Items.Count == 0 && app.Store.Cart.Count == 0, "cart cleared");
-        StrongReferenceMessenger.Default.Send(new ProductAddCartMessage("product", 2002, 20021, 1));
-        await app.Until(() => cart.ShoppingCartModel.Items.Any(g => g.ProductId == 2002), "cart line");
+        await app.Until(() => cart.ShoppingCartModel.Items.Count == 0 && !app.Store.Cart.Any(l => l.CustomerId == 3004), "cart cleared");
+        StrongReferenceMessenger.Default.Send(new ProductAddCartMessage("product", 2003, 20032, 1));
+        await app.Until(() => cart.ShoppingCartModel.Items.Any(g => g.ProductId == 2003), "cart line");
         var line = cart.ShoppingCartModel.Items.Single().Items.Single();
+        Assert.Equal(("箱/24瓶", 42m), (line.Description, line.Price));
         if (!line.IsSelected)
             await app.Ui(() => cart.ShoppingCartModel.ToggleSelectUnitAsync(line));
         await app.Ui(() => cart.ProductSettlementCommand.ExecuteAsync(null));
         var order = Assert.IsType<OrderViewModel>(app.Current.BindingContext);
         await app.Until(() => order.IsOrderEnabled, "settlement");
-        order.Model.PayMethod = PayMethod.Offline;
-        await app.Until(() => order.IsOrderEnabled && !order.IsSettling, "resettlement");
+        Assert.Equal(PayMethod.Offline, order.Model.PayMethod);
         await app.Ui(() => { order.SubmitOrderCommand.Execute(null); return Task.CompletedTask; });
         await app.Until(() => app.Current is OrderSucceedPage, "success page");
+        Assert.Contains(app.Current.GetVisualTreeDescendants().OfType<Label>(), l => l.Text == "提交成功");
         var placed = app.Store.Orders.Single(o => o.Id == ((OrderSucceedPage)app.Current).OrderId);
-        Assert.Equal((1, 2), (placed.Status, placed.PayType));
+        Assert.Equal((1, 2, 3004L), (placed.Status, placed.PayType, placed.CustomerId));
 
         // J28: the Mine tab's "to ship" counter opens the list, which shows the order; its row opens the detail.
         await app.Ui(() => app.Tab<MineViewModel>().GoOrderListCommand.ExecuteAsync("1"));

@@ -81,7 +81,15 @@ public class ShopJobTests(AppFixture app)
         await app.Ui(() => { shop.SaveCommand.Execute(null); return Task.CompletedTask; });
         await app.Until(() => app.Current is not ShopManagedPage, "saved and back");
         var customer = app.Store.Customers.Single(c => c.Id == 3001);
-        Assert.Equal(("新门头", 60m), (customer.Remark, customer.TakeArea));
+        Assert.Equal(("新门头", 60m, 2m, 1m, 1), (customer.Remark, customer.TakeArea, customer.OilShelfNum, customer.OilGroundPromotion, customer.IndependentCheckstand));
         Assert.Single(customer.Photos);
+
+        // Opened again, it shows the salesperson and what was saved, and saves again as it is.
+        await app.Ui(() => mine.ShopManageCommand.ExecuteAsync(null));
+        shop = Assert.IsType<ShopManageViewModel>(Assert.IsType<ShopManagedPage>(app.Current).BindingContext);
+        await app.Until(() => shop.Inited, "shop info again");
+        Assert.Equal(("王小明", 2m), (shop.Model.Service, ((CpManageModel)shop.Model).OilShelfCount));
+        await app.Ui(() => { shop.SaveCommand.Execute(null); return Task.CompletedTask; });
+        await app.Until(() => app.Current is not ShopManagedPage, "saved again");
     }
 }

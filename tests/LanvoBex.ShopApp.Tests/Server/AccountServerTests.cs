@@ -43,7 +43,7 @@ public class AccountServerTests
         var account = f.Get<IAccountService>();
         const string phone = "13700000009";
         var around = await f.Get<IBaseDataService>().SearchAroundAsync(new AmapPoiSearchRequest { Latitude = 23.13, Longitude = 113.27 }, 1, 10);
-        Assert.Equal(new[] { "越秀粮油店", "天河便利店", "南山小超市" }, around.Select(p => p.Name));
+        Assert.Equal(new[] { "越秀粮油店", "天河便利店", "石牌粮油店", "南山小超市" }, around.Select(p => p.Name));
         Assert.True(around[0].Distance < 1000 && around[1].Distance > 1000);
         var request = new RegisterRequestDto
         {
