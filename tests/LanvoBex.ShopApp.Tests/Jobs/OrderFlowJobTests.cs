@@ -126,7 +126,7 @@ public class OrderFlowJobTests(AppFixture app)
         await app.Do(() => cart.ClearShoppingCartCommand.Execute(null));
         await app.Until(() => app.Store.Cart.Count == 0 && CartCommonViewModel.Default.ProductCount == 0, "cart cleared");
         await app.Do(() => cart.SwitchTabCommand.Execute("freq"));
-        await app.Until(() => cart.FrequentlyBoughtModel.Items.Count(p => p.Id is 2002 or 2004) == 2, "frequently bought");
+        await app.Until(() => cart.FrequentlyBoughtModel.Items.Count(p => p.Id is 2002 or 2004 && p.Units.All(u => u.Quantity == 0)) == 2, "frequently bought");
         var list = page.GetVisualTreeDescendants().OfType<CollectionView>().Single(c => c.ItemsSource == cart.FrequentlyBoughtModel.Items);
         T Row<T>(long id)
         {
