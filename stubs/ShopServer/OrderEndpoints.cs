@@ -146,8 +146,8 @@ public static class OrderEndpoints
             {
                 Id = o.Id, BillNo = o.BillNo, CreateTime = o.CreateTime, Remark = o.Remark, CustId = o.CustomerId,
                 SourceSysType = SourceSysTypeEnum.SelfService, AddressId = o.AddressId, Address = o.Address, Contactor = o.Contactor,
-                TelePhone = o.TelePhone, DeliveryType = o.DeliveryType, ShopOrderStatus = (OrderStatus)o.Status,
-                ShopOrderStatusName = StatusNames[o.Status], IsOpenOnlinePay = true, PayType = (PayMethod)o.PayType,
+                TelePhone = o.TelePhone, DeliveryType = o.DeliveryType, DeliveryTypeName = IsDelivery(o.DeliveryType) ? "送货上门" : "门店自提",
+                ShopOrderStatus = (OrderStatus)o.Status, ShopOrderStatusName = StatusNames[o.Status], IsOpenOnlinePay = true, PayType = (PayMethod)o.PayType,
                 CouponAmount = o.CouponAmount, ExpireTime = 24, ShopOrderCompleteTime = o.CompleteTime, IsOms = o.IsOms, SettleWaitDays = s.SettleWaitDays,
                 OnlinePayAmount = o.PayedAmount, TotalOriginalAmount = o.OriginalAmount, TotalGoodsDiscount = o.GoodsDiscount,
                 Freight = o.Freight, FirstPartAmount = o.TotalAmount, WaitingPayAmount = Owed(o),
@@ -156,10 +156,12 @@ public static class OrderEndpoints
                 Details = o.Lines.Select(l =>
                 {
                     var p = s.Product(l.ProductId);
+                    var u = p.Unit(l.UnitId);
                     return new Detail
                     {
                         SedoDetailId = l.Id, ShopProductId = p.Id, ProdId = p.ProdId, ProdName = p.Name, IsWeight = p.IsWeight,
-                        PhotoPath = p.Photo, PhotoPathUrl = p.Photo, ShopProductUnitId = l.UnitId, UnitName = p.Unit(l.UnitId).Name,
+                        PhotoPath = p.Photo, PhotoPathUrl = p.Photo, ShopProductUnitId = l.UnitId, UnitName = u.Name,
+                        UnitConvertName = u == p.MinUnit ? u.Name : $"{u.Name}/{u.Factor:0.##}{p.MinUnit.Name}",
                         Qty = l.Qty, RealQty = l.Qty, OriginalPrice = l.OriginalPrice, Price = l.Price, Amount = l.Amount,
                         IsGift = l.IsGift, IsMiaosha = l.Kind == "Miaosha", IsSpecial = l.Kind == "Special",
                         IsOnSale = true, IsAvailableForSale = p.Stock > 0, ItemType = l.IsGift ? "1" : "0",
