@@ -104,7 +104,7 @@ public static class ProductUnitDataModelExtensions
         }
 
         var virtualParams = new List<ProductUnitDataModel>();
-        // Largest unit first, ties ordered by unit type; index 0 then gets the plain name.
+        // Largest UnitFactor (the smallest unit) first, ties ordered by unit type; index 0 then gets the plain name.
         units = units.OrderByDescending(t => t.UnitFactor).ThenBy(t => t.UnitType).ToList();
         for (var i = 0; i < units.Count; i++)
         {

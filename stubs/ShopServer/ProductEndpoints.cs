@@ -68,14 +68,16 @@ public static class ProductEndpoints
                 Photos = Photos(p), Units = Units(p),
                 UnitPrices = p.Units.Select(u =>
                 {
+                    var largest = p.Units.Max(x => x.Factor);
                     var price = Pricing.Price(s, customer.Id, p, u);
                     var (miaosha, special) = (price.Promotion?.Kind == "Miaosha", price.Promotion?.Kind == "Special");
                     var gift = Pricing.Active(s, "FullGift").FirstOrDefault(g => g.Items.Any(i => i.ProductId == p.Id && i.UnitId == u.Id));
                     return new ProductUnitPriceDto
                     {
                         ShopProductUnitId = u.Id, UnitType = (ProductUnitType)u.Type, UnitId = u.UnitId, UnitName = u.Name,
-                        UnitFactor = u.Factor, ShopProdCode = u.Code, ShopBarCode = u.BarCode, PriceSetId = customer.PriceSetId,
-                        SalePrice = u.Price, OriginalPrice = u.Price, MinUnitFactor = 1, MinUnitName = p.MinUnit.Name,
+                        // factors count each unit in the largest one, as the buy pop-up reads them (MinUnitFactor / UnitFactor smallest units a unit)
+                        UnitFactor = largest / u.Factor, ShopProdCode = u.Code, ShopBarCode = u.BarCode, PriceSetId = customer.PriceSetId,
+                        SalePrice = u.Price, OriginalPrice = u.Price, MinUnitFactor = largest / p.MinUnit.Factor, MinUnitName = p.MinUnit.Name,
                         InCartCount = s.Cart.Where(l => l.CustomerId == customer.Id && l.ProductId == p.Id && l.UnitId == u.Id).Sum(l => l.Quantity),
                         UserLimitCount = price.Promotion == null ? null : (int)price.Limit,
                         PromotionRemainingCount = price.Promotion == null ? null : (int)price.Remaining,
