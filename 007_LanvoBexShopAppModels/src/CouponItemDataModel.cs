@@ -50,6 +50,11 @@ public partial class CouponItemDataModel : ObservableObject, IModel
     public ICommand Command => _command ??= new AsyncRelayCommand(() => CouponAction?.Invoke(this) ?? Task.CompletedTask);
 
     /// <summary>
+    /// Shows or hides the coupon's description.
+    /// </summary>
+    public ICommand ToggleShowDescriptionCommand => new RelayCommand(() => ShowDescription = !ShowDescription);
+
+    /// <summary>
     /// Face value, e.g. 10 or 2.5.
     /// </summary>
     public string TicketValue => $"{Amount:0.##}";

@@ -1,6 +1,6 @@
 // Stand-in: the phone platform's part of MAUI that plain net10.0 lacks. Install() gives MAUI a main
-// thread with a dispatcher, and Preferences, SecureStorage, FileSystem, Vibration and MainThread
-// implementations, put where MAUI looks for them.
+// thread with a dispatcher, and Preferences, SecureStorage, FileSystem, Vibration, Clipboard, PhoneDialer
+// and MainThread implementations, put where MAUI looks for them.
 using System.Reflection;
 using Microsoft.Maui.Dispatching;
 
@@ -43,6 +43,8 @@ public static class MauiHost
             Call(typeof(Preferences), "SetDefault", new HostPreferences(Path.Combine(fileSystem.AppDataDirectory, "preferences.json")));
             Call(typeof(SecureStorage), "SetDefault", new HostSecureStorage(Path.Combine(fileSystem.AppDataDirectory, "securestorage")));
             Call(typeof(Vibration), "SetDefault", new HostVibration());
+            Call(typeof(Clipboard), "SetDefault", new HostClipboard());
+            Call(typeof(PhoneDialer), "SetDefault", new HostPhoneDialer());
         }
     }
 

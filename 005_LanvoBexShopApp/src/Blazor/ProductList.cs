@@ -4,6 +4,7 @@ namespace LanvoBex.ShopApp.Blazor
     using LanvoBex.ShopApp.Messages;
     using LanvoBex.ShopApp.Models;
     using LanvoBex.ShopApp.Views;
+    using LanvoBex.ShopApp.Common;
     using CommunityToolkit.Mvvm.Messaging;
     using Microsoft.AspNetCore.Components;
     using Microsoft.AspNetCore.Components.Rendering;
@@ -18,6 +19,11 @@ namespace LanvoBex.ShopApp.Blazor
     /// </summary>
     public class ProductList : ProductListPage
     {
+        /// <summary>
+        /// The view model of the page that shows this list, set by the page when the list is ready.
+        /// </summary>
+        public object Owner { get; set; }
+
         protected override async Task OnInitializedAsync()
         {
             StrongReferenceMessenger.Default.SafeRegister<ProductSearchRequestMessage>(this, HandleProductSearchRequestMessage);
@@ -38,6 +44,11 @@ namespace LanvoBex.ShopApp.Blazor
         /// </summary>
         protected override async void HandleProductSearchRequestMessage(object recipient, ProductSearchRequestMessage message)
         {
+            // Every list hears every search; each answers only its own page's.
+            if (message.Sender != Owner)
+            {
+                return;
+            }
             Keyword = message.Keyword;
             if (!string.IsNullOrEmpty(message.SortField))
             {
@@ -48,7 +59,8 @@ namespace LanvoBex.ShopApp.Blazor
             PrimaryCategoryId = message.PrimaryCategoryId;
             SecondaryCategoryId = message.SecondaryCategoryId;
             TertiaryCategoryId = message.TertiaryCategoryId;
-            QueryType = message.QueryType;
+            // The category tab's 热销 and 我常买 come as codes.
+            QueryType = message.Code switch { "Hot" => ProductQueryType.Sales, "Frequently" => ProductQueryType.MostFrequent, _ => message.QueryType };
             CouponId = message.CouponId;
             Barcode = message.Barcode;
             Initialized = true;

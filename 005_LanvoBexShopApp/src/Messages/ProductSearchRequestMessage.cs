@@ -62,5 +62,10 @@ namespace LanvoBex.ShopApp.Messages
         /// </summary>
         public string? Barcode { get; set; }
 
+        /// <summary>
+        /// The view model that asks for the search; only its page's list answers.
+        /// </summary>
+        public object Sender { get; set; }
+
     }
 }

@@ -64,9 +64,10 @@ public class CouponProductViewModel : RouterViewModel
             CouponId=CouponId,
             ExcludeOutOfStock = FilterModel.ExcludeOutOfStock,
             SortField = FilterModel.SortField,
-            SortType = FilterModel.SortType
+            SortType = FilterModel.SortType,
+            Sender = this
         };
-        // The search itself is done by whichever recipient handles ProductSearchRequestMessage.
+        // The search itself is done by the list of this page (the one whose Owner this is).
         StrongReferenceMessenger.Default.Send(searchRequestMessage);
     }
 }

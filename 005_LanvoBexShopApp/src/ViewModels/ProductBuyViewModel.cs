@@ -33,8 +33,8 @@ public class ProductBuyViewModel : ViewmodelBase
 
     public ICommand IncreaseQuantityCommand => new Command<ProductUnitDataModel>(model =>
     {
-        // Adding stops once the stock in smallest units is below the amount already chosen.
-        if (Model.TotalStock < Model.TotalMinUnitQuantity)
+        // Adding stops once the amount already chosen, in smallest units, reaches the stock.
+        if (Model.TotalStock <= Model.TotalMinUnitQuantity)
         {
             return;
         }

@@ -128,7 +128,8 @@ namespace LanvoBex.ShopApp.ViewModels
                     PrimaryCategoryId = PrimaryCategories.FirstOrDefault(t => t.IsSelected)?.Id ?? 0,
                     SecondaryCategoryId = model.Id,
                     TertiaryCategoryId = PresetTertiaryId,
-                    Code = model.Code
+                    Code = model.Code,
+                    Sender = this
                 };
                 if (!IsBlazorPageInitialized)
                 {

@@ -65,6 +65,7 @@ namespace LanvoBex.ShopApp.ViewModels
                 ExcludeOutOfStock = FilterModel.ExcludeOutOfStock,
                 SortField = FilterModel.SortField,
                 SortType = FilterModel.SortType,
+                Sender = this,
             };
 
             StrongReferenceMessenger.Default.Send(message);

@@ -3,7 +3,9 @@ namespace LanvoBex.ShopApp.ViewModels;
 using System.Windows.Input;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
+using CommunityToolkit.Mvvm.Messaging;
 using LanvoBex.Mobile.Framework;
+using LanvoBex.ShopApp.Messages;
 using LanvoBex.ShopApp.Services;
 
 /// <summary>
@@ -18,6 +20,12 @@ public partial class PromotionCommonViewModel : RouterViewModel, ICommonViewMode
 
     [ObservableProperty]
     private int _couponCount;
+
+    public PromotionCommonViewModel()
+    {
+        // A coupon received anywhere changes the count.
+        StrongReferenceMessenger.Default.SafeRegister<CouponReceivedMessage>(this, (_, _) => RefreshCommand.Execute(null));
+    }
 
     public ICommand RefreshCommand => new AsyncRelayCommand(RefreshAsync);
 

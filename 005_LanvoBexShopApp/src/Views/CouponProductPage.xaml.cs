@@ -59,6 +59,7 @@ public partial class CouponProductPage : ContentPage, IQueryAttributable
         StrongReferenceMessenger.Default.Unregister<BlazorPageInitializedMessage<Blazor.ProductList>>(this);
 
         this.BlazorPage = message.Page;
+        this.BlazorPage.Owner = _viewmodel;
         // Mark the view ready before searching, so the search runs with the embedded list
         // available.
         _viewmodel.IsViewPrepared = true;

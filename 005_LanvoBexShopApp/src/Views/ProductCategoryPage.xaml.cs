@@ -37,6 +37,7 @@ public partial class ProductCategoryPage : ContentView
         // Unregisters on the first message, so a second initialization message would not reach
         // SetResult again.
         StrongReferenceMessenger.Default.Unregister<BlazorPageInitializedMessage<ProductCategory>>(this);
+        message.Page.Owner = _viewmodel;
         _viewmodel.IsBlazorPageInitialized = true;
         // Resumes any work in the view model that awaits the Blazor page being ready.
         _viewmodel.BlazorInitializeTask.SetResult();

@@ -43,6 +43,9 @@ public partial class ProductListPage : ContentPage, IQueryAttributable, IHasStat
 
     private void OnBlazorPageInitialized(object recipient, BlazorPageInitializedMessage<ProductList> message)
     {
+        // The first list that reports ready is this page's.
+        StrongReferenceMessenger.Default.Unregister<BlazorPageInitializedMessage<ProductList>>(this);
+        message.Page.Owner = Viewmodel;
         Viewmodel.SearchCommand.Execute(null);
     }
 

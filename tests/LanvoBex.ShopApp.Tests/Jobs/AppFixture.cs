@@ -7,6 +7,7 @@ using LanvoBex.ShopApp.Data;
 using LanvoBex.ShopApp.Services;
 using LanvoBex.ShopServer;
 using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Components.RenderTree;
 using Microsoft.Extensions.DependencyInjection;
 
 namespace LanvoBex.ShopApp.Tests.Jobs;
@@ -112,6 +113,37 @@ public sealed class AppFixture : IAsyncLifetime
 
     /// <summary>The HTML the page's Blazor view rendered last.</summary>
     public static string Html(Element page) => System.Net.WebUtility.HtmlDecode(page.GetVisualTreeDescendants().OfType<Microsoft.AspNetCore.Components.WebView.Maui.BlazorWebView>().Single().Html);
+
+    /// <summary>Taps the view as a finger does: its tap gesture recognizers fire.</summary>
+    public static void Tap(View view) => view.GestureRecognizers.OfType<TapGestureRecognizer>().ToList()
+        .ForEach(g => typeof(TapGestureRecognizer).GetMethod("SendTapped", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(g, [view, null]));
+
+    /// <summary>Clicks, as the web view would, the element of that name at that index (in document order) among those with an onclick handler in the page's Blazor view.</summary>
+    public static Task Click(Element page, string element, Index index)
+    {
+        const System.Reflection.BindingFlags Hidden = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+        var view = page.GetVisualTreeDescendants().OfType<Microsoft.AspNetCore.Components.WebView.Maui.BlazorWebView>().Single();
+        var html = view.GetType().GetField("_renderer", Hidden).GetValue(view);
+        var renderer = (Renderer)html.GetType().GetField("_passiveHtmlRenderer", Hidden).GetValue(html);
+        var frames = typeof(Renderer).GetMethod("GetCurrentRenderTreeFrames", Hidden);
+        IEnumerable<ulong> Handlers(int component)
+        {
+            var range = (ArrayRange<RenderTreeFrame>)frames.Invoke(renderer, [component]);
+            for (var i = 0; i < range.Count; i++)
+            {
+                var frame = range.Array[i];
+                if (frame.FrameType == RenderTreeFrameType.Component)
+                    foreach (var id in Handlers(frame.ComponentId))
+                        yield return id;
+                else if (frame.FrameType == RenderTreeFrameType.Element && frame.ElementName == element
+                         && range.Array.Skip(i + 1).TakeWhile(a => a.FrameType == RenderTreeFrameType.Attribute).FirstOrDefault(a => a.AttributeName == "onclick").AttributeEventHandlerId is > 0 and var handler)
+                    yield return handler;
+            }
+        }
+        var roots = ((System.Collections.IDictionary)view.GetType().GetField("_rendered", Hidden).GetValue(view)).Values.Cast<object>()
+            .Select(root => (int)root.GetType().GetField("_componentId", Hidden).GetValue(root));
+        return renderer.Dispatcher.InvokeAsync(() => renderer.DispatchEventAsync(roots.SelectMany(Handlers).ToList()[index], null, new Microsoft.AspNetCore.Components.Web.MouseEventArgs()));
+    }
 
     /// <summary>The open popup of that type shown with ShowPopupAsync (the page it is shown over keeps it among its resource listeners).</summary>
     public T ShownPopup<T>() => ((IEnumerable<Delegate>)typeof(Element).GetField("_changeHandlers", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)

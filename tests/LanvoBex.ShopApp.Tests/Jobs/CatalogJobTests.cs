@@ -1,6 +1,9 @@
+using System.Reactive.Linq;
 using LanvoBex.Mobile.Framework.Helper;
 using LanvoBex.Mobile.Shared.Components;
+using LanvoBex.ShopApp.Data.Enums.Orders;
 using LanvoBex.ShopApp.Models;
+using LanvoBex.ShopApp.Services;
 using LanvoBex.ShopApp.ViewModels;
 using LanvoBex.ShopApp.ViewModels.Common;
 using LanvoBex.ShopApp.ViewModels.Promotion;
@@ -18,7 +21,7 @@ namespace LanvoBex.ShopApp.Tests.Jobs;
 public class CatalogJobTests(AppFixture app)
 {
 
-    /// <summary>J12: a shelf link to a third-level category, then a tap on another primary category.</summary>
+    /// <summary>J12: a shelf link to a third-level category, a tap on another primary category, then the 我常买 tab.</summary>
     [Fact]
     public async Task The_category_tab_lists_the_products_of_the_chosen_category_levels()
     {
@@ -34,6 +37,18 @@ public class CatalogJobTests(AppFixture app)
         await app.Run(category.SelectPrimaryCategoryCommand, category.PrimaryCategories.Single(c => c.Id == 20));
         await app.Until(() => category.SecondaryCategories.Any(c => c.Name == "饮用水") && AppFixture.Html(page).Contains("矿泉水 550ml"), "drinks");
         Assert.DoesNotContain("高筋面粉", AppFixture.Html(page));
+
+        // 我常买 under 全类商品 lists what the shop has ordered; another page's list search does not reach it.
+        await app.Get<IOrderService>().SubmitOrderObservable(new() { AddressId = 4001, DeliveryType = "SongHuo", PayType = PayMethod.Online, Details = [new() { ShopProductId = 2004, ShopProductUnitId = 20041, Qty = 1 }] });
+        await app.Run(category.SelectPrimaryCategoryCommand, category.PrimaryCategories.Single(c => c.Id == 0));
+        await app.Until(() => category.SecondaryCategories.Any(c => c.Code == "Frequently"), "pseudo-tabs");
+        await app.Do(() => category.SelectSecondaryCategoryCommand.Execute(category.SecondaryCategories.Single(c => c.Code == "Frequently")));
+        await app.Until(() => AppFixture.Html(page).Contains("高筋面粉") && !AppFixture.Html(page).Contains("东北珍珠米"), "frequently bought");
+        await app.Ui(() => RouterHelper.GotoAsync<ProductListPage>());
+        await app.Until(() => app.Current is ProductListPage && AppFixture.Html(app.Current).Contains("东北珍珠米"), "full product list");
+        await Task.Delay(500);
+        Assert.DoesNotContain("东北珍珠米", AppFixture.Html(page));
+        await app.Ui(() => Shell.Current.GoToAsync(".."));
     }
 
     /// <summary>J13: the search page offers the hot words; picking one lists the products matching it.</summary>
@@ -84,6 +99,8 @@ public class CatalogJobTests(AppFixture app)
         await app.Ui(() => app.Tab<HomeViewModel>().Navigate("{\"url\":\"Miaosha\"}"));
         var kill = Assert.IsType<TimeLimitKillViewModel>(Assert.IsType<TimeLimitKillPage>(app.Current).BindingContext);
         await app.Until(() => kill.FQTabViewModel.ItemsSource.Any(p => p.Id == 2003), "flash sale products");
+        var strip = app.Current.FindByName<HorizontalStackLayout>("FQTimesLayout");
+        await app.Until(() => strip.Children.Count > 0 && strip.Children.All(v => v is LanvoBex.ShopApp.Views.Promotion.SubViews.TimerItemView), "time strip");
 
         await app.Ui(() => app.Tab<HomeViewModel>().Navigate("{\"url\":\"FullPromotion\"}"));
         var promo = Assert.IsType<SpecialPriceAndGiftViewModel>(Assert.IsType<SpecialPriceAndGiftPage>(app.Current).BindingContext);

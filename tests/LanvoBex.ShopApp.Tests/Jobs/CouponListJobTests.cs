@@ -51,7 +51,7 @@ public class CouponListJobTests(AppFixture app)
         }
     }
 
-    /// <summary>J39: used and expired coupons are counted and listed on their own tabs.</summary>
+    /// <summary>J39: used and expired coupons, reached from the foot of my coupons, are counted and listed on their own tabs.</summary>
     [Fact]
     public async Task Used_and_expired_coupons_are_listed_on_their_tabs()
     {
@@ -60,8 +60,11 @@ public class CouponListJobTests(AppFixture app)
         app.Store.ReceivedCoupons.Add(new ReceivedCouponRecord { Id = app.Store.NextId(), CustomerId = 3001, CouponId = 5001, ReceiveTime = DateTime.Now.AddDays(-31), EffectiveEndTime = DateTime.Now.AddDays(-1) });
         var used = app.Store.ReceivedCoupons.Count(r => r.CustomerId == 3001 && r.UseTime != null);
         var expired = app.Store.ReceivedCoupons.Count(r => r.CustomerId == 3001 && r.UseTime == null && r.EffectiveEndTime <= DateTime.Now);
-        await app.Ui(() => ((IAsyncRelayCommand)PromotionCommonViewModel.Default.GotoCommand).ExecuteAsync("coupon/invalid"));
-        var page = Assert.IsType<CouponInvalidListPage>(app.Current);
+        await app.Ui(() => ((IAsyncRelayCommand)PromotionCommonViewModel.Default.GotoCommand).ExecuteAsync("coupon/my"));
+        await app.Until(() => AppFixture.Html(app.Current).Contains("查看优惠券使用记录"), "my coupons, all shown");
+        await AppFixture.Click(app.Current, "button", 0);
+        await app.Until(() => app.Current is CouponInvalidListPage, "查看优惠券使用记录");
+        var page = (CouponInvalidListPage)app.Current;
         await app.Until(() => page.Viewmodel.UsedCount == used && page.Viewmodel.ExpiredCount == expired, "counts");
         await app.Until(() => AppFixture.Html(page).Contains("新人券 5 元") && AppFixture.Html(page).Contains("已使用"), "used tab");
 

@@ -35,7 +35,7 @@ public class OrderFlowJobTests(AppFixture app)
         return detail;
     }
 
-    /// <summary>J33 and J31: a pending order's detail shows its waybill, then pays again for the whole amount; payment does not complete.</summary>
+    /// <summary>J33 and J31: a pending order's detail shows its waybill (copied), then pays again for the whole amount; payment does not complete, and can be tried again.</summary>
     [Fact]
     public async Task A_pending_order_shows_its_waybill_and_its_payment_from_the_detail_does_not_complete()
     {
@@ -45,6 +45,9 @@ public class OrderFlowJobTests(AppFixture app)
         var flow = Assert.IsType<OrderFlowStatusViewModel>(Assert.IsType<OrderFlowStatusPage>(app.Current).BindingContext);
         await app.Until(() => flow.SelectedItemModle.IsSelected && flow.SelectedItemModle.BillNo == placed.SedoBillNo, "waybill");
         Assert.Contains(flow.SelectedItemModle.Nodes, n => n.Code == "10" && n.Title == "已生成");
+        await app.Do(() => flow.CopyCommand.Execute(null));
+        await app.Until(() => app.TakeConsole().Contains("已复制单号"), "copied");
+        Assert.Equal(placed.SedoBillNo, await Clipboard.Default.GetTextAsync());
         await app.Ui(() => Shell.Current.GoToAsync(".."));
 
         await app.Ui(() => { detail.PayCommand.Execute(null); return Task.CompletedTask; });
@@ -55,6 +58,10 @@ public class OrderFlowJobTests(AppFixture app)
         await app.Ui(() => { pay.StartPayCommand.Execute(null); return Task.CompletedTask; });
         await app.Until(() => app.Current is OrderPayNotCompletePage, "not complete page");
         Assert.Equal((0, 0m), (order.Status, order.PayedAmount));
+
+        // Its pay button leads back to paying the order.
+        await app.Do(() => AppFixture.Tap(app.Current.GetVisualTreeDescendants().OfType<Border>().First(b => b.GestureRecognizers.Count > 0)));
+        await app.Until(() => app.Current is PayOrderPage, "pay again");
     }
 
     /// <summary>J32: receipt of a paid order is confirmed from its detail after the confirm dialog.</summary>

@@ -27,6 +27,14 @@ public class OrderJobTests(AppFixture app)
         await app.Ui(() => app.Tab<HomeViewModel>().Navigate("{\"url\":\"CircumHotSale\"}"));
         var hot = Assert.IsType<HotSellingAroundViewModel>(Assert.IsType<HotSellingAroundPage>(app.Current).BindingContext);
         await app.Until(() => hot.ItemsSource.Any(p => p.Id == 2004), "hot-selling list");
+
+        // The buy popup adds no more than the stock.
+        await app.Ui(() => ((IAsyncRelayCommand)hot.BuyCommand).ExecuteAsync(hot.ItemsSource.First(p => p.Id == 2001)));
+        var rice = (ProductBuyViewModel)MopupService.Instance.PopupStack.OfType<ProductBuyPage>().Single().BindingContext;
+        var stock = (int)app.Store.Products.Single(p => p.Id == 2001).Stock;
+        await app.Do(() => Enumerable.Range(0, stock + 1).ToList().ForEach(_ => rice.IncreaseQuantityCommand.Execute(rice.Model.Units.Single())));
+        Assert.Equal(stock, rice.Model.Units.Single().Quantity);
+        await app.Ui(() => MopupService.Instance.PopAsync());
         await app.Ui(() => ((IAsyncRelayCommand)hot.BuyCommand).ExecuteAsync(hot.ItemsSource.First(p => p.Id == 2004)));
         var buy = (ProductBuyViewModel)MopupService.Instance.PopupStack.OfType<ProductBuyPage>().Single().BindingContext;
         var unit = buy.Model.Units.Single();
@@ -65,7 +73,7 @@ public class OrderJobTests(AppFixture app)
         await app.Until(() => app.Current is WrapShoppingCartPage && cart.ShoppingCartModel.Items.Any(g => g.ProductId == 2004), "bought again");
     }
 
-    /// <summary>J23 (clear), J26 cash on delivery, J28, J29, J35: after-sale checks on an order with nothing paid online.</summary>
+    /// <summary>J23 (clear, + on a line of the cart page), J26 cash on delivery, J28, J29, J35: after-sale checks on an order with nothing paid online.</summary>
     [Fact]
     public async Task A_cash_on_delivery_order_succeeds_at_once_and_its_after_sale_form_checks_amount_and_remark()
     {
@@ -78,6 +86,12 @@ public class OrderJobTests(AppFixture app)
         var line = cart.ShoppingCartModel.Items.Single().Items.Single();
         if (!line.IsSelected)
             await app.Ui(() => cart.ShoppingCartModel.ToggleSelectUnitAsync(line));
+        var page = await AccountJobTests.TabPageAsync<ShoppingCartPage>(app);
+        await app.Do(() => cart.RefreshShoppingCartCommand.Execute(null));
+        await app.Until(() => cart.ShoppingCartModel.TotalAmount > 0 && AppFixture.Html(page).Contains("金龙鱼花生油"), "cart page");
+        var total = cart.ShoppingCartModel.TotalAmount;
+        await AppFixture.Click(page, "button", 1);
+        await app.Until(() => app.Store.Cart.Single().Quantity == 2 && cart.ShoppingCartModel.TotalAmount > total, "+ saved, total up");
         await app.Ui(() => cart.ProductSettlementCommand.ExecuteAsync(null));
         var order = Assert.IsType<OrderViewModel>(app.Current.BindingContext);
         await app.Until(() => order.IsOrderEnabled, "settlement");

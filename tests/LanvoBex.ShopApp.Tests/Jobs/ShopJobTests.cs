@@ -4,6 +4,7 @@ using LanvoBex.ShopApp.Models.Shop.Cp;
 using LanvoBex.ShopApp.ViewModels;
 using LanvoBex.ShopApp.ViewModels.Shop;
 using LanvoBex.ShopApp.ViewModels.Shop.DeliveryAddress;
+using LanvoBex.ShopApp.Views.Base;
 using LanvoBex.ShopApp.Views.Shop;
 using LanvoBex.ShopApp.Views.Shop.DeliveryAddress;
 using Mopups.Services;
@@ -14,6 +15,9 @@ namespace LanvoBex.ShopApp.Tests.Jobs;
 [Collection(JobsCollection.Name)]
 public class ShopJobTests(AppFixture app)
 {
+    /// <summary>Taps the button on the right of the page's toolbar (保存, 添加地址).</summary>
+    Task Toolbar() => app.Do(() => ((Button)((ToolbarPage)app.Current).PositiveView).SendClicked());
+
     /// <summary>J43: the fields are checked in order, the region comes from the picker, then the address is added and edited.</summary>
     [Fact]
     public async Task A_delivery_address_is_checked_added_with_a_picked_region_and_edited()
@@ -22,12 +26,15 @@ public class ShopJobTests(AppFixture app)
         await app.Ui(() => ((IAsyncRelayCommand)app.Tab<MineViewModel>().DeliverAddressManageCommand).ExecuteAsync(null));
         var list = Assert.IsType<DeliveryManageViewModel>(Assert.IsType<DeliveryManagePage>(app.Current).BindingContext);
         await app.Until(() => list.ItemsSource.Any(a => a.Id == 4001), "address list");
-        await app.Ui(() => list.AddDeliveryAddressCommand.ExecuteAsync(null));
-        var add = Assert.IsType<AddDeliveryAddressViewModel>(app.Current.BindingContext);
+        await Toolbar();
+        await app.Until(() => app.Current.BindingContext is AddDeliveryAddressViewModel, "add page");
+        var add = (AddDeliveryAddressViewModel)app.Current.BindingContext;
         app.TakeConsole();
 
         add.Model.Linkman = "周店长";
-        await app.Ui(() => { add.SaveAddressCommand.Execute(null); add.Model.Phone = "13700000001"; add.SaveAddressCommand.Execute(null); return Task.CompletedTask; });
+        await Toolbar();
+        add.Model.Phone = "13700000001";
+        await Toolbar();
         Assert.Matches("请输入联系电话(.|\n)*请选择地区", app.TakeConsole());
 
         await app.Ui(() => add.PickRegionCommand.ExecuteAsync(null));
@@ -41,7 +48,7 @@ public class ShopJobTests(AppFixture app)
         await app.Until(() => add.Model.CurrentRegionId == 440106, "picked region");
 
         add.Model.Address = "体育西路 1 号";
-        await app.Ui(() => { add.SaveAddressCommand.Execute(null); return Task.CompletedTask; });
+        await Toolbar();
         await app.Until(() => app.Current.BindingContext == list && list.ItemsSource.Any(a => a.Address == "体育西路 1 号"), "added address listed");
         var added = app.Store.Addresses.Single(a => a.Address == "体育西路 1 号");
         Assert.Equal((440106L, "周店长", "13700000001"), (added.RegionId, added.Contactor, added.Telephone));
@@ -50,12 +57,12 @@ public class ShopJobTests(AppFixture app)
         var edit = Assert.IsType<AddDeliveryAddressViewModel>(app.Current.BindingContext);
         await app.Until(() => edit.Model.Linkman == "周店长", "address detail");
         edit.Model.Address = "体育西路 2 号";
-        await app.Ui(() => { edit.SaveAddressCommand.Execute(null); return Task.CompletedTask; });
+        await Toolbar();
         await app.Until(() => added.Address == "体育西路 2 号", "address edited");
         Assert.Equal(440106L, added.RegionId);
     }
 
-    /// <summary>J44 and J42: the Mine overview shows the shop and its salesperson; the shop info needs a photo, then saves.</summary>
+    /// <summary>J44 and J42: the Mine overview shows the shop and its salesperson, who can be called; the shop info needs a photo, then saves.</summary>
     [Fact]
     public async Task Mine_shows_the_shop_and_the_shop_info_saves_only_with_a_photo()
     {
@@ -64,12 +71,14 @@ public class ShopJobTests(AppFixture app)
         await app.Ui(() => ((IAsyncRelayCommand)mine.RefreshCommand).ExecuteAsync(null));
         await app.Until(() => (mine.UserInfoModel.CustomerName, mine.UserInfoModel.EmployeeName) == ("天河便利店", "王小明"), "Mine overview");
         Assert.True(PreferenceService.IsShopReview);
+        await app.Do(() => mine.CallEmployeeCommand.Execute(null));
+        Assert.Contains("13900000601", app.TakeConsole());
 
         await app.Ui(() => mine.ShopManageCommand.ExecuteAsync(null));
         var shop = Assert.IsType<ShopManageViewModel>(Assert.IsType<ShopManagedPage>(app.Current).BindingContext);
         await app.Until(() => shop.Inited, "shop info");
         app.TakeConsole();
-        await app.Ui(() => { shop.SaveCommand.Execute(null); return Task.CompletedTask; });
+        await Toolbar();
         Assert.Contains("请至少上传一张门店照片", app.TakeConsole());
 
         var path = Path.Combine(FileSystem.CacheDirectory, "shop.png");
@@ -78,7 +87,7 @@ public class ShopJobTests(AppFixture app)
         await app.Until(() => shop.Photos.Count == 1 && shop.Photos[0].IsRemote, "photo uploaded");
         var cp = Assert.IsType<CpManageModel>(shop.Model);
         (cp.Area, cp.OilShelfCount, cp.OilGroundPromotionCount, cp.IndependentCashier, cp.Remark) = (60, 2, 1, 1, "新门头");
-        await app.Ui(() => { shop.SaveCommand.Execute(null); return Task.CompletedTask; });
+        await Toolbar();
         await app.Until(() => app.Current is not ShopManagedPage, "saved and back");
         var customer = app.Store.Customers.Single(c => c.Id == 3001);
         Assert.Equal(("新门头", 60m), (customer.Remark, customer.TakeArea));

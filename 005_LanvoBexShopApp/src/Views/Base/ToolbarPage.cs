@@ -56,6 +56,8 @@ public class ToolbarPage : BasePage
 
         var positive = new ContentView { VerticalOptions = LayoutOptions.Center };
         positive.SetBinding(ContentView.ContentProperty, new Binding(nameof(PositiveView), source: RelativeBindingSource.TemplatedParent));
+        // The template's parts get no binding context of their own; the button binds to the page's.
+        positive.SetBinding(BindingContextProperty, new Binding(nameof(BindingContext), source: RelativeBindingSource.TemplatedParent));
 
         var toolbar = new Grid
         {

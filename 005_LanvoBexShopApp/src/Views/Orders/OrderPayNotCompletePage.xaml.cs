@@ -147,7 +147,7 @@ public partial class OrderPayNotCompletePage : ToolbarPage,IQueryAttributable
     {
         // Goes back one level and opens PayOrderPage with the part-payment id this page received,
         // with no service call. PayClicked is the path that fetches a new one.
-        RouterHelper.GotoAsync<PayOrderPage>("..", true, new Dictionary<string, object>()
+        RouterHelper.GotoAsync<PayOrderPage>("../", true, new Dictionary<string, object>()
         {
             {nameof(PayOrderViewModel.OrderId),OrderId},
             {nameof(PayOrderViewModel.PartPayId),PartPayId},

@@ -17,6 +17,9 @@ public partial class TimeLimitKillPage : BasePage
     public TimeLimitKillPage()
     {
         InitializeComponent();
+        // The time strips of the two tabs, in the tabs' colours.
+        BindableLayout.SetItemTemplate(FQTimesLayout, TimerItemTemplate);
+        WillStartTimesView.ItemTemplate = GreenTimerItemTemplate;
         _viewModel = new TimeLimitKillViewModel();
         BindingContext = _viewModel;
 
