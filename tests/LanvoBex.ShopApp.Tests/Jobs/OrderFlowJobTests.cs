@@ -63,6 +63,10 @@ public class OrderFlowJobTests(AppFixture app)
         await app.Ui(() => { pay.StartPayCommand.Execute(null); return Task.CompletedTask; });
         await app.Until(() => app.Current is OrderPayNotCompletePage, "not complete page");
         Assert.Equal((2, 0m), (order.Status, order.PayedAmount));
+
+        // Its pay button leads back to paying the order.
+        await app.Do(() => AppFixture.Tap(app.Current.GetVisualTreeDescendants().OfType<Border>().First(b => b.GestureRecognizers.Count > 0)));
+        await app.Until(() => app.Current is PayOrderPage, "pay again");
     }
 
     /// <summary>J33 and J32: an OMS order awaiting receipt shows its waybills' nodes, and its receipt is confirmed after the confirm dialog.</summary>
@@ -79,6 +83,9 @@ public class OrderFlowJobTests(AppFixture app)
         Assert.Equal(order.Waybills.Select(w => w.No), flow.Items.Select(i => i.BillNo));
         Assert.Equal(("调度发运", "金龙鱼花生油 5L"), (flow.SelectedItemModle.CurrentNodeDesc, flow.SelectedItemModle.Products.Single().Name));
         Assert.Contains(flow.SelectedItemModle.Nodes, n => n.Code == "T20" && n.Description.Contains("刘师傅"));
+        await app.Do(() => flow.CopyCommand.Execute(null));
+        await app.Until(() => app.TakeConsole().Contains("已复制单号"), "copied");
+        Assert.Equal(flow.SelectedItemModle.BillNo, await Clipboard.Default.GetTextAsync());
         await app.Ui(() => Shell.Current.GoToAsync(".."));
 
         Console.SetIn(new StringReader("确认\n"));

@@ -30,6 +30,14 @@ public class OrderJobTests(AppFixture app)
         var hot = Assert.IsType<HotSellingAroundViewModel>(Assert.IsType<HotSellingAroundPage>(app.Current).BindingContext);
         await app.Until(() => hot.ItemsSource.Any(p => p.Id == 2004), "hot-selling list");
         Assert.Equal((1, "石牌粮油店"), (hot.ItemsSource.Single(p => p.Id == 2004).CustCount, hot.ItemsSource.Single(p => p.Id == 2004).HotShops));
+
+        // The buy popup adds no more than the stock.
+        await app.Ui(() => ((IAsyncRelayCommand)hot.BuyCommand).ExecuteAsync(hot.ItemsSource.First(p => p.Id == 2001)));
+        var rice = (ProductBuyViewModel)MopupService.Instance.PopupStack.OfType<ProductBuyPage>().Single().BindingContext;
+        var stock = (int)app.Store.Products.Single(p => p.Id == 2001).Stock;
+        await app.Do(() => Enumerable.Range(0, stock + 1).ToList().ForEach(_ => rice.IncreaseQuantityCommand.Execute(rice.Model.Units.Single())));
+        Assert.Equal(stock, rice.Model.Units.Single().Quantity);
+        await app.Ui(() => MopupService.Instance.PopAsync());
         await app.Ui(() => ((IAsyncRelayCommand)hot.BuyCommand).ExecuteAsync(hot.ItemsSource.First(p => p.Id == 2004)));
         var buy = (ProductBuyViewModel)MopupService.Instance.PopupStack.OfType<ProductBuyPage>().Single().BindingContext;
         var unit = buy.Model.Units.Single();
@@ -71,8 +79,8 @@ public class OrderJobTests(AppFixture app)
         await app.Until(() => app.Current is WrapShoppingCartPage && cart.ShoppingCartModel.Items.Any(g => g.ProductId == 2004), "bought again");
     }
 
-    /// <summary>J23 (clear), J22 units, J26 cash on delivery, J28, J29, J35: the shop that pays offline orders a box, which succeeds at once;
-    /// its after-sale form checks amount and remark.</summary>
+    /// <summary>J23 (clear, + on a line of the cart page), J22 units, J26 cash on delivery, J28, J29, J35: the shop that pays offline orders
+    /// a box, which succeeds at once; its after-sale form checks amount and remark.</summary>
     [Fact]
     public async Task A_cash_on_delivery_order_succeeds_at_once_and_its_after_sale_form_checks_amount_and_remark()
     {
@@ -100,6 +108,12 @@ public class OrderJobTests(AppFixture app)
         Assert.Equal(("箱/24瓶", 42m), (line.Description, line.Price));
         if (!line.IsSelected)
             await app.Ui(() => cart.ShoppingCartModel.ToggleSelectUnitAsync(line));
+        var page = await AccountJobTests.TabPageAsync<ShoppingCartPage>(app);
+        await app.Do(() => cart.RefreshShoppingCartCommand.Execute(null));
+        await app.Until(() => cart.ShoppingCartModel.TotalAmount > 0 && AppFixture.Html(page).Contains("矿泉水"), "cart page");
+        var total = cart.ShoppingCartModel.TotalAmount;
+        await AppFixture.Click(page, "button", 1);
+        await app.Until(() => app.Store.Cart.Single(l => l.CustomerId == 3004).Quantity == 2 && cart.ShoppingCartModel.TotalAmount > total, "+ saved, total up");
         await app.Ui(() => cart.ProductSettlementCommand.ExecuteAsync(null));
         var order = Assert.IsType<OrderViewModel>(app.Current.BindingContext);
         await app.Until(() => order.IsOrderEnabled, "settlement");
