@@ -418,7 +418,7 @@ public static class OrderEndpoints
         bool Usable(ReceivedCouponRecord r)
         {
             var coupon = s.Coupons.First(t => t.Id == r.CouponId);
-            var applicable = lines.Where(l => coupon.ApplyType != 3 || coupon.ProductIds.Contains(l.Product.Id)).Sum(l => l.Amount);
+            var applicable = lines.Where(l => coupon.AppliesTo(l.Product.Id)).Sum(l => l.Amount);
             return applicable > 0 && applicable >= coupon.ThresholdAmount;
         }
         return (mine.Where(Usable).ToList(), mine.Where(r => !Usable(r)).ToList());

@@ -55,7 +55,8 @@ public static class ProductEndpoints
             var user = c.User;
             var p = s.Product(c.Route("id"));
             var customer = c.Customer;
-            var coupons = s.Coupons.Where(t => t.ApplyType != 3 || t.ProductIds.Contains(p.Id)).Select(t => new ProductCouponDto
+            var largest = p.Units.Max(x => x.Factor);
+            var coupons = s.Coupons.Where(t => t.AppliesTo(p.Id)).Select(t => new ProductCouponDto
             {
                 Id = t.Id, IsValid = true, Name = t.Name, Amount = t.Amount, ThresholdAmount = t.ThresholdAmount, Type = (CouponType)t.Type,
                 ApplyType = t.ApplyType, Description = t.Description, EffectiveBeginTime = DateTime.Now, EffectiveEndTime = DateTime.Now.AddDays(t.EffectiveDays),
@@ -68,7 +69,6 @@ public static class ProductEndpoints
                 Photos = Photos(p), Units = Units(p),
                 UnitPrices = p.Units.Select(u =>
                 {
-                    var largest = p.Units.Max(x => x.Factor);
                     var price = Pricing.Price(s, customer.Id, p, u);
                     var (miaosha, special) = (price.Promotion?.Kind == "Miaosha", price.Promotion?.Kind == "Special");
                     var gift = Pricing.Active(s, "FullGift").FirstOrDefault(g => g.Items.Any(i => i.ProductId == p.Id && i.UnitId == u.Id));
@@ -162,7 +162,7 @@ public static class ProductEndpoints
         if (q.CouponId > 0)
         {
             var coupon = s.Coupons.FirstOrDefault(t => t.Id == q.CouponId) ?? throw new ShopException("CouponNotFound", "优惠券不存在");
-            items = items.Where(p => coupon.ApplyType != 3 || coupon.ProductIds.Contains(p.Id));
+            items = items.Where(p => coupon.AppliesTo(p.Id));
         }
         switch (q.QueryType)
         {
@@ -214,7 +214,7 @@ public static class ProductEndpoints
                         MiaoshaPrice = price.Promotion?.Kind == "Miaosha" ? price.Price : 0,
                         SpecialPrice = price.Promotion?.Kind == "Special" ? price.Price : 0,
                         GiftPromotionId = Pricing.Active(s, "FullGift").FirstOrDefault(g => g.Items.Any(i => i.ProductId == p.Id))?.Id ?? 0,
-                        HaveCoupon = s.Coupons.Any(t => t.ApplyType != 3 || t.ProductIds.Contains(p.Id)),
+                        HaveCoupon = s.Coupons.Any(t => t.AppliesTo(p.Id)),
                         LimitBuyCount = price.Limit,
                     },
                 };

@@ -162,7 +162,7 @@ public static class PromotionEndpoints
             .Where(r => q.Statuses == null || q.Statuses.Count == 0
                         || q.Statuses.Contains(r.UseTime == null ? ReceivedCouponStatus.Unused : ReceivedCouponStatus.Used))
             .Where(r => q.IsExpired == null || (r.UseTime == null && r.EffectiveEndTime <= now) == q.IsExpired)
-            .Where(r => q.ShopProductId is null or 0 || s.Coupons.First(t => t.Id == r.CouponId) is var t && (t.ApplyType != 3 || t.ProductIds.Contains(q.ShopProductId.Value)));
+            .Where(r => q.ShopProductId is null or 0 || s.Coupons.First(t => t.Id == r.CouponId) is var t && t.AppliesTo(q.ShopProductId.Value));
     }
 
     private static IEnumerable<TimesAndRulesItemDto> Times(ShopStore s, string kind) =>

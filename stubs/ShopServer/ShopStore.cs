@@ -275,6 +275,8 @@ public class CouponRecord
     public List<long> ProductIds { get; set; } = new();
     /// <summary>how many one customer may receive.</summary>
     public int MaxReceiveQuantity { get; set; } = 1;
+
+    public bool AppliesTo(long productId) => ApplyType != 3 || ProductIds.Contains(productId);
     public int EffectiveDays { get; set; } = 30;
     public string Description { get; set; }
 }
