@@ -37,21 +37,33 @@ public class ShopJobTests(AppFixture app)
         await Toolbar();
         Assert.Matches("请输入联系电话(.|\n)*请选择地区", app.TakeConsole());
 
-        await app.Ui(() => add.PickRegionCommand.ExecuteAsync(null));
-        var region = (RegionPickViewModel)MopupService.Instance.PopupStack[^1].BindingContext;
-        foreach (var name in new[] { "广东省", "广州市", "天河区" })
+        var regionEntry = app.Current.GetVisualTreeDescendants().OfType<Entry>().Single(e => e.Placeholder == "请选择或点击定位带出");
+        await app.Do(() => AppFixture.Tap((View)regionEntry.Parent));
+        await app.Until(() => MopupService.Instance.PopupStack.Count > 0, "region picker");
+        var picker = (RegionPickPage)MopupService.Instance.PopupStack[^1];
+        var region = (RegionPickViewModel)picker.BindingContext;
+        async Task TapRow(string name)
         {
             await app.Until(() => region.Items.Any(i => i.Name == name), name);
-            await app.Ui(() => ((IAsyncRelayCommand)region.SelectCommand).ExecuteAsync(region.Items.Single(i => i.Name == name)));
+            var row = (View)picker.FindByName<CollectionView>("CollectionView").ItemTemplate.CreateContent();
+            row.BindingContext = region.Items.Single(i => i.Name == name);
+            await app.Do(() => AppFixture.Tap(row));
         }
-        await app.Ui(() => { region.DoneCommand.Execute(null); return Task.CompletedTask; });
-        await app.Until(() => add.Model.CurrentRegionId == 440106, "picked region");
+        foreach (var name in new[] { "广东省", "广州市", "天河区" })
+            await TapRow(name);
+        // 广州市 on the chosen path goes back to the cities.
+        await app.Do(() => AppFixture.Tap(picker.GetVisualTreeDescendants().OfType<View>().Single(v => v.BindingContext is RegionPickItemModel { Name: "广州市" } && v.GestureRecognizers.Count > 0)));
+        await app.Until(() => region.Items.Any(i => i.Name == "深圳市"), "cities again");
+        foreach (var name in new[] { "广州市", "天河区", "五山街道", "华工社区" })
+            await TapRow(name);
+        await app.Until(() => add.Model.CurrentRegionId == 440106001001 && !MopupService.Instance.PopupStack.Contains(picker), "picked region");
+        Assert.Equal("广东省/广州市/天河区/五山街道/华工社区", regionEntry.Text);
 
         add.Model.Address = "体育西路 1 号";
         await Toolbar();
         await app.Until(() => app.Current.BindingContext == list && list.ItemsSource.Any(a => a.Address == "体育西路 1 号"), "added address listed");
         var added = app.Store.Addresses.Single(a => a.Address == "体育西路 1 号");
-        Assert.Equal((440106L, "周店长", "13700000001"), (added.RegionId, added.Contactor, added.Telephone));
+        Assert.Equal((440106001001L, "周店长", "13700000001"), (added.RegionId, added.Contactor, added.Telephone));
 
         await app.Ui(() => list.ItemClickCommand.ExecuteAsync(list.ItemsSource.Single(a => a.Id == added.Id)));
         var edit = Assert.IsType<AddDeliveryAddressViewModel>(app.Current.BindingContext);
@@ -59,7 +71,7 @@ public class ShopJobTests(AppFixture app)
         edit.Model.Address = "体育西路 2 号";
         await Toolbar();
         await app.Until(() => added.Address == "体育西路 2 号", "address edited");
-        Assert.Equal(440106L, added.RegionId);
+        Assert.Equal(440106001001L, added.RegionId);
     }
 
     /// <summary>J44 and J42: the Mine overview shows the shop and its salesperson, who can be called; the shop info needs a photo, then saves.</summary>
