@@ -55,6 +55,37 @@ public class ProductItemDataModel : ProductBaseDataModel
     public string HotShops => CustNames == null ? string.Empty : string.Join("、", CustNames);
 
     /// <summary>
+    /// The flash-sale and special-price rows: the price shown is MinimumPrice, the limits are those
+    /// of the promotion unit.
+    /// </summary>
+    public decimal Price => MinimumPrice;
+
+    public string ProductDesc => Description;
+
+    /// <summary>
+    /// The unit with a flash-sale or special price; null without one. Its counts are whole units.
+    /// </summary>
+    private ProductUnitDataModel PromotionUnit => Units?.FirstOrDefault(t => t.PromotionPrice > decimal.Zero);
+
+    public int? UserLimitCount => (int?)PromotionUnit?.UserLimitCount;
+
+    public bool IsLimit => UserLimitCount > 0;
+
+    public int? PromotionRemainingCount => (int?)PromotionUnit?.PromotionRemainingCount;
+
+    /// <summary>
+    /// Share of the promotion's units already sold, 0 to 1; 0 without a total.
+    /// </summary>
+    public double LimitRadio => PromotionUnit is { PromotionTotalCount: > 0 } unit
+        ? (double)((unit.PromotionTotalCount.Value - unit.PromotionRemainingCount.GetValueOrDefault()) / unit.PromotionTotalCount.Value)
+        : 0d;
+
+    /// <summary>
+    /// The progress bar's text, e.g. "已抢25%".
+    /// </summary>
+    public string LimitDesc => $"已抢{LimitRadio * 100:0}%";
+
+    /// <summary>
     /// Lowest price over the units, promotion price first; 0 without units.
     /// </summary>
     public decimal MinimumPrice => Units?.Count > 0 ? Units.Min(t => t.DisplayPrice) : decimal.Zero;

@@ -207,8 +207,8 @@ public static class ProductEndpoints
                     Id = u.Id, IsValid = true, Name = u.Name, Type = (ProductUnitType)u.Type, Factor = u.Factor,
                     MinUnitFactor = 1, MinUnitName = p.MinUnit.Name, Price = u.Price, OriginalPrice = u.Price,
                     Quantity = s.Cart.Where(l => l.CustomerId == user.CustomerId && l.ProductId == p.Id && l.UnitId == u.Id).Sum(l => l.Quantity),
-                    PromotionTotalCount = price.Promotion == null ? null : price.Limit,
-                    PromotionRemainingCount = price.Promotion == null ? null : price.Remaining,
+                    PromotionTotalCount = price.Promotion?.Items.First(i => i.ProductId == p.Id && i.UnitId == u.Id).TotalCount,
+                    PromotionRemainingCount = price.Promotion == null ? null : Pricing.Left(s, price.Promotion, p, u),
                     Promotion = new ProductPromotion
                     {
                         MiaoshaPrice = price.Promotion?.Kind == "Miaosha" ? price.Price : 0,
@@ -278,6 +278,11 @@ public static class Pricing
         }
         return new UnitPrice(u.Price, null, 0, 0);
     }
+
+    /// <summary>What is left of the units a promotion offers, every customer's orders counted.</summary>
+    public static decimal Left(ShopStore s, PromotionRecord promotion, ProductRecord p, UnitRecord u) =>
+        Math.Max(0, promotion.Items.First(i => i.ProductId == p.Id && i.UnitId == u.Id).TotalCount - s.Orders.Where(o => o.Status != 4)
+            .SelectMany(o => o.Lines).Where(l => l.PromotionId == promotion.Id && l.ProductId == p.Id && l.UnitId == u.Id).Sum(l => l.PromoQty));
 
     /// <summary>Prices the lines and adds the gifts of the full-gift rules they reach.</summary>
     public static List<Line> Lines(ShopStore s, long customerId, IEnumerable<(long ProductId, long UnitId, decimal Qty)> goods)

@@ -307,6 +307,8 @@ public class PromotionItemRecord
     public decimal Price { get; set; }
     /// <summary>most units one customer may buy at the promotion price.</summary>
     public decimal LimitCount { get; set; }
+    /// <summary>units the promotion offers to all customers together.</summary>
+    public decimal TotalCount { get; set; }
 }
 
 public class NoticeRecord

@@ -56,7 +56,7 @@ public class CouponPopupViewModel : ViewmodelBase
                 {
                     // Granted stays false while claims remain, so the item can be tapped again to
                     // claim another.
-                    model.Granted = remainCount > 0;
+                    model.Granted = remainCount <= 0;
                     if (remainCount > 0)
                     {
                         Toast.Make($"领取成功，还可以领{remainCount}次").Show();

@@ -11,6 +11,7 @@ using LanvoBex.ShopApp.ViewModels.Promotion;
 using LanvoBex.ShopApp.Views;
 using LanvoBex.ShopApp.Views.Common;
 using LanvoBex.ShopApp.Views.Promotion;
+using Mopups.Services;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using ZXing.Net.Maui;
@@ -95,7 +96,8 @@ public class CatalogJobTests(AppFixture app)
     }
 
     /// <summary>J10, J19 and J20: the shelf page's request answers the skeleton with its images filled in; its links, tapped
-    /// through the page's bridge, open the product and list the flash-sale, special price and full gift products.</summary>
+    /// through the page's bridge, open the product and list the flash-sale (whose row's 马上抢 opens the buy pop-up), special
+    /// price and full gift products.</summary>
     [Fact]
     public async Task The_shelf_answers_its_skeleton_and_its_links_open_the_product_and_the_promotions()
     {
@@ -119,6 +121,13 @@ public class CatalogJobTests(AppFixture app)
         Assert.Equal((42m, 36m, 24m), (box.OriginalPrice, box.PromotionPrice, box.Factor));
         var strip = app.Current.FindByName<HorizontalStackLayout>("FQTimesLayout");
         await app.Until(() => strip.Children.Count > 0 && strip.Children.All(v => v is LanvoBex.ShopApp.Views.Promotion.SubViews.TimerItemView), "time strip");
+        // The list's row, as the list builds it: price and limits, and its 马上抢 opens the buy pop-up.
+        View row = null;
+        await app.Do(() => row = ((ViewCell)app.Current.FindByName<ListView>("FQListView").TemplatedItems[kill.FQTabViewModel.ItemsSource.IndexOf(kill.FQTabViewModel.ItemsSource.Single(p => p.Id == 2003))]).View);
+        Assert.Matches(@"限购2件\n仅剩\d+件", AppFixture.Texts(row));
+        await app.Do(() => AppFixture.Button(row, "马上抢").SendClicked());
+        await app.Until(() => MopupService.Instance.PopupStack.OfType<ProductBuyPage>().Any(p => ((ProductBuyViewModel)p.BindingContext).Model.Name == "矿泉水 550ml"), "buy pop-up");
+        await app.Ui(() => MopupService.Instance.PopAsync());
 
         await Tap("FullPromotion");
         await app.Until(() => app.Current is SpecialPriceAndGiftPage, "promotion page");

@@ -20,6 +20,8 @@ public partial class TimeLimitKillPage : BasePage
         // The time strips of the two tabs, in the tabs' colours.
         BindableLayout.SetItemTemplate(FQTimesLayout, TimerItemTemplate);
         WillStartTimesView.ItemTemplate = GreenTimerItemTemplate;
+        // The product rows of the two tabs, each with its 马上抢.
+        FQListView.ItemTemplate = WillStartListView.ItemTemplate = new DataTemplate(() => new LimitItemTemplate().LoadDataTemplate());
         _viewModel = new TimeLimitKillViewModel();
         BindingContext = _viewModel;
 
