@@ -82,9 +82,9 @@ public class ProductItemDataModel : ProductBaseDataModel
     public bool IsShowQi => Units?.Count > 1;
 
     /// <summary>
-    /// The smallest unit (lowest factor).
+    /// The smallest unit (highest factor: a factor counts the unit in the largest one).
     /// </summary>
-    public ProductUnitDataModel MinUnit => Units?.Count > 0 ? Units.MinBy(t => t.Factor) : null;
+    public ProductUnitDataModel MinUnit => Units?.Count > 0 ? Units.MaxBy(t => t.Factor) : null;
 
     public Func<ProductItemDataModel, Task> GotoDetailDelegate { get; set; }
 
@@ -113,8 +113,9 @@ public class ProductItemDataModel : ProductBaseDataModel
     });
 
     /// <summary>
-    /// Describes the largest unit in smallest units, e.g. "箱/12瓶"; just the unit name when it is
-    /// the smallest unit, null without units.
+    /// Describes the largest unit (lowest factor) in smallest units as the buy popup labels it,
+    /// MinUnitFactor / Factor, e.g. "箱/12瓶"; just the unit name when it is the smallest unit,
+    /// null without units.
     /// </summary>
     public string? GetDescription()
     {
@@ -123,13 +124,12 @@ public class ProductItemDataModel : ProductBaseDataModel
             return null;
         }
 
-        var largest = Units.MaxBy(t => t.Factor)!;
-        var smallest = Units.MinBy(t => t.Factor)!;
-        if (largest == smallest || largest.Factor <= decimal.One)
+        var largest = Units.MinBy(t => t.Factor)!;
+        if (largest.Factor <= decimal.Zero || largest.MinUnitFactor <= largest.Factor)
         {
             return largest.Name;
         }
 
-        return $"{largest.Name}/{Math.Round(largest.Factor, 2):0.##}{smallest.Name}";
+        return $"{largest.Name}/{Math.Round(largest.MinUnitFactor / largest.Factor, 2):0.##}{largest.MinUnitName}";
     }
 }

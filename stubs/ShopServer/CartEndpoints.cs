@@ -163,7 +163,7 @@ public static class CartEndpoints
             PhotoPathUrl = p.Photo, ProductName = p.Name, IsWelnoto = p.IsWelnoto, IsWeight = p.IsWeight, UnitId = u.UnitId,
             UnitName = u.Name, UnitStock = Math.Floor(p.Stock / u.Factor), MinUnitStock = p.Stock, UnitPrice = u.Price,
             MinUnitId = p.MinUnit.UnitId, MinUnitName = p.MinUnit.Name, SaleMinFactor = 1 / u.Factor,
-            Units = p.Units.Select(x => new ProductUnitItemDto { Id = x.Id, IsValid = true, UnitType = (ProductUnitType)x.Type, UnitId = x.UnitId, UnitName = x.Name, UnitFactor = x.Factor }).ToList(),
+            Units = ProductEndpoints.Units(p),
             SaleStatus = ProductSaleStatus.Normal,
             Promotion = new ProductMatchedPromotion
             {

@@ -162,7 +162,7 @@ public static class OrderEndpoints
                         SedoDetailId = l.Id, ShopProductId = p.Id, ProdId = p.ProdId, ProdName = p.Name, IsWeight = p.IsWeight,
                         PhotoPath = p.Photo, PhotoPathUrl = p.Photo, ShopProductUnitId = l.UnitId, UnitName = u.Name,
                         UnitConvertName = u == p.MinUnit ? u.Name : $"{u.Name}/{u.Factor:0.##}{p.MinUnit.Name}",
-                        Qty = l.Qty, RealQty = l.Qty, OriginalPrice = l.OriginalPrice, Price = l.Price, Amount = l.Amount,
+                        Qty = l.Qty, RealQty = l.Qty, RealQtyStr = $"{l.Qty:0.##}{u.Name}", OriginalPrice = l.OriginalPrice, Price = l.Price, Amount = l.Amount,
                         IsGift = l.IsGift, IsMiaosha = l.Kind == "Miaosha", IsSpecial = l.Kind == "Special",
                         IsOnSale = true, IsAvailableForSale = p.Stock > 0, ItemType = l.IsGift ? "1" : "0",
                     };

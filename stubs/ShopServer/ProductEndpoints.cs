@@ -60,6 +60,7 @@ public static class ProductEndpoints
             {
                 Id = t.Id, IsValid = true, Name = t.Name, Amount = t.Amount, ThresholdAmount = t.ThresholdAmount, Type = (CouponType)t.Type,
                 ApplyType = t.ApplyType, Description = t.Description, EffectiveBeginTime = DateTime.Now, EffectiveEndTime = DateTime.Now.AddDays(t.EffectiveDays),
+                ReceiveBeginTime = t.ReceiveBeginTime, ReceiveEndTime = t.ReceiveEndTime,
             }).ToList();
             return new ProductDetailDto
             {
@@ -204,8 +205,8 @@ public static class ProductEndpoints
                 var price = Pricing.Price(s, user.CustomerId, p, u);
                 return new ProductSkuItemDto
                 {
-                    Id = u.Id, IsValid = true, Name = u.Name, Type = (ProductUnitType)u.Type, Factor = u.Factor,
-                    MinUnitFactor = 1, MinUnitName = p.MinUnit.Name, Price = u.Price, OriginalPrice = u.Price,
+                    Id = u.Id, IsValid = true, Name = u.Name, Type = (ProductUnitType)u.Type, Factor = p.InLargest(u),
+                    MinUnitFactor = p.InLargest(p.MinUnit), MinUnitName = p.MinUnit.Name, Price = u.Price, OriginalPrice = u.Price,
                     Quantity = s.Cart.Where(l => l.CustomerId == user.CustomerId && l.ProductId == p.Id && l.UnitId == u.Id).Sum(l => l.Quantity),
                     PromotionTotalCount = price.Promotion == null ? null : price.Limit,
                     PromotionRemainingCount = price.Promotion == null ? null : price.Remaining,
@@ -231,8 +232,9 @@ public static class ProductEndpoints
     private static List<ProductPhotoDto> Photos(ProductRecord p) =>
         new() { new ProductPhotoDto { Id = p.Id, IsValid = true, ImageType = PhotoType.Main, PhotoPath = p.Photo, PhotoPathUrl = p.Photo } };
 
-    private static List<ProductUnitItemDto> Units(ProductRecord p) =>
-        p.Units.Select(u => new ProductUnitItemDto { Id = u.Id, IsValid = true, UnitType = (ProductUnitType)u.Type, UnitId = u.UnitId, UnitName = u.Name, UnitFactor = u.Factor }).ToList();
+    /// <summary>The product's units; ShopUnitId is the unit's own id (UnitId), not the product unit's (ShopProductUnitId) the SKUs carry.</summary>
+    public static List<ProductUnitItemDto> Units(ProductRecord p) =>
+        p.Units.Select(u => new ProductUnitItemDto { Id = u.UnitId, IsValid = true, UnitType = (ProductUnitType)u.Type, UnitId = u.UnitId, UnitName = u.Name, UnitFactor = p.InLargest(u) }).ToList();
 
     private static HashSet<long> Favorites(ShopStore s, UserRecord user) =>
         s.Favorites.TryGetValue(user.Id, out var set) ? set : s.Favorites[user.Id] = new HashSet<long>();

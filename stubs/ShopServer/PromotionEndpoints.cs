@@ -51,6 +51,7 @@ public static class PromotionEndpoints
                     Id = t.Id, IsValid = true, Name = t.Name, Amount = t.Amount, ThresholdAmount = t.ThresholdAmount, Type = (CouponType)t.Type,
                     ApplyType = t.ApplyType, Description = t.Description, Status = ReceivableCouponStatus.Issued, IssueType = CouponIssueType.Manual,
                     EffectiveDays = t.EffectiveDays, EffectiveType = CouponEffectiveType.EffectiveDays,
+                    ReceiveBeginTime = t.ReceiveBeginTime, ReceiveEndTime = t.ReceiveEndTime,
                     Scope = t.ApplyType == 3 ? CouponUsageScope.Product : CouponUsageScope.AllProducts, MaxReceiveQuantity = t.MaxReceiveQuantity,
                     CustomerStatistics = q.IsNeedStatistics
                         ? new CouponCustomerStatisticsDto

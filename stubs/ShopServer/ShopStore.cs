@@ -63,6 +63,10 @@ public class ShopStore
             promotion.StartTime = DateTime.Now.AddHours(promotion.StartHours);
             promotion.EndTime = DateTime.Now.AddHours(promotion.EndHours);
         }
+        foreach (var coupon in store.Coupons)
+        {
+            (coupon.ReceiveBeginTime, coupon.ReceiveEndTime) = (DateTime.Now.AddHours(coupon.ReceiveStartHours), DateTime.Now.AddHours(coupon.ReceiveEndHours));
+        }
         return store;
     }
 
@@ -247,6 +251,10 @@ public class ProductRecord
         Units.FirstOrDefault(t => t.Id == id) ?? throw new ShopException("UnitNotFound", $"{Name} 没有此单位");
 
     public UnitRecord MinUnit => Units.OrderBy(t => t.Factor).First();
+
+    /// <summary>How many of the unit make the largest unit: the factor the app's unit readers take (MinUnitFactor / factor
+    /// smallest units make a unit), e.g. 瓶 24 and 箱 1 for 箱/24瓶.</summary>
+    public decimal InLargest(UnitRecord u) => Units.Max(t => t.Factor) / u.Factor;
 }
 
 public class UnitRecord
@@ -279,6 +287,11 @@ public class CouponRecord
     public bool AppliesTo(long productId) => ApplyType != 3 || ProductIds.Contains(productId);
     public int EffectiveDays { get; set; } = 30;
     public string Description { get; set; }
+    /// <summary>hours from the server start at which receiving opens and closes (may be negative).</summary>
+    public double ReceiveStartHours { get; set; }
+    public double ReceiveEndHours { get; set; }
+    [JsonIgnore] public DateTime ReceiveBeginTime { get; set; }
+    [JsonIgnore] public DateTime ReceiveEndTime { get; set; }
 }
 
 public class PromotionRecord

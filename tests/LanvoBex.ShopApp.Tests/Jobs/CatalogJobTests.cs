@@ -11,6 +11,7 @@ using LanvoBex.ShopApp.ViewModels.Promotion;
 using LanvoBex.ShopApp.Views;
 using LanvoBex.ShopApp.Views.Common;
 using LanvoBex.ShopApp.Views.Promotion;
+using Mopups.Services;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using ZXing.Net.Maui;
@@ -52,6 +53,27 @@ public class CatalogJobTests(AppFixture app)
         await Task.Delay(500);
         Assert.DoesNotContain("东北珍珠米", AppFixture.Html(page));
         await app.Ui(() => Shell.Current.GoToAsync(".."));
+    }
+
+    /// <summary>J12, J15: a list card's 选规格 opens the buy pop-up with the units as the detail gives them (瓶, then 箱/24瓶);
+    /// a box counts its 24 bottles against the stock.</summary>
+    [Fact]
+    public async Task A_list_cards_buy_pop_up_shows_the_smallest_unit_first_and_counts_a_box_in_bottles()
+    {
+        await app.SignInAsync();
+        var category = app.Tab<ProductCategoryViewModel>();
+        var page = await AccountJobTests.TabPageAsync<ProductCategoryPage>(app);
+        await app.Until(() => category.PrimaryCategories.Any(c => c.Id == 20), "categories");
+        await app.Run(category.SelectPrimaryCategoryCommand, category.PrimaryCategories.Single(c => c.Id == 20));
+        await app.Until(() => AppFixture.Html(page).Contains("箱/24瓶") && !AppFixture.Html(page).Contains("金龙鱼"), "water card");
+        await AppFixture.Click(page, "button", 0);
+        await app.Until(() => MopupService.Instance.PopupStack.OfType<ProductBuyPage>().Any(), "buy pop-up");
+        var buy = (ProductBuyViewModel)MopupService.Instance.PopupStack.OfType<ProductBuyPage>().Single().BindingContext;
+        await app.Until(() => buy.Model.Units.Select(u => u.Description).SequenceEqual(["瓶", "箱/24瓶"]), "units, smallest first");
+        var boxes = Math.Ceiling(app.Store.Products.Single(p => p.Id == 2003).Stock / 24);
+        await app.Do(() => Enumerable.Range(0, 50).ToList().ForEach(_ => buy.IncreaseQuantityCommand.Execute(buy.Model.Units[1])));
+        Assert.Equal((boxes, boxes * 24), ((decimal)buy.Model.Units[1].Quantity, buy.Model.TotalMinUnitQuantity));
+        await app.Ui(() => MopupService.Instance.PopAsync());
     }
 
     /// <summary>J13: the search page offers the hot words; picking one lists the products matching it.</summary>
@@ -116,7 +138,7 @@ public class CatalogJobTests(AppFixture app)
         var kill = Assert.IsType<TimeLimitKillViewModel>(Assert.IsType<TimeLimitKillPage>(app.Current).BindingContext);
         await app.Until(() => kill.FQTabViewModel.ItemsSource.Any(p => p.Id == 2003), "flash sale products");
         var box = kill.FQTabViewModel.ItemsSource.Single(p => p.Id == 2003).Units.Single(u => u.Id == 20032);
-        Assert.Equal((42m, 36m, 24m), (box.OriginalPrice, box.PromotionPrice, box.Factor));
+        Assert.Equal((42m, 36m, 1m), (box.OriginalPrice, box.PromotionPrice, box.Factor));
         var strip = app.Current.FindByName<HorizontalStackLayout>("FQTimesLayout");
         await app.Until(() => strip.Children.Count > 0 && strip.Children.All(v => v is LanvoBex.ShopApp.Views.Promotion.SubViews.TimerItemView), "time strip");
 
