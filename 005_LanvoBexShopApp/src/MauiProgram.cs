@@ -40,9 +40,7 @@ using LanvoBex.ShopApp.Views.Login;
 using Microsoft.AspNetCore.Components.WebView.Maui;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
-#if ANDROID
 using Microsoft.Maui.Controls.Compatibility.Hosting;
-#endif
 using Microsoft.Maui.Controls.Hosting;
 using Microsoft.Maui.Graphics;
 using Microsoft.Maui.Handlers;
@@ -125,6 +123,7 @@ public static class MauiProgram
                 options.CacheDirectory = FileSystem.CacheDirectory;
             })
             .UseMauiApp<App>()
+            .UseMauiCompatibility()
             .InstallContext()
             .UseBlazorWebView()
             .UseInstall(serviceProvider =>

@@ -1,6 +1,6 @@
 // Stand-in: the phone platform's part of MAUI that plain net10.0 lacks. Install() gives MAUI a main
-// thread with a dispatcher, and Preferences, SecureStorage, FileSystem, Vibration, Clipboard, PhoneDialer
-// and MainThread implementations, put where MAUI looks for them.
+// thread with a dispatcher, and Preferences, SecureStorage, FileSystem, Vibration, Clipboard, PhoneDialer,
+// MediaPicker and MainThread implementations, put where MAUI looks for them.
 using System.Reflection;
 using Microsoft.Maui.Dispatching;
 
@@ -45,6 +45,7 @@ public static class MauiHost
             Call(typeof(Vibration), "SetDefault", new HostVibration());
             Call(typeof(Clipboard), "SetDefault", new HostClipboard());
             Call(typeof(PhoneDialer), "SetDefault", new HostPhoneDialer());
+            Call(typeof(MediaPicker), "SetDefault", new HostMediaPicker());
         }
     }
 

@@ -67,6 +67,7 @@ public partial class RegisterPage : ContentPage, IHasStatusBarBehavior, IQueryAt
 
     private async Task CapturePhotoAsync()
     {
+#if ANDROID || IOS
         if (Permissions.ShouldShowRationale<Permissions.Camera>()) UserDialogs.Instance.Alert("需要您开启摄像头权限以进行拍照");
 
         if ((await Permissions.RequestAsync<Permissions.Camera>()) != PermissionStatus.Granted)
@@ -74,6 +75,7 @@ public partial class RegisterPage : ContentPage, IHasStatusBarBehavior, IQueryAt
             ToastUtil.Toast("未能开启摄像头权限，请检查");
             return;
         }
+#endif
         if (MediaPicker.Default.IsCaptureSupported)
         {
             var photo = await MediaPicker.Default.CapturePhotoAsync();
@@ -100,6 +102,7 @@ public partial class RegisterPage : ContentPage, IHasStatusBarBehavior, IQueryAt
 
     private async Task GalleryAsync()
     {
+#if ANDROID || IOS
         if (Permissions.ShouldShowRationale<Permissions.StorageWrite>()) UserDialogs.Instance.Alert("需要您开启存储权限以访问你的相册");
 
         if ((await Permissions.RequestAsync<Permissions.StorageWrite>()) != PermissionStatus.Granted)
@@ -107,6 +110,7 @@ public partial class RegisterPage : ContentPage, IHasStatusBarBehavior, IQueryAt
             ToastUtil.Toast("未xx能开启存储权限，请检查");
             return;
         }
+#endif
 
         var photo = await MediaPicker.PickPhotoAsync();
         if (photo == null) return;

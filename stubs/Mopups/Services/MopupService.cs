@@ -1,6 +1,7 @@
 // Stand-in for Mopups.Services.MopupService: keeps the popup stack over the app's current page.
-// A pushed popup joins the app's element tree (so it finds the app's resources), gets Appearing and
-// its appearing-animation hook; a popped one gets Disappearing and is announced by Popped.
+// A pushed popup joins the app's element tree (so it finds the app's resources), gets Appearing once
+// it is in the app's window, and its appearing-animation hook; a popped one gets Disappearing and
+// is announced by Popped.
 using Mopups.Events;
 using Mopups.Interfaces;
 using Mopups.Pages;
@@ -41,7 +42,22 @@ public class MopupService : IPopupNavigation
         }
 
         page.Parent = Application.Current?.Windows.FirstOrDefault()?.Page ?? Application.Current?.MainPage;
-        page.SendAppearing();
+        // MAUI ignores Appearing while the window is not yet in the app (a push from Loaded as the
+        // window is being created); the phone shows the popup once it is, and so it appears then.
+        if (page.Window is { Parent: null } window)
+        {
+            window.ParentChanged += OnWindowAdded;
+            void OnWindowAdded(object sender, EventArgs e)
+            {
+                window.ParentChanged -= OnWindowAdded;
+                if (PopupStack.Contains(page))
+                    page.SendAppearing();
+            }
+        }
+        else
+        {
+            page.SendAppearing();
+        }
         await page.AppearingAnimationAsync();
     }
 

@@ -4,6 +4,7 @@ using LanvoBex.Mobile.Framework.Control;
 using LanvoBex.Mobile.Framework.Control.TabView;
 using LanvoBex.Mobile.Framework.Helper;
 using LanvoBex.Mobile.Shared.Components;
+using LanvoBex.Mobile.Shared.Views.Photo;
 using LanvoBex.ShopApp.Data;
 using LanvoBex.ShopApp.Models;
 using LanvoBex.ShopApp.Services;
@@ -67,7 +68,12 @@ public class AccountJobTests(AppFixture app)
         await app.Until(() => app.TakeConsole().Contains("请添加至少1张门头照"), "photo needed");
         var path = Path.Combine(FileSystem.CacheDirectory, "front.png");
         await File.WriteAllBytesAsync(path, Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNk+M9QDwADhgGAWjR9awAAAABJRU5ErkJggg=="));
-        reg.AddPhoto(path);
+        // The photo grid's "+" tile as its list makes it: tapped, 图库, then the picture's path.
+        var grid = app.Current.GetVisualTreeDescendants().OfType<PhotoGridView>().Single();
+        var tiles = grid.GetVisualTreeDescendants().OfType<CollectionView>().Single();
+        Console.SetIn(new StringReader($"图库\n{path}\n"));
+        await app.Do(() => AppFixture.Tap((View)((DataTemplateSelector)tiles.ItemTemplate).SelectTemplate(grid.Items[0], tiles).CreateContent()));
+        await app.Until(() => reg.Photos.Count == 1, "photo picked");
 
         await app.Run(reg.ShowDataPickPageCommand, "branch");
         var branch = (GenericPickViewModel)MopupService.Instance.PopupStack[^1].BindingContext;

@@ -78,6 +78,7 @@ public partial class ShopManageViewModel : RouterViewModel, IQueryAttributable
     [RelayCommand]
     private async Task PickAddress()
     {
+#if ANDROID || IOS
         PermissionStatus status = await Permissions.CheckStatusAsync<Permissions.LocationWhenInUse>();
         if (status != PermissionStatus.Granted)
         {
@@ -95,6 +96,7 @@ public partial class ShopManageViewModel : RouterViewModel, IQueryAttributable
                 return;
             }
         }
+#endif
 
         await GotoAsync<CustomerAddressPickPage>();
     }

@@ -107,6 +107,7 @@ public partial class AmapPoiPickPage : ContentPage
         // A null Data is not caught here and reaches the assignments below.
         if (e.Data != null && e.Data.ErrorCode != LocationErrorCode.Success)
         {
+#if ANDROID || IOS
             var status = await Permissions.CheckStatusAsync<Permissions.LocationWhenInUse>();
 
             if (status != PermissionStatus.Granted)
@@ -125,6 +126,7 @@ public partial class AmapPoiPickPage : ContentPage
                 }
             }
             else
+#endif
             {
                 await ToastUtil.Toast(e.Data.Error);
             }

@@ -39,6 +39,7 @@ public partial class ShopManagedPage : ToolbarPage
 
     private async Task CapturePhotoAsync()
     {
+#if ANDROID || IOS
         if (Permissions.ShouldShowRationale<Permissions.Camera>())
         {
             UserDialogs.Instance.Alert("需要您开启摄像头权限以进行拍照");
@@ -51,6 +52,7 @@ public partial class ShopManagedPage : ToolbarPage
             ToastUtil.Toast("未能开启摄像头权限，请检查");
             return;
         }
+#endif
 
         if (MediaPicker.Default.IsCaptureSupported)
         {
@@ -70,6 +72,7 @@ public partial class ShopManagedPage : ToolbarPage
 
     private async Task GalleryAsync()
     {
+#if ANDROID || IOS
         if (Permissions.ShouldShowRationale<Permissions.StorageWrite>())
         {
             DialogService.Alert("需要您开启存储权限以访问你的相册");
@@ -82,6 +85,7 @@ public partial class ShopManagedPage : ToolbarPage
             ToastUtil.Toast("未能开启存储权限，请检查");
             return;
         }
+#endif
 
         var photo = await MediaPicker.Default.PickPhotoAsync();
         

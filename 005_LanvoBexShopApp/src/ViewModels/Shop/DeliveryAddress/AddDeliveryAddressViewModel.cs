@@ -161,6 +161,7 @@ public partial class AddDeliveryAddressViewModel : RouterViewModel, IQueryAttrib
     {
         // Permission is asked for only when it is not already granted; the picker page opens only
         // after it is granted.
+#if ANDROID || IOS
         if (await Permissions.CheckStatusAsync<Permissions.LocationWhenInUse>() != PermissionStatus.Granted)
         {
             if (Permissions.ShouldShowRationale<Permissions.LocationWhenInUse>())
@@ -173,6 +174,7 @@ public partial class AddDeliveryAddressViewModel : RouterViewModel, IQueryAttrib
                 return;
             }
         }
+#endif
         await GotoAsync<CustomerAddressPickPage>();
     }
     #endregion
