@@ -97,6 +97,16 @@ public class ShopJobTests(AppFixture app)
         await File.WriteAllBytesAsync(path, Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNk+M9QDwADhgGAWjR9awAAAABJRU5ErkJggg=="));
         await app.Ui(() => { shop.AddPhoto(path); return Task.CompletedTask; });
         await app.Until(() => shop.Photos.Count == 1 && shop.Photos[0].IsRemote, "photo uploaded");
+        // 选择地区 opens the region picker; the region picked down to its 社区 is saved with the shop.
+        await app.Do(() => AppFixture.Tap(app.Current.GetVisualTreeDescendants().OfType<Entry>().Single(e => e.GestureRecognizers.OfType<TapGestureRecognizer>().Any(g => g.Command == shop.PickRegionCommand))));
+        await app.Until(() => MopupService.Instance.PopupStack.LastOrDefault() is RegionPickPage, "region picker");
+        var region = (RegionPickViewModel)MopupService.Instance.PopupStack[^1].BindingContext;
+        foreach (var name in new[] { "广东省", "广州市", "越秀区", "北京街道", "西湖社区" })
+        {
+            await app.Until(() => region.Items.Any(i => i.Name == name), name);
+            await app.Do(() => region.SelectCommand.Execute(region.Items.Single(i => i.Name == name)));
+        }
+        await app.Until(() => shop.Model.RegionFullName == "广东省/广州市/越秀区/北京街道/西湖社区" && MopupService.Instance.PopupStack.Count == 0, "picked region");
         var cp = Assert.IsType<CpManageModel>(shop.Model);
         (cp.Area, cp.OilShelfCount, cp.OilGroundPromotionCount, cp.IndependentCashier, cp.Remark) = (60, 2, 1, 1, "新门头");
         await Toolbar();
@@ -104,6 +114,7 @@ public class ShopJobTests(AppFixture app)
         var customer = app.Store.Customers.Single(c => c.Id == 3001);
         Assert.Equal(("新门头", 60m, 2m, 1m, 1), (customer.Remark, customer.TakeArea, customer.OilShelfNum, customer.OilGroundPromotion, customer.IndependentCheckstand));
         Assert.Single(customer.Photos);
+        Assert.Equal(440104001001, customer.RegionId);
 
         // Opened again, it shows the salesperson and what was saved, and saves again as it is.
         await app.Ui(() => mine.ShopManageCommand.ExecuteAsync(null));

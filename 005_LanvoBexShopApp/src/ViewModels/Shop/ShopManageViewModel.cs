@@ -16,6 +16,7 @@ using LanvoBex.Mobile.Framework.Extensions;
 using LanvoBex.Mobile.Framework.Helper;
 using LanvoBex.Mobile.Framework.Helpers;
 using LanvoBex.Mobile.Shared;
+using LanvoBex.Mobile.Shared.Components;
 using LanvoBex.ShopApp.Data.Request.Shops;
 using LanvoBex.ShopApp.Data.Shops;
 using LanvoBex.ShopApp.Extensions;
@@ -72,7 +73,13 @@ public partial class ShopManageViewModel : RouterViewModel, IQueryAttributable
     [RelayCommand]
     private Task PickRegion()
     {
-        return Task.CompletedTask;
+        return MopupService.Instance.PushAsync(new RegionPickPage
+        {
+            AccentColor = Color.FromArgb("#ff5d01"),
+            SelectedId = Model.CurrentRegionId,
+            SelectCallback = OnRegionPicked,
+            ClearCallback = OnRegionCleared
+        });
     }
 
     [RelayCommand]
