@@ -55,7 +55,6 @@ public static class ProductEndpoints
             var user = c.User;
             var p = s.Product(c.Route("id"));
             var customer = c.Customer;
-            var largest = p.Units.Max(x => x.Factor);
             var coupons = s.Coupons.Where(t => t.AppliesTo(p.Id)).Select(t => new ProductCouponDto
             {
                 Id = t.Id, IsValid = true, Name = t.Name, Amount = t.Amount, ThresholdAmount = t.ThresholdAmount, Type = (CouponType)t.Type,
@@ -76,9 +75,8 @@ public static class ProductEndpoints
                     return new ProductUnitPriceDto
                     {
                         ShopProductUnitId = u.Id, UnitType = (ProductUnitType)u.Type, UnitId = u.UnitId, UnitName = u.Name,
-                        // factors count each unit in the largest one, as the buy pop-up reads them (MinUnitFactor / UnitFactor smallest units a unit)
-                        UnitFactor = largest / u.Factor, ShopProdCode = u.Code, ShopBarCode = u.BarCode, PriceSetId = customer.PriceSetId,
-                        SalePrice = u.Price, OriginalPrice = u.Price, MinUnitFactor = largest / p.MinUnit.Factor, MinUnitName = p.MinUnit.Name,
+                        UnitFactor = p.InLargest(u), ShopProdCode = u.Code, ShopBarCode = u.BarCode, PriceSetId = customer.PriceSetId,
+                        SalePrice = u.Price, OriginalPrice = u.Price, MinUnitFactor = p.InLargest(p.MinUnit), MinUnitName = p.MinUnit.Name,
                         InCartCount = s.Cart.Where(l => l.CustomerId == customer.Id && l.ProductId == p.Id && l.UnitId == u.Id).Sum(l => l.Quantity),
                         UserLimitCount = price.Promotion == null ? null : (int)price.Limit,
                         PromotionRemainingCount = price.Promotion == null ? null : (int)price.Remaining,
@@ -208,7 +206,7 @@ public static class ProductEndpoints
                     Id = u.Id, IsValid = true, Name = u.Name, Type = (ProductUnitType)u.Type, Factor = p.InLargest(u),
                     MinUnitFactor = p.InLargest(p.MinUnit), MinUnitName = p.MinUnit.Name, Price = u.Price, OriginalPrice = u.Price,
                     Quantity = s.Cart.Where(l => l.CustomerId == user.CustomerId && l.ProductId == p.Id && l.UnitId == u.Id).Sum(l => l.Quantity),
-                    PromotionTotalCount = price.Promotion?.Items.First(i => i.ProductId == p.Id && i.UnitId == u.Id).TotalCount,
+                    PromotionTotalCount = price.Promotion == null ? null : Pricing.Item(price.Promotion, p, u).TotalCount,
                     PromotionRemainingCount = price.Promotion == null ? null : Pricing.Left(s, price.Promotion, p, u),
                     Promotion = new ProductPromotion
                     {
@@ -264,14 +262,12 @@ public static class Pricing
         {
             foreach (var promotion in Active(s, kind))
             {
-                var item = promotion.Items.FirstOrDefault(i => i.ProductId == p.Id && i.UnitId == u.Id);
+                var item = Item(promotion, p, u);
                 if (item == null)
                 {
                     continue;
                 }
-                var bought = s.Orders.Where(o => o.CustomerId == customerId && o.Status != 4).SelectMany(o => o.Lines)
-                    .Where(l => l.PromotionId == promotion.Id && l.ProductId == p.Id && l.UnitId == u.Id).Sum(l => l.PromoQty);
-                var remaining = Math.Max(0, item.LimitCount - bought);
+                var remaining = Math.Max(0, item.LimitCount - Sold(s, promotion, p, u, customerId));
                 if (remaining > 0)
                 {
                     return new UnitPrice(item.Price, promotion, item.LimitCount, remaining);
@@ -281,10 +277,18 @@ public static class Pricing
         return new UnitPrice(u.Price, null, 0, 0);
     }
 
+    /// <summary>The promotion's item for the unit; null when the promotion does not offer it.</summary>
+    public static PromotionItemRecord Item(PromotionRecord promotion, ProductRecord p, UnitRecord u) =>
+        promotion.Items.FirstOrDefault(i => i.ProductId == p.Id && i.UnitId == u.Id);
+
+    /// <summary>Units bought at the promotion's price in orders not cancelled: one customer's, or every customer's without one.</summary>
+    static decimal Sold(ShopStore s, PromotionRecord promotion, ProductRecord p, UnitRecord u, long? customerId = null) =>
+        s.Orders.Where(o => (customerId == null || o.CustomerId == customerId) && o.Status != 4).SelectMany(o => o.Lines)
+            .Where(l => l.PromotionId == promotion.Id && l.ProductId == p.Id && l.UnitId == u.Id).Sum(l => l.PromoQty);
+
     /// <summary>What is left of the units a promotion offers, every customer's orders counted.</summary>
     public static decimal Left(ShopStore s, PromotionRecord promotion, ProductRecord p, UnitRecord u) =>
-        Math.Max(0, promotion.Items.First(i => i.ProductId == p.Id && i.UnitId == u.Id).TotalCount - s.Orders.Where(o => o.Status != 4)
-            .SelectMany(o => o.Lines).Where(l => l.PromotionId == promotion.Id && l.ProductId == p.Id && l.UnitId == u.Id).Sum(l => l.PromoQty));
+        Math.Max(0, Item(promotion, p, u).TotalCount - Sold(s, promotion, p, u));
 
     /// <summary>Prices the lines and adds the gifts of the full-gift rules they reach.</summary>
     public static List<Line> Lines(ShopStore s, long customerId, IEnumerable<(long ProductId, long UnitId, decimal Qty)> goods)

@@ -18,6 +18,19 @@ public class ShopJobTests(AppFixture app)
     /// <summary>Taps the button on the right of the page's toolbar (保存, 添加地址).</summary>
     Task Toolbar() => app.Do(() => ((Button)((ToolbarPage)app.Current).PositiveView).SendClicked());
 
+    /// <summary>Taps the region picker's rows, as its list builds them, one level after another.</summary>
+    async Task TapRows(RegionPickPage picker, params string[] names)
+    {
+        var region = (RegionPickViewModel)picker.BindingContext;
+        foreach (var name in names)
+        {
+            await app.Until(() => region.Items.Any(i => i.Name == name), name);
+            var row = (View)picker.FindByName<CollectionView>("CollectionView").ItemTemplate.CreateContent();
+            row.BindingContext = region.Items.Single(i => i.Name == name);
+            await app.Do(() => AppFixture.Tap(row));
+        }
+    }
+
     /// <summary>J43: the fields are checked in order, the region comes from the picker, then the address is added and edited.</summary>
     [Fact]
     public async Task A_delivery_address_is_checked_added_with_a_picked_region_and_edited()
@@ -42,20 +55,11 @@ public class ShopJobTests(AppFixture app)
         await app.Until(() => MopupService.Instance.PopupStack.Count > 0, "region picker");
         var picker = (RegionPickPage)MopupService.Instance.PopupStack[^1];
         var region = (RegionPickViewModel)picker.BindingContext;
-        async Task TapRow(string name)
-        {
-            await app.Until(() => region.Items.Any(i => i.Name == name), name);
-            var row = (View)picker.FindByName<CollectionView>("CollectionView").ItemTemplate.CreateContent();
-            row.BindingContext = region.Items.Single(i => i.Name == name);
-            await app.Do(() => AppFixture.Tap(row));
-        }
-        foreach (var name in new[] { "广东省", "广州市", "天河区" })
-            await TapRow(name);
+        await TapRows(picker, "广东省", "广州市", "天河区");
         // 广州市 on the chosen path goes back to the cities.
         await app.Do(() => AppFixture.Tap(picker.GetVisualTreeDescendants().OfType<View>().Single(v => v.BindingContext is RegionPickItemModel { Name: "广州市" } && v.GestureRecognizers.Count > 0)));
         await app.Until(() => region.Items.Any(i => i.Name == "深圳市"), "cities again");
-        foreach (var name in new[] { "广州市", "天河区", "五山街道", "华工社区" })
-            await TapRow(name);
+        await TapRows(picker, "广州市", "天河区", "五山街道", "华工社区");
         await app.Until(() => add.Model.CurrentRegionId == 440106001001 && !MopupService.Instance.PopupStack.Contains(picker), "picked region");
         Assert.Equal("广东省/广州市/天河区/五山街道/华工社区", regionEntry.Text);
 
@@ -100,12 +104,7 @@ public class ShopJobTests(AppFixture app)
         // 选择地区 opens the region picker; the region picked down to its 社区 is saved with the shop.
         await app.Do(() => AppFixture.Tap(app.Current.GetVisualTreeDescendants().OfType<Entry>().Single(e => e.GestureRecognizers.OfType<TapGestureRecognizer>().Any(g => g.Command == shop.PickRegionCommand))));
         await app.Until(() => MopupService.Instance.PopupStack.LastOrDefault() is RegionPickPage, "region picker");
-        var region = (RegionPickViewModel)MopupService.Instance.PopupStack[^1].BindingContext;
-        foreach (var name in new[] { "广东省", "广州市", "越秀区", "北京街道", "西湖社区" })
-        {
-            await app.Until(() => region.Items.Any(i => i.Name == name), name);
-            await app.Do(() => region.SelectCommand.Execute(region.Items.Single(i => i.Name == name)));
-        }
+        await TapRows((RegionPickPage)MopupService.Instance.PopupStack[^1], "广东省", "广州市", "越秀区", "北京街道", "西湖社区");
         await app.Until(() => shop.Model.RegionFullName == "广东省/广州市/越秀区/北京街道/西湖社区" && MopupService.Instance.PopupStack.Count == 0, "picked region");
         var cp = Assert.IsType<CpManageModel>(shop.Model);
         (cp.Area, cp.OilShelfCount, cp.OilGroundPromotionCount, cp.IndependentCashier, cp.Remark) = (60, 2, 1, 1, "新门头");
