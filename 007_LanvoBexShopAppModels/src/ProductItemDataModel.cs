@@ -55,17 +55,18 @@ public class ProductItemDataModel : ProductBaseDataModel
     public string HotShops => CustNames == null ? string.Empty : string.Join("、", CustNames);
 
     /// <summary>
-    /// The flash-sale and special-price rows: the price shown is MinimumPrice, the limits are those
-    /// of the promotion unit.
+    /// The promotion rows: the price of the unit on promotion (its flash-sale or special price),
+    /// MinimumPrice without one; the limits are those of that unit.
     /// </summary>
-    public decimal Price => MinimumPrice;
+    public decimal Price => PromotionUnit?.DisplayPrice ?? MinimumPrice;
 
     public string ProductDesc => Description;
 
     /// <summary>
-    /// The unit with a flash-sale or special price; null without one. Its counts are whole units.
+    /// The unit on promotion, the one its total is answered on; null without one. Its counts are
+    /// whole units.
     /// </summary>
-    private ProductUnitDataModel PromotionUnit => Units?.FirstOrDefault(t => t.PromotionPrice > decimal.Zero);
+    private ProductUnitDataModel PromotionUnit => Units?.FirstOrDefault(t => t.PromotionTotalCount != null);
 
     public int? UserLimitCount => (int?)PromotionUnit?.UserLimitCount;
 
@@ -95,7 +96,11 @@ public class ProductItemDataModel : ProductBaseDataModel
     /// </summary>
     public decimal OriginPrice => Units?.Count > 0 ? Units.MinBy(t => t.DisplayPrice)!.OriginalPrice : decimal.Zero;
 
-    public decimal OriginalPrice => OriginPrice;
+    /// <summary>
+    /// The promotion rows' struck-out price: the regular price of the unit on promotion, OriginPrice
+    /// without one.
+    /// </summary>
+    public decimal OriginalPrice => PromotionUnit?.OriginalPrice ?? OriginPrice;
 
     /// <summary>
     /// Lists that show promotion prices without the struck-out regular price clear this.

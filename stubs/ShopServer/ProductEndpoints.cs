@@ -201,13 +201,14 @@ public static class ProductEndpoints
             Skus = p.Units.Select(u =>
             {
                 var price = Pricing.Price(s, user.CustomerId, p, u);
+                var promotion = price.Promotion ?? Pricing.Active(s, "FullGift").FirstOrDefault(g => Pricing.Item(g, p, u) != null);
                 return new ProductSkuItemDto
                 {
                     Id = u.Id, IsValid = true, Name = u.Name, Type = (ProductUnitType)u.Type, Factor = p.InLargest(u),
                     MinUnitFactor = p.InLargest(p.MinUnit), MinUnitName = p.MinUnit.Name, Price = u.Price, OriginalPrice = u.Price,
                     Quantity = s.Cart.Where(l => l.CustomerId == user.CustomerId && l.ProductId == p.Id && l.UnitId == u.Id).Sum(l => l.Quantity),
-                    PromotionTotalCount = price.Promotion == null ? null : Pricing.Item(price.Promotion, p, u).TotalCount,
-                    PromotionRemainingCount = price.Promotion == null ? null : Pricing.Left(s, price.Promotion, p, u),
+                    PromotionTotalCount = promotion == null ? null : Pricing.Item(promotion, p, u).TotalCount,
+                    PromotionRemainingCount = promotion == null ? null : Pricing.Left(s, promotion, p, u),
                     Promotion = new ProductPromotion
                     {
                         MiaoshaPrice = price.Promotion?.Kind == "Miaosha" ? price.Price : 0,
@@ -281,10 +282,13 @@ public static class Pricing
     public static PromotionItemRecord Item(PromotionRecord promotion, ProductRecord p, UnitRecord u) =>
         promotion.Items.FirstOrDefault(i => i.ProductId == p.Id && i.UnitId == u.Id);
 
-    /// <summary>Units bought at the promotion's price in orders not cancelled: one customer's, or every customer's without one.</summary>
+    /// <summary>Units bought at the promotion's price (for a full gift: in orders given its gift) in orders not cancelled:
+    /// one customer's, or every customer's without one.</summary>
     static decimal Sold(ShopStore s, PromotionRecord promotion, ProductRecord p, UnitRecord u, long? customerId = null) =>
-        s.Orders.Where(o => (customerId == null || o.CustomerId == customerId) && o.Status != 4).SelectMany(o => o.Lines)
-            .Where(l => l.PromotionId == promotion.Id && l.ProductId == p.Id && l.UnitId == u.Id).Sum(l => l.PromoQty);
+        s.Orders.Where(o => (customerId == null || o.CustomerId == customerId) && o.Status != 4)
+            .SelectMany(o => promotion.Kind != "FullGift" ? o.Lines.Where(l => l.PromotionId == promotion.Id)
+                : o.Lines.Any(l => l.PromotionId == promotion.Id) ? o.Lines.Where(l => !l.IsGift) : [])
+            .Where(l => l.ProductId == p.Id && l.UnitId == u.Id).Sum(l => promotion.Kind != "FullGift" ? l.PromoQty : l.Qty);
 
     /// <summary>What is left of the units a promotion offers, every customer's orders counted.</summary>
     public static decimal Left(ShopStore s, PromotionRecord promotion, ProductRecord p, UnitRecord u) =>

@@ -66,8 +66,9 @@ public class AccountJobTests(AppFixture app)
         app.TakeConsole();
         await app.Do(() => reg.NextStepCommand.Execute(2));
         await app.Until(() => app.TakeConsole().Contains("请添加至少1张门头照"), "photo needed");
-        var path = Path.Combine(FileSystem.CacheDirectory, "front.png");
-        await File.WriteAllBytesAsync(path, Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNk+M9QDwADhgGAWjR9awAAAABJRU5ErkJggg=="));
+        var path = Path.Combine(Directory.CreateTempSubdirectory().FullName, "front.png");
+        var picture = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNk+M9QDwADhgGAWjR9awAAAABJRU5ErkJggg==");
+        await File.WriteAllBytesAsync(path, picture);
         // The photo grid's "+" tile as its list makes it: tapped, 图库, then the picture's path.
         var grid = app.Current.GetVisualTreeDescendants().OfType<PhotoGridView>().Single();
         var tiles = grid.GetVisualTreeDescendants().OfType<CollectionView>().Single();
@@ -95,6 +96,8 @@ public class AccountJobTests(AppFixture app)
         var user = app.Store.Users.Single(u => u.PhoneNumber == "13700000005");
         var shop = app.Store.Customers.Single(c => c.Id == user.CustomerId);
         Assert.Equal(("越秀粮油店", 501L, 440104L, "黄先生", 1), (shop.Name, shop.BranchId, shop.RegionId, shop.Contact, shop.Photos.Count));
+        // The watermarked photo went up; the user's own picture stays as it was.
+        Assert.Equal(picture, await File.ReadAllBytesAsync(path));
     }
 
     /// <summary>J6: a wrong captcha is refused; then captcha, SMS code and new password reset the user's password.</summary>

@@ -142,10 +142,10 @@ public class CatalogJobTests(AppFixture app)
         Assert.Equal((42m, 36m, 1m), (box.OriginalPrice, box.PromotionPrice, box.Factor));
         var strip = app.Current.FindByName<HorizontalStackLayout>("FQTimesLayout");
         await app.Until(() => strip.Children.Count > 0 && strip.Children.All(v => v is LanvoBex.ShopApp.Views.Promotion.SubViews.TimerItemView), "time strip");
-        // The list's row, as the list builds it: price and limits, and its 马上抢 opens the buy pop-up.
+        // The list's row, as the list builds it: the flash price with the box's regular price struck out, the limits, and its 马上抢 opens the buy pop-up.
         View row = null;
         await app.Do(() => row = ((ViewCell)app.Current.FindByName<ListView>("FQListView").TemplatedItems[kill.FQTabViewModel.ItemsSource.IndexOf(kill.FQTabViewModel.ItemsSource.Single(p => p.Id == 2003))]).View);
-        Assert.Matches(@"限购2件\n仅剩\d+件", AppFixture.Texts(row));
+        Assert.Matches(@"¥36\.0\n起\n¥42\.0\n起\n限购2件\n仅剩\d+件", AppFixture.Texts(row));
         await app.Do(() => AppFixture.Button(row, "马上抢").SendClicked());
         await app.Until(() => MopupService.Instance.PopupStack.OfType<ProductBuyPage>().Any(p => ((ProductBuyViewModel)p.BindingContext).Model.Name == "矿泉水 550ml"), "buy pop-up");
         await app.Ui(() => MopupService.Instance.PopAsync());
