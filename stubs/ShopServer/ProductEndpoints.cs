@@ -71,7 +71,7 @@ public static class ProductEndpoints
                 {
                     var price = Pricing.Price(s, customer.Id, p, u);
                     var (miaosha, special) = (price.Promotion?.Kind == "Miaosha", price.Promotion?.Kind == "Special");
-                    var gift = Pricing.Active(s, "FullGift").FirstOrDefault(g => g.Items.Any(i => i.ProductId == p.Id && i.UnitId == u.Id));
+                    var gift = Pricing.FullGift(s, p, u);
                     return new ProductUnitPriceDto
                     {
                         ShopProductUnitId = u.Id, UnitType = (ProductUnitType)u.Type, UnitId = u.UnitId, UnitName = u.Name,
@@ -201,7 +201,7 @@ public static class ProductEndpoints
             Skus = p.Units.Select(u =>
             {
                 var price = Pricing.Price(s, user.CustomerId, p, u);
-                var promotion = price.Promotion ?? Pricing.Active(s, "FullGift").FirstOrDefault(g => Pricing.Item(g, p, u) != null);
+                var promotion = price.Promotion ?? Pricing.FullGift(s, p, u);
                 return new ProductSkuItemDto
                 {
                     Id = u.Id, IsValid = true, Name = u.Name, Type = (ProductUnitType)u.Type, Factor = p.InLargest(u),
@@ -281,6 +281,10 @@ public static class Pricing
     /// <summary>The promotion's item for the unit; null when the promotion does not offer it.</summary>
     public static PromotionItemRecord Item(PromotionRecord promotion, ProductRecord p, UnitRecord u) =>
         promotion.Items.FirstOrDefault(i => i.ProductId == p.Id && i.UnitId == u.Id);
+
+    /// <summary>The running full-gift promotion that offers the unit; null without one.</summary>
+    public static PromotionRecord FullGift(ShopStore s, ProductRecord p, UnitRecord u) =>
+        Active(s, "FullGift").FirstOrDefault(g => Item(g, p, u) != null);
 
     /// <summary>Units bought at the promotion's price (for a full gift: in orders given its gift) in orders not cancelled:
     /// one customer's, or every customer's without one.</summary>
