@@ -120,13 +120,14 @@ public class AMapService : IAMapService, IDisposable
     {
         // Only navigation apps that are actually installed are offered to the selector.
         var maps = FindAllMapApps(addressInfo);
-        // A null selector makes this await a null task and throw; as the method is async void,
-        // that exception is not returned to the caller.
-        var index = await naviSelector?.SelectNavi(maps.Select(navi => navi.Item1).ToList())!;
+        // A null selector means nothing is offered or started.
+        if (naviSelector == null) return;
+        var index = await naviSelector.SelectNavi(maps.Select(navi => navi.Item1).ToList());
         // A negative or out-of-range index from the selector means nothing is started.
         if (index >= 0 && index < maps.Count)
         {
-            // Started from the application context, not an activity.
+            // Started from the application context, not an activity, so it needs a new task.
+            maps[index].Item2.AddFlags(global::Android.Content.ActivityFlags.NewTask);
             AndroidApp.Context?.StartActivity(maps[index].Item2);
         }
     }
@@ -169,11 +170,10 @@ public class AMapService : IAMapService, IDisposable
     {
         var intent = new global::Android.Content.Intent();
         intent.AddCategory(global::Android.Content.Intent.CategoryDefault);
-        // The destination name and coordinates are appended unescaped, so characters such as & in
-        // the title end up inside the query string.
+        // The destination name is escaped for the query string; the coordinates are appended as is.
         var url = new StringBuilder("amapuri://route/plan?")
         .Append("sourceApplication=").Append(AndroidApp.Context.PackageName).Append('&')
-        .Append("dname=").Append(title).Append('&')
+        .Append("dname=").Append(global::System.Uri.EscapeDataString(title ?? string.Empty)).Append('&')
         .Append("dlat=").Append(lat).Append('&')
         .Append("dlon=").Append(lng).Append('&')
         .Append("dev=").Append(0).Append('&') // 根据acnavi的建议 不使用发车点暂时选择 0 使用定位点为起客点
@@ -197,7 +197,7 @@ public class AMapService : IAMapService, IDisposable
         // The destination is written as name:...|latlng:lat,lng inside a single parameter.
         var url = new StringBuilder("baidumap://map/direction?")
         .Append("destination=")
-        .Append("name:").Append(title).Append('|')
+        .Append("name:").Append(global::System.Uri.EscapeDataString(title ?? string.Empty)).Append('|')
         .Append("latlng:").Append(lat).Append(',').Append(lng)
         .Append("&coord_type=").Append("gcj02")
         .Append("&src=").Append(AndroidApp.Context.PackageName);
