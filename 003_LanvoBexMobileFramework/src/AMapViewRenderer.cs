@@ -715,6 +715,12 @@ public class AMapViewRenderer : ViewRenderer<AMapView, FrameLayout>
         StopUpdateLocation();
         _locationDisposable?.Dispose();
         _locationClientLazy.Value?.Dispose();
+        if (disposing && _mapView != null)
+        {
+            _destroyed = true;
+            _mapView.OnDestroy();
+            _mapView = null;
+        }
         if (Element != null)
         {
             Element.ChangeRegionHandler -= OnChangeRegionHandler;
