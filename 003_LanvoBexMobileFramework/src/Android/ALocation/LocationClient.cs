@@ -96,22 +96,26 @@ public class LocationClient : ILocationClient
             _resultSource = new TaskCompletionSource<AMapLocationInfo>();
         }
 
+        var source = _resultSource;
         cancellationToken.Register(() =>
         {
             // Cancels only a task that is still pending; after a result or cancellation, the token
             // does nothing.
-            if (_resultSource is not { Task: { IsCompleted: false, IsCanceled: false } } ||
-                _resultSource.Task.IsFaulted)
+            if (source is not { Task: { IsCompleted: false, IsCanceled: false } } ||
+                source.Task.IsFaulted)
             {
                 return;
             }
 
-            _resultSource.TrySetCanceled();
-            ReleaseSource();
+            source.TrySetCanceled();
+            if (ReferenceEquals(_resultSource, source))
+            {
+                ReleaseSource();
+            }
         });
         StartLocation();
 
-        return _resultSource.Task;
+        return source.Task;
     }
 
     /// <summary>
@@ -170,14 +174,20 @@ public class LocationClient : ILocationClient
     }
 
     /// <summary>
-    /// Async void: exceptions here, including ObjectDisposedException after disposal, are not seen
-    /// by the caller.
+    /// Async void: a fix that arrives after disposal is dropped, and other exceptions here are not
+    /// seen by the caller.
     /// </summary>
     internal async void Result(AMapLocation location)
     {
         AMapLocationInfo info = new AMapLocationInfo();
         await info.ApplyFromNativeLocationAsync(location, false);
-        LocationResult(info);
+        try
+        {
+            LocationResult(info);
+        }
+        catch (ObjectDisposedException)
+        {
+        }
     }
 
     private void LocationResult(AMapLocationInfo locationInfo)
