@@ -7,9 +7,10 @@ namespace LanvoBex.Mobile.Framework.Control
     {
         protected override void OnChildAdded(Element child)
         {
-            // Hidden or non-view children skip placement and also never reach the base handler.
+            // Hidden or non-view children skip placement but still reach the base handler.
             if (!(child is View view) || !view.IsVisible)
             {
+                base.OnChildAdded(child);
                 return;
             }
 
@@ -25,7 +26,7 @@ namespace LanvoBex.Mobile.Framework.Control
             var visibleChildren = Children.Where(c => ((View)c).IsVisible).ToArray();
             int index = visibleChildren.Length - 1;
 
-            var columnItemCount = ColumnDefinitions.Count;
+            var columnItemCount = System.Math.Max(1, ColumnDefinitions.Count);
             int column = index % columnItemCount;
             int row = index / columnItemCount;
 
