@@ -65,7 +65,7 @@ namespace LanvoBex.Mobile.Framework.Control
 #if ANDROID
             if (KeyboardExt == KeyboardExt.ForceInteger)
             {
-                ((TextView)Handler.PlatformView).InputType |= global::Android.Text.InputTypes.ClassNumber;
+                unchecked { ((TextView)Handler.PlatformView).InputType = (((TextView)Handler.PlatformView).InputType & (global::Android.Text.InputTypes)~global::Android.Text.InputTypes.MaskClass) | global::Android.Text.InputTypes.ClassNumber; }
                 // Clears only the decimal flag and keeps the number class and other flags, so the
                 // keyboard offers no decimal point.
                 unchecked { ((TextView)Handler.PlatformView).InputType &= (global::Android.Text.InputTypes)~global::Android.Text.InputTypes.NumberFlagDecimal; }
