@@ -172,6 +172,7 @@ namespace LanvoBex.Mobile.Framework.Control
                     if (neo is DataTemplate dataTemplate)
                     {
                         BindableLayout.SetItemTemplate(ezTab._contentStackLayout, dataTemplate);
+                        ezTab.BindTabItemClickCommand();
                     }
                 });
         #endregion
