@@ -166,8 +166,8 @@ namespace LanvoBex.Mobile.Framework.Control
                         // The index stops advancing once the item is matched.
                         lastItemIndex++;
                     }
-                    // Items are compared with object ==, so this is reference equality.
-                    if (item == itemVisibility.Item)
+                    // Items are compared with object.Equals, so value-type items match too.
+                    if (Equals(item, itemVisibility.Item))
                     {
                         foundLastItem = true;
                     }
@@ -189,7 +189,7 @@ namespace LanvoBex.Mobile.Framework.Control
                         {
                             lastItemIndex++;
                         }
-                        if (innerItem == itemVisibility.Item)
+                        if (Equals(innerItem, itemVisibility.Item))
                         {
                             foundLastItem = true;
                         }
@@ -198,7 +198,7 @@ namespace LanvoBex.Mobile.Framework.Control
 
                 // When the visible item sits at the final flattened index, it is the end of the
                 // list.
-                found = lastItemIndex == totalCount - 1;
+                found = foundLastItem && lastItemIndex == totalCount - 1;
 
                 // Loading starts only from IDLE, so it cannot start twice while LOADING, FAIL or
                 // END is set.
