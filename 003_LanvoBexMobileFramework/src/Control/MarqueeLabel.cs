@@ -22,7 +22,7 @@ namespace LanvoBex.Mobile.Framework.Control
         protected override void OnHandlerChanged()
         {
             base.OnHandlerChanged();
-      
+            EnableMarquee();
         }
 
         private void EnableMarquee()
