@@ -14,6 +14,7 @@ namespace LanvoBex.Mobile.Framework.Control
     {
         public PhotoCollectionView()
         {
+            SizeChanged += OnSizeChanged;
             if (ItemsSource is INotifyCollectionChanged coll)
             {
                 coll.CollectionChanged += Changed_CollectionChanged;
@@ -122,6 +123,7 @@ namespace LanvoBex.Mobile.Framework.Control
 
         private void Changed_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
+            FixiOS();
         }
     }
 
