@@ -68,17 +68,18 @@ public partial class WebContentEntrance : ContentView
     protected override void OnParentSet()
     {
         base.OnParentSet();
-        // Once the view is detached from its parent, it stops listening for navigation.
-        if (Parent == null)
+        // Once the view is detached from its parent, it stops listening for navigation until attached again.
+        webView.Navigated -= WebViewOnNavigated;
+        if (Parent != null)
         {
-            webView.Navigated -= WebViewOnNavigated;
+            webView.Navigated += WebViewOnNavigated;
         }
     }
 
     public WebViewSource Source
     {
-        // The getter casts to UrlWebViewSource, so the stored source must be of that type.
-        get => (UrlWebViewSource)GetValue(SourceProperty);
+        // The getter returns the stored source of any WebViewSource type.
+        get => (WebViewSource)GetValue(SourceProperty);
         set => SetValue(SourceProperty, value);
     }
 
