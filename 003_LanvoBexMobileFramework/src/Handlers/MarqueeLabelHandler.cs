@@ -31,7 +31,7 @@ namespace LanvoBex.Mobile.Framework.Handlers
             PlatformView.RequestFocus();
         }
 
-        public static IPropertyMapper<Microsoft.Maui.ILabel, LabelHandler> PropertyMapper = new PropertyMapper<Microsoft.Maui.ILabel, LabelHandler>(ViewHandler.ViewMapper);
+        public static IPropertyMapper<Microsoft.Maui.ILabel, LabelHandler> PropertyMapper = new PropertyMapper<Microsoft.Maui.ILabel, LabelHandler>(LabelHandler.Mapper);
 
         public static CommandMapper<Microsoft.Maui.ILabel, LabelHandler> CommandMapper = new();
     }
