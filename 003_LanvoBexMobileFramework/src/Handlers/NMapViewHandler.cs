@@ -16,7 +16,7 @@ namespace LanvoBex.Mobile.Framework.Handlers
     {
 
         // Property 매핑 정의
-        public static readonly IPropertyMapper<NMapView, NMapViewHandler> PropertyMapper = new PropertyMapper<NMapView, NMapViewHandler>
+        public static readonly IPropertyMapper<NMapView, NMapViewHandler> PropertyMapper = new PropertyMapper<NMapView, NMapViewHandler>(ViewHandler.ViewMapper)
         {
             [NMapView.LocationFlavorProperty.PropertyName] = (handler, mapView) => { handler.PlatformView.LocationFlavor = mapView.LocationFlavor; },
             [NMapView.CentralIconProperty.PropertyName] = (handler, mapView) => { handler.PlatformView.SetupCentralIconSource(mapView.CentralIcon); },
