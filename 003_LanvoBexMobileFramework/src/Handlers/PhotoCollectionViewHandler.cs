@@ -43,7 +43,7 @@ namespace LanvoBex.Mobile.Framework.Handlers
             public override bool OnMove(AndroidX.RecyclerView.Widget.RecyclerView recyclerView, AndroidX.RecyclerView.Widget.RecyclerView.ViewHolder sourceViewHolder, AndroidX.RecyclerView.Widget.RecyclerView.ViewHolder targetViewHolder)
             {
                 if (!collectionViewReference.TryGetTarget(out var collectionView) ||
-                    collectionView.MovingEnable(sourceViewHolder.LayoutPosition, targetViewHolder.LayoutPosition))
+                    !collectionView.MovingEnable(sourceViewHolder.LayoutPosition, targetViewHolder.LayoutPosition))
                 {
                     return false;
                 }
