@@ -44,7 +44,7 @@ namespace LanvoBex.Mobile.Framework.Handlers
 
         public static Task<SKBitmap> HandlerAsync(int width, int height, string[] additions)
         {
-            var bitmapNotes = Bitmap.CreateBitmap(width, height, Bitmap.Config.Argb8888!, true);
+            using var bitmapNotes = Bitmap.CreateBitmap(width, height, Bitmap.Config.Argb8888!, true);
 
             using var canvasNotes = new Canvas(bitmapNotes);
             canvasNotes.DrawColor(Color.Transparent, PorterDuff.Mode.Clear);
