@@ -146,7 +146,12 @@ namespace LanvoBex.Mobile.Framework.Helper
             MD5CryptoServiceProvider md5Hasher = new MD5CryptoServiceProvider();
 
             byte[] hashedDataBytes = md5Hasher.ComputeHash(byteArray);
-            return Encoding.UTF8.GetString(hashedDataBytes);
+            StringBuilder sb = new StringBuilder();
+            foreach (byte b in hashedDataBytes)
+            {
+                sb.Append(b.ToString("x2"));
+            }
+            return sb.ToString();
         }
     }
 }
