@@ -88,11 +88,13 @@ public class ImageHelper
                     quality = (int)Math.Pow(Math.E, (45.0 - stream.Length / TargetSize) / 10);
                 }
                 SKEncodedOrigin origin;
+                SKBitmap decoded;
                 using (SKCodec codec = SKCodec.Create(stream))
                 {
                     origin = codec.EncodedOrigin;
+                    decoded = SKBitmap.Decode(codec);
                 }
-                using (SKBitmap bitmap = AutoOrient(SKBitmap.Decode(stream), origin))
+                using (SKBitmap bitmap = AutoOrient(decoded, origin))
                 {
 #if ANDROID
                     SKBitmap waterBmp = await WatermarkHandler.HandlerAsync(bitmap.Width, bitmap.Height, additionalInfo);
