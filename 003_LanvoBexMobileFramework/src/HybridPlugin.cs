@@ -70,8 +70,9 @@ namespace LanvoBex.Mobile.Framework
                 if (arg.Callback != null)
                 {
                     CallbackResponse(_webView, arg.Callback, HybridResponse.Error($"{funName}的Native方法参数过多！"));
-                    return;
                 }
+
+                return;
             }
 
             if (methodParamInfos.Length > 0)
@@ -85,8 +86,9 @@ namespace LanvoBex.Mobile.Framework
                         {
                             CallbackResponse(_webView, arg.Callback,
                                 HybridResponse.Error($"{funName}的Native方法第二个参数必须为string！"));
-                            return;
                         }
+
+                        return;
                     }
 
                     callbackInfo = methodParamInfos[0];
@@ -155,7 +157,17 @@ namespace LanvoBex.Mobile.Framework
 
             if (callbackInfo != null)
             {
-                method.Invoke(_hook, new object?[] { param, arg.Callback });
+                try
+                {
+                    method.Invoke(_hook, new object?[] { param, arg.Callback });
+                }
+                catch (Exception e)
+                {
+                    if (arg.Callback != null)
+                    {
+                        CallbackResponse(_webView, arg.Callback, HybridResponse.Exception(new Exception(e.Message ?? "")));
+                    }
+                }
             }
             else
             {
