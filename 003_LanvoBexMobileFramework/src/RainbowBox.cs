@@ -38,7 +38,7 @@ public static class RainbowBox
             }
 
             // The type name is also registered unless an attribute's Route equals it.
-            if (!attributes.Any(attr => attr.Route.Equals(type.Name)))
+            if (!attributes.Any(attr => attr.Route != null && attr.Route.Equals(type.Name)))
             {
                 Routing.RegisterRoute(type.Name, type);
             }
