@@ -32,6 +32,7 @@ namespace LanvoBex.Mobile.Framework.Views
 
         private LocationClient _locationClient = new LocationClient();
         private LocationFlavor _locationFlavor;
+        private IDisposable _locationSubscription;
 
         private Marker CentralMarker
         {
@@ -169,9 +170,10 @@ namespace LanvoBex.Mobile.Framework.Views
             // effect.
             _locationClient.Stop();
             _locationClient.Option = locationOption;
-            // Each call adds a new subscription that is never disposed; only successful fixes
+            // Each call replaces the previous subscription; only successful fixes
             // update the marker, and errors are ignored.
-            _locationClient.ToObservable().Subscribe(locationInfo =>
+            _locationSubscription?.Dispose();
+            _locationSubscription = _locationClient.ToObservable().Subscribe(locationInfo =>
             {
                 if (locationInfo.ErrorCode == LocationErrorCode.Success)
                 {
@@ -378,6 +380,8 @@ namespace LanvoBex.Mobile.Framework.Views
 
         private void Release()
         {
+            _locationSubscription?.Dispose();
+            _locationSubscription = null;
             _locationClient.Dispose();
             _locationClient = null;
         }
