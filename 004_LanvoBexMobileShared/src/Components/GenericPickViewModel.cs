@@ -125,11 +125,9 @@ namespace LanvoBex.Mobile.Shared.Components
 
 		public override async Task InitializeAsync()
 		{
-			// The search runs on a continuation after a 200 ms wait.
-			await Task.Delay(200).ContinueWith(_ =>
-			{
-				SearchCommand.Execute(null);
-			});
+			// The search runs after a 200 ms wait.
+			await Task.Delay(200);
+			SearchCommand.Execute(null);
 		}
 
 		protected override void OnIsBusyChanged()
