@@ -110,7 +110,7 @@ public class RegionPickViewModel : DataPickViewModel<long, RegionPickItemModel>
     {
         // Tapping the entry for the level already shown does nothing, which avoids reloading the
         // same list.
-        if (CurrentLevel == (RegionLevelType)item.Level)
+        if (CurrentLevel == (RegionLevelType)item.Level && Items.FirstOrDefault()?.Level == item.Level)
         {
             return;
         }
@@ -453,10 +453,10 @@ public class RegionPickViewModel : DataPickViewModel<long, RegionPickItemModel>
             var names = dataModel.FullName.Split("/");
             var codes = dataModel.FullPath.Split("/");
             // Only the first three segments are used, so at most province, city and district get
-            // preselected; a match path with fewer than three segments throws an index exception
-            // here. Each level's Id is parsed from its path code, so a non-numeric code also
+            // preselected; a match path with fewer segments preselects only those it has. Each
+            // level's Id is parsed from its path code, so a non-numeric code
             // throws.
-            for (var i = 0; i < 3; i++)
+            for (var i = 0; i < Math.Min(3, Math.Min(codes.Length, names.Length)); i++)
             {
                 var code = codes[i];
                 var model = new RegionPickItemModel { Id = long.Parse(code), Code = code, Name = names[i], Level = i + 1 };

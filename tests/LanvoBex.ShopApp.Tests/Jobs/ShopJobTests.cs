@@ -56,8 +56,11 @@ public class ShopJobTests(AppFixture app)
         var picker = (RegionPickPage)MopupService.Instance.PopupStack[^1];
         var region = (RegionPickViewModel)picker.BindingContext;
         await TapRows(picker, "广东省", "广州市", "天河区");
-        // 广州市 on the chosen path goes back to the cities.
-        await app.Do(() => AppFixture.Tap(picker.GetVisualTreeDescendants().OfType<View>().Single(v => v.BindingContext is RegionPickItemModel { Name: "广州市" } && v.GestureRecognizers.Count > 0)));
+        // 天河区, the last on the chosen path, goes back to the districts, and 广州市 to the cities.
+        View OnPath(string name) => picker.GetVisualTreeDescendants().OfType<View>().Single(v => v.BindingContext is RegionPickItemModel m && m.Name == name && v.GestureRecognizers.Count > 0);
+        await app.Do(() => AppFixture.Tap(OnPath("天河区")));
+        await app.Until(() => region.Items.Any(i => i.Name == "越秀区"), "districts again");
+        await app.Do(() => AppFixture.Tap(OnPath("广州市")));
         await app.Until(() => region.Items.Any(i => i.Name == "深圳市"), "cities again");
         await TapRows(picker, "广州市", "天河区", "五山街道", "华工社区");
         await app.Until(() => add.Model.CurrentRegionId == 440106001001 && !MopupService.Instance.PopupStack.Contains(picker), "picked region");
