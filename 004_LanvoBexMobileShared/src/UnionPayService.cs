@@ -72,6 +72,11 @@ namespace LanvoBex.Mobile.Shared
             request.PayData = req.PayRequest;
             if (!CheckPayPlugin(out var payPlugin))
             {
+                if (_payTaskCollection.TryGetValue(req.PayChannel, out var task))
+                {
+                    task.TrySetException(new System.InvalidOperationException("Current context is not an Activity."));
+                    PopTask(req.PayChannel);
+                }
                 return;
             }
 
@@ -89,8 +94,10 @@ namespace LanvoBex.Mobile.Shared
         {
             cancellationToken.Register(() =>
             {
-                response.TrySetCanceled();
-                PopTask(functionType);
+                if (response.TrySetCanceled())
+                {
+                    PopTask(functionType);
+                }
             });
             _payTaskCollection[functionType] = response;
             return response.Task;
@@ -130,8 +137,9 @@ namespace LanvoBex.Mobile.Shared
         /// <returns>表示异步操作的任务。</returns>
         public Task<UMSPayResp> UMSPayTaskAsync(UmsPayReq req, CancellationToken cancellationToken = default)
         {
+            var task = PushTask(req.PayChannel, new TaskCompletionSource<UMSPayResp>(), cancellationToken);
             Pay(req);
-            return PushTask(req.PayChannel, new TaskCompletionSource<UMSPayResp>(), cancellationToken);
+            return task;
         }
 
         /// <summary>
