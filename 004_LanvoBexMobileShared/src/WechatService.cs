@@ -62,7 +62,10 @@ namespace LanvoBex.Mobile.Shared
                 MiniprogramType = 0
             };
 
-            Api.SendReq(wxReq);
+            if (!Api.SendReq(wxReq))
+            {
+                return Task.FromException<WxMiniProgramResp>(new InvalidOperationException("发起打开小程序请求失败"));
+            }
 
             return PushTask<WxMiniProgramResp>(FunctionType.MiniProgram, new TaskCompletionSource<WechatApiResp>(), cancellationToken);
         }
@@ -90,12 +93,14 @@ namespace LanvoBex.Mobile.Shared
         /// <returns>表示异步操作的任务。</returns>
         async private Task<T> PushTask<T>(FunctionType functionType, TaskCompletionSource<WechatApiResp> response, CancellationToken cancellationToken = default) where T : WechatApiResp
         {
-            cancellationToken.Register(() =>
-            {
-                response.TrySetCanceled();
-                PopTask(functionType);
-            });
             _taskCollections[functionType] = response;
+            using var registration = cancellationToken.Register(() =>
+            {
+                if (response.TrySetCanceled())
+                {
+                    PopTask(functionType);
+                }
+            });
 
             return await response.Task as T;
         }
