@@ -187,9 +187,8 @@ namespace LanvoBex.ShopApp
             {
                 // Socket and HTTP failures are caught above and never reach OnLoadError.
                 OnLoadError(ex, PageNumber);
-                if (ex is TaskCanceledException or AuthenticationException)
-                    return;
-                ToastUtil.Toast(ex.Message);
+                if (ex is not (TaskCanceledException or AuthenticationException))
+                    ToastUtil.Toast(ex.Message);
             }
 
             // Reached on success and on every caught error, so the refresh indicator is always
