@@ -106,7 +106,7 @@ public partial class CouponListComponent : IDisposable
         HasMore = true;
         await InvokeAsync(StateHasChanged);
         _cancellation.Reset();
-        await LoadAsync(true);
+        await LoadAsync(true, _cancellation.Token);
     }
 
     /// <summary>
@@ -198,13 +198,13 @@ public partial class CouponListComponent : IDisposable
                 // reload's Clear.
                 if (PageNumber == 0)
                 {
-                    Items.Clear();
+                    await InvokeAsync(() => Items.Clear());
                 }
 
                 if (result?.Count > 0)
                 {
                     var models = Mapper.Map<List<CouponItemDataModel>>(result);
-                    Items.AddRange(models);
+                    await InvokeAsync(() => Items.AddRange(models));
 
                     // Pages are assumed to hold 10 items: a total that is not a multiple of 10
                     // means the last page was short. For example, 23 items means no more pages; 20
