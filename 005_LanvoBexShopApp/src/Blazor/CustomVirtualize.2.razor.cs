@@ -82,9 +82,10 @@ namespace LanvoBex.ShopApp.Blazor
             try
             {
                 var result = await (ItemsProviderDelegate?.Invoke(request) ?? ValueTask.FromResult(default(ItemsProviderResult<TItem>)));
-                // If either count is null the comparison is false and the status becomes Idle, not
-                // End.
-                if ((_virtualizeLayout.Items?.Count() + result.Items?.Count()) >= result.TotalItemCount)
+                totalCount = result.TotalItemCount;
+                // Once the items up to the end of this page reach the total, the status becomes End;
+                // otherwise it becomes Idle.
+                if ((request.StartIndex + (result.Items?.Count() ?? 0)) >= result.TotalItemCount)
                 {
                     LoadMoreStatus = LoadMoreStatus.End;
                 }
