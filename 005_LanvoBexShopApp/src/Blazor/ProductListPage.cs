@@ -55,9 +55,10 @@ namespace LanvoBex.ShopApp.Blazor
             State = "loading";
             HasMore = true;
             StateHasChanged();
-            // The new token comes from Cancel here, unlike the order list, so the first page can
-            // be cut off by the 5000 ms cancellation timeout.
+            // As in the order list, the load in flight is cancelled and the new token is reset,
+            // so the first page is not cut off by the 5000 ms cancellation timeout.
             Cancellation.Cancel();
+            Cancellation.Reset();
             await GetProductsAsync(false, Cancellation.Token);
         }
 
@@ -115,7 +116,7 @@ namespace LanvoBex.ShopApp.Blazor
                     var dtos = await _service.SearchProductAsync(condition, paginate, cancellationToken);
                     if (PageNumber == 0)
                     {
-                        Products.Clear();
+                        await InvokeAsync(() => Products.Clear());
                     }
                     // An empty page stops paging. It shows "finished" if earlier pages had rows,
                     // otherwise "empty".
@@ -127,7 +128,7 @@ namespace LanvoBex.ShopApp.Blazor
                     }
 
                     var models = _mapper.Map<List<ProductItemDataModel>>(dtos);
-                    Products.AddRange(models, System.Collections.Specialized.NotifyCollectionChangedAction.Add);
+                    await InvokeAsync(() => Products.AddRange(models, System.Collections.Specialized.NotifyCollectionChangedAction.Add));
 
                     cancellationToken.ThrowIfCancellationRequested();
 
