@@ -9,8 +9,8 @@ public class IsLastElementConverter : IValueConverter
         if (parameter is IEnumerable<object> collections)
         {
             // This uses reference equality, so a boxed value type never matches. The result is
-            // true if the value is anywhere in the collection, not only at the end.
-            return collections.Any(p => p == value);
+            // true only if the value is the last item in the collection.
+            return collections.Any() && collections.Last() == value;
         }
 
         return false;
