@@ -15,8 +15,8 @@ public class NumberLessThanConverter : IValueConverter
     /// </summary>
     public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
     {
-        if (value == null) throw new ArgumentNullException(nameof(value));
-        if (parameter == null) throw new ArgumentNullException(nameof(parameter));
+        if (value == null) return false;
+        if (parameter == null) return false;
         try
         {
             return value switch
