@@ -1,3 +1,5 @@
+using System.Globalization;
+
 namespace LanvoBex.ShopApp;
 
 public class DefineConstants
@@ -14,9 +16,9 @@ public class DefineConstants
     //PartPayAmount 本次使用區域幣支付金額
     public static string GenerateWxPayData(long orderId,long partPayId, decimal partPayAmount,string token)
     {
-        // The values are joined in without encoding, so the token must not contain '&' or '='. A
-        // decimal prints in the current culture's format, which may use ',' as its separator.
-        return $"?SedoId={orderId}&PartPayId={partPayId}&PartPayAmount={partPayAmount}"
+        // The values are joined in without encoding, so the token must not contain '&' or '='. The
+        // amount is printed in the invariant culture's format, with '.' as its separator.
+        return $"?SedoId={orderId}&PartPayId={partPayId}&PartPayAmount={partPayAmount.ToString(CultureInfo.InvariantCulture)}"
                       + $"&Token={token}";
     }
 }
