@@ -37,7 +37,9 @@ namespace LanvoBex.ShopApp
             // Crash and analytics tracking starts before anything else so failures during the rest
             // of start-up are reported.
             AppCenter.Start("<appcenter-app-secret>", typeof(Analytics), typeof(Crashes));
+#if DEBUG
             WebView.SetWebContentsDebuggingEnabled(true);
+#endif
             WPlatform.Init(new WPlatform.Configraution
             {
                 LocationFactory = new LanvoBex.Mobile.Framework.Android.ALocation.LocationFactory()
