@@ -51,7 +51,11 @@ public partial class LoginViewModel : RouterViewModel
 	public bool AgreeTerms
 	{
 		get => _agreeTerms;
-		set => SetProperty(ref _agreeTerms, value);
+		set
+		{
+			SetProperty(ref _agreeTerms, value);
+			OnPropertyChanged("IsSubmitEnabled");
+		}
 	}
 
 	public ICommand ToggleAgreeTermsCommand => new RelayCommand(() => AgreeTerms = !AgreeTerms);
@@ -79,10 +83,10 @@ public partial class LoginViewModel : RouterViewModel
 	/// </summary>
 	public bool IsSubmitEnabled => (Model.Type switch
 	{
-		"phone" => Regex.IsMatch(Model.PhoneNumber, PhoneNumberPattern),
+		"phone" => !string.IsNullOrWhiteSpace(Model.PhoneNumber) && Regex.IsMatch(Model.PhoneNumber, PhoneNumberPattern),
 		"password" => !string.IsNullOrWhiteSpace(Model.Username),
 		_ => true,
-	}) && Model.AgreeTerms;
+	}) && AgreeTerms;
 
 	public ICommand ToggleShowPasswordCommand => new RelayCommand(() => ShowPassword = !ShowPassword);
 
