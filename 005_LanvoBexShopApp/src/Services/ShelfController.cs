@@ -130,10 +130,14 @@ public class ShelfController : WebApiController
 
         if (!File.Exists(file))
         {
-            using var client = new HttpClient();
-            using var stream = await (await client.GetAsync(info.Url)).Content.ReadAsStreamAsync();
-            using var file_stream = new FileStream(file, FileMode.OpenOrCreate, FileAccess.Write);
-            await stream.CopyToAsync(file_stream);
+            var temp = file + ".tmp";
+            using (var client = new HttpClient())
+            using (var stream = await (await client.GetAsync(info.Url)).EnsureSuccessStatusCode().Content.ReadAsStreamAsync())
+            using (var file_stream = new FileStream(temp, FileMode.Create, FileAccess.Write))
+            {
+                await stream.CopyToAsync(file_stream);
+            }
+            File.Move(temp, file, true);
         }
 
         var output = await File.ReadAllTextAsync(file);
