@@ -61,15 +61,22 @@ public class CouponInvalidListViewModel : RouterViewModel
     internal async void Initialize()
     {
         SearchRequested?.Invoke(this, new(Types[0]));
+        var scheduler = TaskScheduler.FromCurrentSynchronizationContext();
 
         await Task.WhenAll(
             _service.GetReceivedCouponCountAsync(new ReceivedCouponQueryDto
             {
                 IsExpired = null, Statuses = new List<ReceivedCouponStatus> { ReceivedCouponStatus.Used }
             })
-                .ContinueWith(task => UsedCount = task.Result),
+                .ContinueWith(task =>
+                {
+                    if (task.Status == TaskStatus.RanToCompletion) UsedCount = task.Result;
+                }, scheduler),
             _service.GetReceivedCouponCountAsync(new ReceivedCouponQueryDto { IsExpired = true })
-                .ContinueWith(task => ExpiredCount = task.Result)
+                .ContinueWith(task =>
+                {
+                    if (task.Status == TaskStatus.RanToCompletion) ExpiredCount = task.Result;
+                }, scheduler)
         );
     }
 }
