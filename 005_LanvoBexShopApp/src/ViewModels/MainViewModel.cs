@@ -51,6 +51,6 @@ public class MainViewModel : ViewmodelBase
     public ICommand RefreshCommand => new RelayCommand<string>(args =>
     {
         var vm = TabViewModelDelegate?.Invoke(CurrentTabIndex);
-        vm.RefreshCommand?.Execute(null);
+        vm?.RefreshCommand?.Execute(null);
     });
 }
