@@ -251,7 +251,13 @@ public partial class PayOrderViewModel : RouterViewModel
             {
                 TradeNo = prePayResultDto.MerOrderId
             })
-                .Subscribe();
+                .Subscribe(r =>
+                {
+
+                }, exception =>
+                {
+
+                });
             GotoAsync<OrderSucceedPage>("../", true, new()
             {
                 { "OrderId", OrderId },
@@ -323,8 +329,9 @@ public partial class PayOrderViewModel : RouterViewModel
     private void SubscribeResumeMessage(string payType)
     {
         // One-shot: unregisters on first resume so repeated resumes do not fire repeated checks.
-        // Registering again for the same recipient throws, so a second StartPay must come after
-        // this or CancelAutoCheck.
+        // Registering again for the same recipient throws, so any earlier registration is
+        // dropped first.
+        StrongReferenceMessenger.Default.Unregister<AppResumedMessage>(this);
         StrongReferenceMessenger.Default.Register<AppResumedMessage>(this, (recipient, message)=>
         {
             StrongReferenceMessenger.Default.Unregister<AppResumedMessage>(this);
