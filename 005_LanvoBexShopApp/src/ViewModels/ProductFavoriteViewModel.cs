@@ -33,6 +33,7 @@ namespace LanvoBex.ShopApp.ViewModels
     public class ProductFavoriteViewModel : RouterViewModel
     {
         private bool _isRefreshing;
+        private int _loadVersion;
         private readonly SemaphoreSlim _semaphoreSlim = new(1);
         private readonly IProductService _service = ServiceLocator.GetService<IProductService>();
 
@@ -51,6 +52,8 @@ namespace LanvoBex.ShopApp.ViewModels
             FilterModel.FilterChanged += (_, _) =>
             {
                 Cancellation.Cancel();
+                Cancellation.Reset();
+                _loadVersion++;
                 PageNumber = 0;
                 HasMore = true;
                 LoadCommand.Execute(null);
@@ -95,6 +98,8 @@ namespace LanvoBex.ShopApp.ViewModels
                 // on it.
                 IsRefreshing = false;
                 Cancellation.Cancel();
+                Cancellation.Reset();
+                _loadVersion++;
                 PageNumber = 0;
                 HasMore = true;
                 LoadCommand.Execute(null);
@@ -115,9 +120,13 @@ namespace LanvoBex.ShopApp.ViewModels
                 return;
             }
 
+            var acquired = false;
+            var reload = false;
             try
             {
                 await _semaphoreSlim.WaitAsync(Cancellation.Token);
+                acquired = true;
+                var version = _loadVersion;
                 if (PageNumber == 0)
                 {
                     // Stock visibility is refreshed only on the first page of each reload.
@@ -135,6 +144,11 @@ namespace LanvoBex.ShopApp.ViewModels
                 };
                 var paginate = QueryPaginate.New().Offset(page).Limit(10).SortBy(FilterModel.SortField, FilterModel.SortType);
                 var result = await _service.SearchProductAsync(query, paginate);
+                if (version != _loadVersion)
+                {
+                    reload = true;
+                    return;
+                }
                 var products = result.ProjectedAs<ProductItemDataModel>();
                 foreach (var product in products)
                 {
@@ -172,10 +186,17 @@ namespace LanvoBex.ShopApp.ViewModels
             }
             finally
             {
-                // The semaphore is released on every path, including cancellation, so paging is
+                // The semaphore is released on every path once acquired, so paging is
                 // never left blocked.
-                _semaphoreSlim.Release();
+                if (acquired)
+                {
+                    _semaphoreSlim.Release();
+                }
                 Cancellation.Reset();
+                if (reload)
+                {
+                    LoadCommand.Execute(null);
+                }
             }
         }
 
