@@ -70,12 +70,11 @@ namespace LanvoBex.ShopApp.ViewModels.Promotion
         }
 
         /// <summary>
-        /// Ranking badges come from position inside each page, so every page's first three items
-        /// get First, Second and Third.
+        /// Ranking badges come from position across all pages, so only the first three items
+        /// of the whole list get First, Second and Third.
         /// </summary>
         protected override Task<List<ProductItemDataModel>> LoadDataAsync(int pageNumber, CancellationToken cancellationToken = default)
         {
-
             var task = _service.SearchHotSellingProductAsync(new QueryPaginate
             {
                 PageNum = pageNumber,
@@ -91,9 +90,9 @@ namespace LanvoBex.ShopApp.ViewModels.Promotion
                 for (var i = 0; i < result.Count; i++)
                 {
                     var model = result[i];
-                    // Index 0, 1 and 2 are ranked First, Second and Third; every later index
+                    // Overall index 0, 1 and 2 are ranked First, Second and Third; every later index
                     // becomes Other.
-                    model.HotSort = i switch
+                    model.HotSort = ((pageNumber - 1) * 10 + i) switch
                     {
                         0 => HotSortType.First,
                         1 => HotSortType.Second,
