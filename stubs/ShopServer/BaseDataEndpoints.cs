@@ -98,7 +98,7 @@ public static class BaseDataEndpoints
                     RegionFullPath = region?.FullPath, RegionFullName = region?.FullName, SimpleName = customer.Name,
                     PriceSetId = customer.PriceSetId, IsShop = customer.HasUser,
                 },
-                Employees = employee == null ? new() : new() { new CustomerEmployeeDto { CustId = customer.Id, EmpId = employee.Id, EmpName = employee.Name, EmpCode = employee.Code, EmpMobilePhone = employee.Phone, IsDefault = true } },
+                Employees = employee == null ? new() : new() { new CustomerEmployeeDto { IsValid = true, CustId = customer.Id, EmpId = employee.Id, EmpName = employee.Name, EmpCode = employee.Code, EmpMobilePhone = employee.Phone, IsDefault = true } },
                 Contacts = new() { new CustomerContactDto { CustId = customer.Id, Contactor = customer.Contact, Telephone = customer.PhoneNumber } },
                 Addresses = new() { new CustomerAddressDto { CustId = customer.Id, RegionId = customer.RegionId, RegionName = region?.FullName, RegionFullPath = region?.FullPath, Address = customer.Address, IsDefault = true } },
                 CustomerPhotos = customer.Photos.Select(p => new ShopApp.Data.Shops.ShopPhotoDto { Id = p.Id, PhotoKey = p.Key, PhotoUrl = p.Url, PhotoTypeId = p.TypeId }).ToList(),

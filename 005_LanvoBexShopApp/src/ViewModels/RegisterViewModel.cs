@@ -416,7 +416,7 @@ public class RegisterViewModel : RouterViewModel
                     // The employee picker stays locked for a bound customer only when the code
                     // named an employee. It is unlocked again below if no employee can be
                     // selected.
-                    _enableChooseEmployee = employeeId > 0;
+                    _enableChooseEmployee = employeeId <= 0;
                     var customer = await _baseDataService.GetCustomerAsync(shopId);
                     if (customer == null)
                     {
@@ -432,6 +432,8 @@ public class RegisterViewModel : RouterViewModel
                         // Fields are cleared before filling, so values from an earlier selection
                         // or scan don't survive where the customer has none.
                         Model.CustomerName = Model.Address = Model.BranchName = string.Empty;
+                        Model.EmployeeId = 0;
+                        Model.EmployeeName = string.Empty;
                         Model.AmapPoi = null;
                         Model.RegionId = Model.RegionLevel = 0;
                         Model.RegionFullName = Model.RegionFullPath = string.Empty;
@@ -570,7 +572,7 @@ public class RegisterViewModel : RouterViewModel
                 break;
             case nameof(Model.PhoneNumber):
                 // Sending a code is enabled only while the number matches the mobile pattern.
-                SendVerifyCodeEnabled = Regex.IsMatch(Model.PhoneNumber, @"^1[3|4|5|6|7|8|9](\d{9})$");
+                SendVerifyCodeEnabled = Regex.IsMatch(Model.PhoneNumber ?? string.Empty, @"^1[3|4|5|6|7|8|9](\d{9})$");
                 break;
             case nameof(Model.VerifyCode):
             case nameof(Model.Password):

@@ -15,6 +15,8 @@ using LanvoBex.ShopApp.Views.Common;
 using LanvoBex.ShopApp.Views.User;
 using LanvoBex.ShopServer;
 using Mopups.Services;
+using ZXing.Net.Maui;
+using ZXing.Net.Maui.Controls;
 
 namespace LanvoBex.ShopApp.Tests.Jobs;
 
@@ -98,6 +100,22 @@ public class AccountJobTests(AppFixture app)
         Assert.Equal(("越秀粮油店", 501L, 440104L, "黄先生", 1), (shop.Name, shop.BranchId, shop.RegionId, shop.Contact, shop.Photos.Count));
         // The watermarked photo went up; the user's own picture stays as it was.
         Assert.Equal(picture, await File.ReadAllBytesAsync(path));
+    }
+
+    /// <summary>J5: a scanned shop code fills in its shop, and the salesperson it names stays locked.</summary>
+    [Fact]
+    public async Task A_scanned_shop_code_fills_in_its_shop_and_locks_the_salesperson_it_names()
+    {
+        var login = await OpenLoginAsync();
+        await app.Run(login.GotoCommand, "amap");
+        await app.Run(((AmapPoiPickViewModel)app.Current.BindingContext).GotoCommand, "register");
+        var reg = Assert.IsType<RegisterViewModel>(Assert.IsType<RegisterPage>(app.Current).BindingContext);
+        await app.Run(reg.ShowQrcodeScanPageCommand);
+        var reader = Assert.IsType<BarcodeScanPage>(app.Window.Navigation.ModalStack[^1]).FindByName<CameraBarcodeReaderView>("ReaderView");
+        await app.Do(() => ((ICameraBarcodeReaderView)reader).BarcodesDetected(new BarcodeDetectionEventArgs([new BarcodeResult("3003,602", BarcodeFormat.QrCode)])));
+        await app.Until(() => (reg.Model.CustomerName, reg.Model.BranchId, reg.Model.EmployeeName) == ("越秀粮油店", 501, "李丽"), "shop of the code");
+        await app.Run(reg.ShowDataPickPageCommand, "employee");
+        Assert.Empty(MopupService.Instance.PopupStack);
     }
 
     /// <summary>J6: a wrong captcha is refused; then captcha, SMS code and new password reset the user's password.</summary>
