@@ -70,10 +70,10 @@ namespace LanvoBex.ShopApp.ViewModels.Sales
         private void GetProductDetailAsync(long id)
         {
             // The request is subscribed on the default scheduler so it runs off the calling
-            // thread; results are observed on whichever thread delivers them.
+            // thread; results are observed on the main thread.
             _productService.GetProductDetailObservable(id)
                 .SubscribeOn(Scheduler.Default)
-                .ObserveOn(Scheduler.CurrentThread)
+                .ObserveOn(MainScheduler.Instance)
                 .Subscribe(OnDetailSucceed, OnDetailError);
         }
 
