@@ -153,6 +153,11 @@ public partial class ShopManageViewModel : RouterViewModel, IQueryAttributable
     private void OnSaveSucceed(bool ok)
     {
 	    UserDialogs.Instance.HideLoading();
+	    if (!ok)
+	    {
+		    ToastUtil.Toast("保存失败！");
+		    return;
+	    }
 	    ToastUtil.Toast("保存成功！");
 	    StrongReferenceMessenger.Default.Send(new ShopUpdateMessage());
 	    UpperAsync();
@@ -254,9 +259,10 @@ public partial class ShopManageViewModel : RouterViewModel, IQueryAttributable
         {
             if (query.TryGetValue("ResultAddr", out object? address))
             {
-                if (address is ShopDeliveryModel deliveryModel)
+                if (address is ShopDeliveryModel deliveryModel && Model != null)
                 {
-                    Model?.DeliveryList.Add(deliveryModel);
+                    Model.DeliveryList.Add(deliveryModel);
+                    return;
                 }
             }
 
@@ -286,6 +292,8 @@ public partial class ShopManageViewModel : RouterViewModel, IQueryAttributable
         }
 
         Model = shopDto.ConvertToManageModel();
+
+        Photos.Clear();
 
         Photos.AddRange(_mapper.Map<List<PhotoModel>>(shopDto.CustomerPhotos), NotifyCollectionChangedAction.Add);
 
