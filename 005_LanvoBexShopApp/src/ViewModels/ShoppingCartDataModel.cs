@@ -79,7 +79,7 @@ public class ShoppingCartDataModel : ObservableObject
                     await (message.Type switch
                     {
                         AuthenticationChangedType.Login => UpdateShoppingCartAsync(),
-                        AuthenticationChangedType.Logout => Task.Run(Reset),
+                        AuthenticationChangedType.Logout => MainThread.InvokeOnMainThreadAsync(Reset),
                         AuthenticationChangedType.Refresh => Task.CompletedTask,
                         _ => Task.CompletedTask,
                     });
@@ -102,7 +102,13 @@ public class ShoppingCartDataModel : ObservableObject
         await (message.Action switch
         {
             "ToggleSelectAll" => ToggleSelectAllAsync(),
-            "Clear" => ClearShoppingCartAsync().ContinueWith(_ => RefreshAsync()),
+            "Clear" => ClearShoppingCartAsync()
+                .ContinueWith(t =>
+                {
+                    t.Exception?.Track();
+                    return RefreshAsync();
+                })
+                .Unwrap(),
             "Refresh" => RefreshAsync(),
             _ => Task.CompletedTask,
         });
@@ -494,7 +500,13 @@ public class ShoppingCartDataModel : ObservableObject
         }
         // IsSelectedAll is read again here, before any change, so the new state is the opposite of
         // the current one.
+        var selectedBefore = SelectedCount;
         ChangeSelection(!IsSelectedAll);
+        // 没有可再选中的商品项时，取消全选
+        if (selectedBefore > 0 && SelectedCount == selectedBefore)
+        {
+            ChangeSelection(false);
+        }
         await CalculateShoppingCartAmountAsync();
     }
 
