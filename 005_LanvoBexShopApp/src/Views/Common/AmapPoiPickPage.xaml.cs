@@ -104,7 +104,11 @@ public partial class AmapPoiPickPage : ContentPage
 
     private async void OnMapViewLocated(object sender, EventArg<AMapLocationInfo> e)
     {
-        // A null Data is not caught here and reaches the assignments below.
+        // A null Data carries no position and is ignored.
+        if (e.Data == null)
+        {
+            return;
+        }
         if (e.Data != null && e.Data.ErrorCode != LocationErrorCode.Success)
         {
 #if ANDROID || IOS
