@@ -63,12 +63,14 @@ public partial class KeyboardAutosizeGrid : Grid
     private double? _lastBottom;
     private void KeyboardHidden(object sender, KeyboardShownEventArg e)
     {
+        if (_lastBottom == null)
+            return;
         Layout(new Rect
         {
             Left = Bounds.Left,
             Right = Bounds.Right,
             Top = Bounds.Top,
-            Bottom = _lastBottom.GetValueOrDefault() // Becomes 0 for the first time
+            Bottom = _lastBottom.Value
         });
         InvalidateMeasure();
     }
@@ -79,13 +81,13 @@ public partial class KeyboardAutosizeGrid : Grid
         if (Bounds.Bottom > e.Top)
         {
             _lastBottom = Bounds.Bottom;
-            // With Top 100, Bottom 900 and keyboard top 600, Bottom becomes 500.
+            // With Top 100, Bottom 900 and keyboard top 600, Bottom becomes 600.
             Rect newBounds = new()
             {
                 Left = Bounds.Left,
                 Right = Bounds.Right,
                 Top = Bounds.Top,
-                Bottom = e.Top - Bounds.Top
+                Bottom = e.Top
             };
             Layout(newBounds);
         }
