@@ -86,5 +86,6 @@ public partial class CouponPopup : IDisposable
     public void Dispose()
     {
         _viewmodel?.Dispose();
+        _cancellationToken?.Dispose();
     }
 }
