@@ -20,8 +20,21 @@ public partial class HomePage : ContentView, IBottomTabItem
         var viewmodel = (HomeViewModel)BindingContext;
         viewmodel.RefreshAction = () => webView.Reload();
         var plugin = HybridPlugin.Bind(viewmodel, webView.WebView);
-        Loaded += (sender, args) => viewmodel.Initialize();
-        Unloaded += (s, e) => plugin.Dispose();
+        var pluginDisposed = false;
+        Loaded += (sender, args) =>
+        {
+            if (pluginDisposed)
+            {
+                plugin = HybridPlugin.Bind(viewmodel, webView.WebView);
+                pluginDisposed = false;
+            }
+            viewmodel.Initialize();
+        };
+        Unloaded += (s, e) =>
+        {
+            plugin.Dispose();
+            pluginDisposed = true;
+        };
     }
 
     public void OnSelected()
