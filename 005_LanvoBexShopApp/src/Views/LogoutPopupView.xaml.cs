@@ -56,12 +56,15 @@ public partial class LogoutPopupView
     }
 
     /// <summary>
-    /// Tapping outside clears Action to empty so the caller sees no choice. The page also sets
-    /// CloseWhenBackgroundIsClicked, so this pop and the built-in close can both run.
+    /// Tapping outside clears Action to empty so the caller sees no choice. When the page sets
+    /// CloseWhenBackgroundIsClicked, the built-in close pops it and this handler does not.
     /// </summary>
     private async void OnBackgroundClicked(object sender, EventArgs e)
     {
         this.Action = string.Empty;
-        await MopupService.Instance.PopAsync(true);
+        if (!CloseWhenBackgroundIsClicked)
+        {
+            await MopupService.Instance.PopAsync(true);
+        }
     }
 }
