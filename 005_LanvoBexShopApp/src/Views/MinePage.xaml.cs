@@ -19,6 +19,7 @@ public partial class MinePage : ContentView
         this.OrderMessageCarousel.ItemTemplate = CreateTextItemTemplate();
         this._viewmodel = (MineViewModel)this.BindingContext;
         this.Loaded += this.OnLoaded;
+        this.Loaded += this.RegisterMessages;
         this.Unloaded += this.OnUnloaded;
     }
 
@@ -27,16 +28,19 @@ public partial class MinePage : ContentView
         StrongReferenceMessenger.Default.UnregisterAll(this);
     }
 
-    private void OnLoaded(object? sender, EventArgs e)
+    private void RegisterMessages(object? sender, EventArgs e)
     {
-        // Detached so that loading again doesn't register the message handler a second time.
-        this.Loaded -= this.OnLoaded;
-
         StrongReferenceMessenger.Default.Register<AuthenticationChangedMessage>(this, async (recipient, message) =>
         {
             await Task.Delay(300);
             this._viewmodel.Initialize();
         });
+    }
+
+    private void OnLoaded(object? sender, EventArgs e)
+    {
+        // Detached so that loading again doesn't start the timer a second time.
+        this.Loaded -= this.OnLoaded;
 
         this._viewmodel.Initialize();
 
