@@ -42,7 +42,7 @@ public class LocalDataService : ILocalDataService
         {
             // Reading and updating inside one transaction keeps the change from being applied to a
             // row that was altered in between.
-            var entity = connection.Get<TEntity>(id);
+            var entity = connection.Find<TEntity>(id);
             if (entity == null)
             {
                 return;
