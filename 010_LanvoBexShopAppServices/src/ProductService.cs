@@ -149,8 +149,8 @@ public class ProductService : IProductService, IBaseService
                             // The key "productId-skuId" must match the
                             // "ShopProductId-ShopProductUnitId" key built in GetInCartCountAsync.
                             // If either format changes, no quantity will ever match.
-                            if (inCartCount.TryGetValue(
-                                    $"{product!.Id}-{product.Skus[0].Id}",
+                            if (product!.Skus.Count > 0 && inCartCount.TryGetValue(
+                                    $"{product.Id}-{product.Skus[0].Id}",
                                     out decimal quantity))
                             {
                                 // The decimal cart total is truncated, not rounded. For example,
