@@ -172,8 +172,8 @@ public class ShoppingCartService : IShoppingCartService
         List<ShoppingCartItemDto> list = await _cartApi.GetShoppingCartItemsAsync(condition, QueryPaginate.New(), cancellationToken)
             .ContinueWith(task => task.Result.EnsureSuccess()!.Items);
 
-        // Keys on the unit id alone; two items with the same unit id make ToDictionary throw.
-        return list.ToDictionary(t => t.ShopProductUnitId, t => t.Quantity);
+        // Keys on the unit id alone; quantities of items sharing a unit id are summed.
+        return list.GroupBy(t => t.ShopProductUnitId).ToDictionary(g => g.Key, g => g.Sum(t => t.Quantity));
     }
     /// <summary>
     /// A null or empty productIds leaves the filter list empty, which queries the cart without
