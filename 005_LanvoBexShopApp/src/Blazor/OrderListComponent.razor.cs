@@ -246,13 +246,13 @@ namespace LanvoBex.ShopApp.Blazor
                     // still adding rows.
                     if (PageNumber == 0)
                     {
-                        Items.Clear();
+                        await InvokeAsync(() => Items.Clear());
                     }
 
                     if (dtos?.Count > 0)
                     {
                         var models = Mapper.Map<List<OrderListItemModel>>(dtos);
-                        Items.AddRange(models, System.Collections.Specialized.NotifyCollectionChangedAction.Add);
+                        await InvokeAsync(() => Items.AddRange(models, System.Collections.Specialized.NotifyCollectionChangedAction.Add));
                         // Pages hold 10 rows. A running total that is not a multiple of 10 means
                         // the last page was short. For example, 27 items gives 27 % 10 = 7, so the
                         // list is finished. An exact multiple such as 30 keeps HasMore true, and
