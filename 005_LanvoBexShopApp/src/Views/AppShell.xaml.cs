@@ -84,9 +84,9 @@ namespace LanvoBex.ShopApp.Views
                 // The lock is taken inside the try so that the finally block releases it exactly
                 // once, even when the service call throws.
                 await _semaphoreSlim.WaitAsync();
-                var isClosed = await _baseDataService.Value.CheckDistrbutorMallStatusAsync(CancellationToken.None);
+                var isOpen = await _baseDataService.Value.CheckDistrbutorMallStatusAsync(CancellationToken.None);
 
-                if (!isClosed)
+                if (!isOpen)
                 {
                     await MainThread.InvokeOnMainThreadAsync(async () =>
                     {
