@@ -20,7 +20,7 @@ using ZXing.Net.Maui.Controls;
 
 namespace LanvoBex.ShopApp.Tests.Jobs;
 
-/// <summary>Account jobs J5 (register), J6 (reset password), J8 (deregister) and J9 (personal info).</summary>
+/// <summary>Account jobs: register, reset password, deregister and personal info.</summary>
 [Collection(JobsCollection.Name)]
 public class AccountJobTests(AppFixture app)
 {
@@ -41,7 +41,7 @@ public class AccountJobTests(AppFixture app)
         return app.Current.FindByName<TabView>("MainTabView").TabItems.Select(t => t.CurrentContent).OfType<T>().Single();
     }
 
-    /// <summary>J5: a far shop cannot be linked, a near one is; the register page then needs a photo, the branch, the SMS code and a password.</summary>
+    /// <summary>A far shop cannot be linked, a near one is; the register page then needs a photo, the branch, the SMS code and a password.</summary>
     [Fact]
     public async Task A_shop_picked_on_the_map_registers_through_the_four_steps()
     {
@@ -102,7 +102,7 @@ public class AccountJobTests(AppFixture app)
         Assert.Equal(picture, await File.ReadAllBytesAsync(path));
     }
 
-    /// <summary>J5: a scanned shop code fills in its shop, and the salesperson it names stays locked.</summary>
+    /// <summary>A scanned shop code fills in its shop, and the salesperson it names stays locked.</summary>
     [Fact]
     public async Task A_scanned_shop_code_fills_in_its_shop_and_locks_the_salesperson_it_names()
     {
@@ -118,7 +118,7 @@ public class AccountJobTests(AppFixture app)
         Assert.Empty(MopupService.Instance.PopupStack);
     }
 
-    /// <summary>J6: a wrong captcha is refused; then captcha, SMS code and new password reset the user's password.</summary>
+    /// <summary>A wrong captcha is refused; then captcha, SMS code and new password reset the user's password.</summary>
     [Fact]
     public async Task Reset_password_goes_from_captcha_through_sms_code_to_the_new_password()
     {
@@ -158,7 +158,7 @@ public class AccountJobTests(AppFixture app)
         Assert.Equal("Abcd5678", app.Store.Users.Single(u => u.Id == 1002).Password);
     }
 
-    /// <summary>J9 then J8: the personal info shows the shop and phone; deregistering from the Mine menu needs the terms and the SMS code.</summary>
+    /// <summary>The personal info shows the shop and phone; deregistering from the Mine menu needs the terms and the SMS code.</summary>
     [Fact]
     public async Task Personal_info_shows_the_shop_and_deregistering_takes_the_terms_and_the_sms_code()
     {

@@ -6,7 +6,7 @@ using Microsoft.AspNetCore.Components.WebView.Maui;
 
 namespace LanvoBex.ShopApp.Tests.Jobs;
 
-/// <summary>Jobs J15 (sort and stock filter of the product list) and J4 (the closed-mall notice after a login).</summary>
+/// <summary>Jobs: sort and stock filter of the product list, and the closed-mall notice after a login.</summary>
 [Collection(JobsCollection.Name)]
 public class BrowseJobTests(AppFixture app)
 {

@@ -19,13 +19,13 @@ using ZXing.Net.Maui.Controls;
 
 namespace LanvoBex.ShopApp.Tests.Jobs;
 
-/// <summary>Browsing jobs: J10 the home shelf, J12 categories, J13 keyword search, J16 detail, J17 favorites, J19 flash sale, J20 special price and
-/// full gift, J21 recommended.</summary>
+/// <summary>Browsing jobs: the home shelf, categories, keyword search, detail, favorites, flash sale, special price and
+/// full gift, recommended.</summary>
 [Collection(JobsCollection.Name)]
 public class CatalogJobTests(AppFixture app)
 {
 
-    /// <summary>J12: a shelf link to a third-level category, a tap on another primary category, then the 我常买 tab.</summary>
+    /// <summary>A shelf link to a third-level category, a tap on another primary category, then the 我常买 tab.</summary>
     [Fact]
     public async Task The_category_tab_lists_the_products_of_the_chosen_category_levels()
     {
@@ -55,7 +55,7 @@ public class CatalogJobTests(AppFixture app)
         await app.Ui(() => Shell.Current.GoToAsync(".."));
     }
 
-    /// <summary>J12, J15: a list card's 选规格 opens the buy pop-up with the units as the detail gives them (瓶, then 箱/24瓶);
+    /// <summary>A list card's 选规格 opens the buy pop-up with the units as the detail gives them (瓶, then 箱/24瓶);
     /// a box counts its 24 bottles against the stock.</summary>
     [Fact]
     public async Task A_list_cards_buy_pop_up_shows_the_smallest_unit_first_and_counts_a_box_in_bottles()
@@ -76,7 +76,7 @@ public class CatalogJobTests(AppFixture app)
         await app.Ui(() => MopupService.Instance.PopAsync());
     }
 
-    /// <summary>J13: the search page offers the hot words; picking one lists the products matching it.</summary>
+    /// <summary>The search page offers the hot words; picking one lists the products matching it.</summary>
     [Fact]
     public async Task A_hot_word_picked_on_the_search_page_lists_the_matching_products()
     {
@@ -90,7 +90,7 @@ public class CatalogJobTests(AppFixture app)
         Assert.DoesNotContain("五常大米", AppFixture.Html(page));
     }
 
-    /// <summary>J21, J16, J17: the recommended list is the best sellers; one collected shows so in its detail and among the favorites until removed there.</summary>
+    /// <summary>The recommended list is the best sellers; one collected shows so in its detail and among the favorites until removed there.</summary>
     [Fact]
     public async Task A_recommended_product_collected_is_a_favorite_until_removed()
     {
@@ -116,7 +116,7 @@ public class CatalogJobTests(AppFixture app)
         Assert.DoesNotContain(item.Id, app.Store.Favorites[PreferenceService.UserId]);
     }
 
-    /// <summary>J10, J19 and J20: the shelf page's request answers the skeleton with its images filled in; its links, tapped
+    /// <summary>The shelf page's request answers the skeleton with its images filled in; its links, tapped
     /// through the page's bridge, open the product and list the flash-sale (whose row's 马上抢 opens the buy pop-up), special
     /// price and full gift products.</summary>
     [Fact]
@@ -157,7 +157,7 @@ public class CatalogJobTests(AppFixture app)
         await app.Until(() => promo.GiftTabViewModel.ItemsSource.Any(p => p.Id == 2004), "full gift products");
     }
 
-    /// <summary>J14, J16, J40: an unknown barcode is reported and scanning goes on; a known one opens the product detail with its coupons and promotion.</summary>
+    /// <summary>An unknown barcode is reported and scanning goes on; a known one opens the product detail with its coupons and promotion.</summary>
     [Fact]
     public async Task A_scanned_barcode_opens_its_product_detail_and_an_unknown_one_is_reported()
     {

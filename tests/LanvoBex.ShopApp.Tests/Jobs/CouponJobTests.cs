@@ -4,7 +4,7 @@ using LanvoBex.ShopApp.Views;
 
 namespace LanvoBex.ShopApp.Tests.Jobs;
 
-/// <summary>Jobs J37 (receive coupons in the coupon centre) and J38 (see my coupons).</summary>
+/// <summary>Jobs: receive coupons in the coupon centre, and see my coupons.</summary>
 [Collection(JobsCollection.Name)]
 public class CouponJobTests(AppFixture app)
 {

@@ -12,12 +12,12 @@ using Mopups.Services;
 
 namespace LanvoBex.ShopApp.Tests.Jobs;
 
-/// <summary>Coupon jobs J11, J39, J40 and J41.</summary>
+/// <summary>Coupon jobs: the home pop-ups, used and expired coupons, and the product page's coupons.</summary>
 [Collection(JobsCollection.Name)]
 public class CouponListJobTests(AppFixture app)
 {
 
-    /// <summary>J11 and J41: the shelf's pop-ups show once a day each: the coupon held, whose tap lists its products, then the
+    /// <summary>The shelf's pop-ups show once a day each: the coupon held, whose tap lists its products, then the
     /// coupons to receive, one received from it.</summary>
     [Fact]
     public async Task The_home_coupon_popup_shows_once_a_day_and_leads_to_the_coupon_products()
@@ -68,7 +68,7 @@ public class CouponListJobTests(AppFixture app)
         }
     }
 
-    /// <summary>J39: used and expired coupons, reached from the foot of my coupons, are counted and listed on their own tabs.</summary>
+    /// <summary>Used and expired coupons, reached from the foot of my coupons, are counted and listed on their own tabs.</summary>
     [Fact]
     public async Task Used_and_expired_coupons_are_listed_on_their_tabs()
     {
@@ -90,7 +90,7 @@ public class CouponListJobTests(AppFixture app)
         Assert.DoesNotContain("已使用", AppFixture.Html(page));
     }
 
-    /// <summary>J40: the product page's coupons are the ones that apply to the product, and one is received.</summary>
+    /// <summary>The product page's coupons are the ones that apply to the product, and one is received.</summary>
     [Fact]
     public async Task The_product_page_offers_its_coupons_and_receives_one()
     {

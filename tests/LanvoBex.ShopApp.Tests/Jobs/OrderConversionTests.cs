@@ -7,7 +7,7 @@ using LanvoBex.ShopApp.Models.Orders;
 
 namespace LanvoBex.ShopApp.Tests.Jobs;
 
-/// <summary>J26: what the order screen submits, built from the settlement with the app's own mapper and preferences.</summary>
+/// <summary>What the order screen submits, built from the settlement with the app's own mapper and preferences.</summary>
 [Collection(JobsCollection.Name)]
 public class OrderConversionTests(AppFixture app)
 {

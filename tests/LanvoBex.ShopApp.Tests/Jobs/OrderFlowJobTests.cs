@@ -15,7 +15,7 @@ using Mopups.Services;
 
 namespace LanvoBex.ShopApp.Tests.Jobs;
 
-/// <summary>Jobs on orders, placed and from the order history: J24, J31, J32, J33 and J36 (with J35's submit).</summary>
+/// <summary>Jobs on orders, placed and from the order history.</summary>
 [Collection(JobsCollection.Name)]
 public class OrderFlowJobTests(AppFixture app)
 {
@@ -48,7 +48,7 @@ public class OrderFlowJobTests(AppFixture app)
         return await OpenDetailAsync(id, state);
     }
 
-    /// <summary>J31: a shipped order paid offline owes its balance, which its detail pays; payment does not complete.</summary>
+    /// <summary>A shipped order paid offline owes its balance, which its detail pays; payment does not complete.</summary>
     [Fact]
     public async Task A_shipped_order_owing_its_balance_pays_it_from_the_detail_and_payment_does_not_complete()
     {
@@ -69,7 +69,7 @@ public class OrderFlowJobTests(AppFixture app)
         await app.Until(() => app.Current is PayOrderPage, "pay again");
     }
 
-    /// <summary>J33 and J32: an OMS order awaiting receipt shows its waybills' nodes, and its receipt is confirmed after the confirm dialog.</summary>
+    /// <summary>An OMS order awaiting receipt shows its waybills' nodes, and its receipt is confirmed after the confirm dialog.</summary>
     [Fact]
     public async Task An_order_awaiting_receipt_shows_its_waybills_and_its_receipt_is_confirmed()
     {
@@ -94,7 +94,7 @@ public class OrderFlowJobTests(AppFixture app)
         Assert.Equal(3, order.Status);
     }
 
-    /// <summary>J35 and J36: a refund requested on a completed order lands on its after-sale detail and is listed with its refund.</summary>
+    /// <summary>A refund requested on a completed order lands on its after-sale detail and is listed with its refund.</summary>
     [Fact]
     public async Task A_refund_requested_on_a_completed_order_shows_in_the_after_sale_list_and_details()
     {
@@ -121,7 +121,7 @@ public class OrderFlowJobTests(AppFixture app)
         Assert.Equal(order.BillNo, refund.Model.OrderNumber);
     }
 
-    /// <summary>J24: ordered products are listed as frequently bought on the cart page; + on a one-unit row puts it into
+    /// <summary>Ordered products are listed as frequently bought on the cart page; + on a one-unit row puts it into
     /// the cart, a several-unit row's button opens the buy pop-up.</summary>
     [Fact]
     public async Task A_frequently_bought_product_is_put_into_the_cart_from_the_cart_page()

@@ -17,7 +17,7 @@ using LanvoBex.ShopApp.Services;
 
 namespace LanvoBex.ShopApp.Tests.Jobs;
 
-/// <summary>Jobs J10 (shelf link), J18, J22, J23, J25, J26, J27, J29, J30: from a shelf link to the hot-selling list, add to cart,
+/// <summary>Jobs from a shelf link to the hot-selling list, add to cart,
 /// check out, submit, pay (not paid), see the order and cancel it.</summary>
 [Collection(JobsCollection.Name)]
 public class OrderJobTests(AppFixture app)
@@ -62,7 +62,7 @@ public class OrderJobTests(AppFixture app)
         Assert.Equal((51m + 10m, 0m), (placed.TotalAmount, placed.PayedAmount));
         await app.Until(() => !cart.ShoppingCartModel.Items.Any(g => g.ProductId == 2004), "cart emptied of the ordered line");
 
-        // J29, J30: the order's detail (as the order list opens it), then cancel it after confirming.
+        // The order's detail (as the order list opens it), then cancel it after confirming.
         await app.Ui(() => RouterHelper.GotoAsync<OrderDetailPage>(null, true, new() { [OrdersDetailViewModel.ParamOrderId] = pay.OrderId }));
         var detail = Assert.IsAssignableFrom<OrdersDetailViewModel>(app.Current.BindingContext);
         await app.Until(() => detail.Model.OrderState == OrderStatus.PendingPayment, "order detail");
@@ -74,12 +74,12 @@ public class OrderJobTests(AppFixture app)
         await app.Until(() => AppFixture.Texts(page).Contains("已取消") && !AppFixture.Button(page, "取消订单").IsVisible, "cancelled");
         Assert.Equal(4, placed.Status);
 
-        // J34: buy the cancelled order again.
+        // Buy the cancelled order again.
         await app.Ui(() => { detail.AddToCartCommand.Execute(null); return Task.CompletedTask; });
         await app.Until(() => app.Current is WrapShoppingCartPage && cart.ShoppingCartModel.Items.Any(g => g.ProductId == 2004), "bought again");
     }
 
-    /// <summary>J23 (clear, + on a line of the cart page), J22 units, J26 cash on delivery, J28, J29, J35: the shop that pays offline orders
+    /// <summary>Clear, + on a line of the cart page, units, cash on delivery: the shop that pays offline orders
     /// a box, which succeeds at once; its after-sale form checks amount and remark.</summary>
     [Fact]
     public async Task A_cash_on_delivery_order_succeeds_at_once_and_its_after_sale_form_checks_amount_and_remark()
@@ -124,7 +124,7 @@ public class OrderJobTests(AppFixture app)
         var placed = app.Store.Orders.Single(o => o.Id == ((OrderSucceedPage)app.Current).OrderId);
         Assert.Equal((1, 2, 3004L), (placed.Status, placed.PayType, placed.CustomerId));
 
-        // J28: the Mine tab's "to ship" counter opens the list, which shows the order; its row opens the detail.
+        // The Mine tab's "to ship" counter opens the list, which shows the order; its row opens the detail.
         await app.Ui(() => app.Tab<MineViewModel>().GoOrderListCommand.ExecuteAsync("1"));
         var orders = Assert.IsType<OrderListPage>(app.Current);
         await app.Until(() => AppFixture.Html(orders).Contains(placed.BillNo), "order list");

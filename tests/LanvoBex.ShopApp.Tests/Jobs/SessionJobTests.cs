@@ -5,7 +5,7 @@ using LanvoBex.ShopApp.Views;
 
 namespace LanvoBex.ShopApp.Tests.Jobs;
 
-/// <summary>Jobs J2 (log in with password) and J7 (log out), from the Mine tab.</summary>
+/// <summary>Jobs: log in with password, and log out, from the Mine tab.</summary>
 [Collection(JobsCollection.Name)]
 public class SessionJobTests(AppFixture app)
 {
@@ -38,7 +38,7 @@ public class SessionJobTests(AppFixture app)
         Assert.False(PreferenceService.IsAuthenticated);
     }
 
-    /// <summary>J3 and J4: a phone login with the SMS code of a shop still under review waits on the review page.</summary>
+    /// <summary>A phone login with the SMS code of a shop still under review waits on the review page.</summary>
     [Fact]
     public async Task Phone_login_with_the_sms_code_of_an_unreviewed_shop_waits_for_the_review()
     {

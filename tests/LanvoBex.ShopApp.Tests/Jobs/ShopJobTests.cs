@@ -31,7 +31,7 @@ public class ShopJobTests(AppFixture app)
         }
     }
 
-    /// <summary>J43: the fields are checked in order, the region comes from the picker, then the address is added and edited.</summary>
+    /// <summary>The fields are checked in order, the region comes from the picker, then the address is added and edited.</summary>
     [Fact]
     public async Task A_delivery_address_is_checked_added_with_a_picked_region_and_edited()
     {
@@ -81,7 +81,7 @@ public class ShopJobTests(AppFixture app)
         Assert.Equal(440106001001L, added.RegionId);
     }
 
-    /// <summary>J44 and J42: the Mine overview shows the shop and its salesperson, who can be called; the shop info needs a photo, then saves.</summary>
+    /// <summary>The Mine overview shows the shop and its salesperson, who can be called; the shop info needs a photo, then saves.</summary>
     [Fact]
     public async Task Mine_shows_the_shop_and_the_shop_info_saves_only_with_a_photo()
     {
