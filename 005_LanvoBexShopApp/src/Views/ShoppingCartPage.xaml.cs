@@ -46,7 +46,7 @@ namespace LanvoBex.ShopApp.Views
             _viewmodel = (ShoppingCartViewModel) BindingContext;
             var productItemTemplate = (ProductItemTemplateSelector)Resources["ProductItemTemplate"];
             productItemTemplate.Multiple = CreateProductItemTemplate();
-            productItemTemplate.Single = new DataTemplate(new go { parentValues = new object[] { this } }.LoadDataTemplate);
+            productItemTemplate.Single = new DataTemplate(new SingleItemTemplate { parentValues = new object[] { this } }.LoadDataTemplate);
             this.Loaded += OnLoaded;
 
             StrongReferenceMessenger.Default.Register<

@@ -8,9 +8,9 @@ using Microsoft.Maui.Graphics;
 
 public partial class AfterSaleApplyPage : ToolbarPage
 {
-    private sealed partial class hz
+    private sealed partial class DetailTemplates
     {
-        internal sealed partial class ia
+        internal sealed partial class DetailLine
         {
             internal object[] parentValues;
 

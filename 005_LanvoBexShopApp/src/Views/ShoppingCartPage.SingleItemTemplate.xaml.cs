@@ -8,7 +8,7 @@ namespace LanvoBex.ShopApp.Views;
 
 public partial class ShoppingCartPage : ContentView, IBottomTabItem
 {
-	private sealed partial class go
+	private sealed partial class SingleItemTemplate
 	{
 		internal object[] parentValues;
 

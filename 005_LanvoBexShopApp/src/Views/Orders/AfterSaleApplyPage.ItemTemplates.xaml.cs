@@ -103,7 +103,7 @@ namespace LanvoBex.ShopApp.Views.Orders
             details.SetBinding(BindableLayout.ItemsSourceProperty, "Details");
             // Each entry in the bound Details list is rendered by the detail-line template as a new
             // row in the stack; the page is its parent, for resources and the view model.
-            BindableLayout.SetItemTemplate(details, new DataTemplate(() => new hz.ia { parentValues = new object[] { this } }.LoadDataTemplate()));
+            BindableLayout.SetItemTemplate(details, new DataTemplate(() => new DetailTemplates.DetailLine { parentValues = new object[] { this } }.LoadDataTemplate()));
             infoGrid.Children.Add(details);
 
             grid.Children.Add(infoGrid);
