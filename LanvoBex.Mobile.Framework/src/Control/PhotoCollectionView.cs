@@ -37,7 +37,6 @@ namespace LanvoBex.Mobile.Framework.Control
                 && ItemsLayout is GridItemsLayout layout
                 && layout.Orientation == ItemsLayoutOrientation.Vertical)
             {
-                var itemSize = new Size(40,40);
                 // The width is capped by the main display width as reported.
                 var width = Math.Min(Width,DeviceDisplay.Current.MainDisplayInfo.Width);
                 // Each item's width is the total width less the Span-1 gaps between columns, split

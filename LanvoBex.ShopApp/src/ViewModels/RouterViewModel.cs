@@ -122,9 +122,7 @@ public class RouterViewModel : ViewmodelBase
             }
             else if (args is NavigationArgument argument)
             {
-                // Arguments must actually be a Dictionary<string, object>; otherwise the cast
-                // throws and the error page is shown.
-                await GotoAsync(argument.Url, args: (Dictionary<string, object>)argument.Arguments);
+                await GotoAsync(argument.Url, args: argument.Arguments);
             }
         }
         catch (ArgumentException e)

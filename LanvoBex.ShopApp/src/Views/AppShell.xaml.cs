@@ -67,7 +67,7 @@ namespace LanvoBex.ShopApp.Views
 
         private void OnLoaded(object sender, EventArgs e)
         {
-            var shoppingCartHandler = ServiceLocator.GetService<ShoppingCartHandler>();
+            ServiceLocator.GetService<ShoppingCartHandler>();
         }
 
         private async void CheckMallStatusAsync()

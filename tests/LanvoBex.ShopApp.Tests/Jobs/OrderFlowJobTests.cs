@@ -110,7 +110,7 @@ public class OrderFlowJobTests(AppFixture app)
         await app.Ui(() => apply.SubmitAfterSaleCommand.ExecuteAsync(null));
         await app.Until(() => app.Current.BindingContext is AfterSaleDetailViewModel d && d.Model.Remark == "油桶漏了" && d.Model.ApplyAmount == 20m, "after-sale detail");
 
-        await app.Ui(() => ((IAsyncRelayCommand)app.Tab<MineViewModel>().AfterSaleAndRefundCommand).ExecuteAsync(null));
+        await app.Ui(() => app.Tab<MineViewModel>().AfterSaleAndRefundCommand.ExecuteAsync(null));
         var list = Assert.IsType<AfterSaleListPage>(app.Current);
         var sales = (AfterSaleListViewModel)list.BindingContext;
         await app.Until(() => sales.ItemsSource.Any(i => i.OrderId == order.Id)

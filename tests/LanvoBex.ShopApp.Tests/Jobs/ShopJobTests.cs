@@ -36,7 +36,7 @@ public class ShopJobTests(AppFixture app)
     public async Task A_delivery_address_is_checked_added_with_a_picked_region_and_edited()
     {
         await app.SignInAsync();
-        await app.Ui(() => ((IAsyncRelayCommand)app.Tab<MineViewModel>().DeliverAddressManageCommand).ExecuteAsync(null));
+        await app.Ui(() => app.Tab<MineViewModel>().DeliverAddressManageCommand.ExecuteAsync(null));
         var list = Assert.IsType<DeliveryManageViewModel>(Assert.IsType<DeliveryManagePage>(app.Current).BindingContext);
         await app.Until(() => list.ItemsSource.Any(a => a.Id == 4001), "address list");
         await Toolbar();
