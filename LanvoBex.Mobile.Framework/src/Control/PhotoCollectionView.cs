@@ -23,15 +23,14 @@ namespace LanvoBex.Mobile.Framework.Control
 
         void OnSizeChanged(object sender, EventArgs e)
         {
-            //Layout iOS
-            FixiOS();
+            FitHeightToRows();
         }
 
         /// <summary>
         /// For a vertical grid whose source reports a count, this sets the height to fit every row,
         /// so the view itself does not need to scroll.
         /// </summary>
-        void FixiOS()
+        void FitHeightToRows()
         {
             if (ItemsSource is ICollection source
                 && ItemsLayout is GridItemsLayout layout
@@ -122,7 +121,7 @@ namespace LanvoBex.Mobile.Framework.Control
 
         private void Changed_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
-            FixiOS();
+            FitHeightToRows();
         }
     }
 

@@ -84,14 +84,14 @@ public class HomeViewModel : MainTabViewModel
             }
 
             // Normal Coupon
-            (enable, delay, times) = await CheckCouponPopupEnableAsync(ShelfCouponPopupType.NormalCoupon, popups);
+            (enable, times, delay) = await CheckCouponPopupEnableAsync(ShelfCouponPopupType.NormalCoupon, popups);
             if (enable)
             {
                 var coupons = await _promotionService.Value.GetCouponsAsync(CouponType.NewCoupon, 2);
                 if (coupons?.Count > 0)
                 {
                     var items = coupons.ProjectedAs<CouponItemDataModel>();
-                    queue.Enqueue(("normal", items, delay, times));
+                    queue.Enqueue(("normal", items, times, delay));
                 }
             }
 
