@@ -19,21 +19,17 @@ public partial class HomePage : ContentView, IBottomTabItem
         // cast must come after that call.
         var viewmodel = (HomeViewModel)BindingContext;
         viewmodel.RefreshAction = () => webView.Reload();
+        // Unloading releases the bridge to the view model; loading again binds a new one.
         var plugin = HybridPlugin.Bind(viewmodel, webView.WebView);
-        var pluginDisposed = false;
         Loaded += (sender, args) =>
         {
-            if (pluginDisposed)
-            {
-                plugin = HybridPlugin.Bind(viewmodel, webView.WebView);
-                pluginDisposed = false;
-            }
+            plugin ??= HybridPlugin.Bind(viewmodel, webView.WebView);
             viewmodel.Initialize();
         };
         Unloaded += (s, e) =>
         {
-            plugin.Dispose();
-            pluginDisposed = true;
+            plugin?.Dispose();
+            plugin = null;
         };
     }
 
