@@ -49,15 +49,21 @@ namespace LanvoBex.ShopApp.ViewModels
         {
             // A filter change restarts paging from the first page and cancels any load that is
             // still waiting.
-            FilterModel.FilterChanged += (_, _) =>
-            {
-                Cancellation.Cancel();
-                Cancellation.Reset();
-                _loadVersion++;
-                PageNumber = 0;
-                HasMore = true;
-                LoadCommand.Execute(null);
-            };
+            FilterModel.FilterChanged += (_, _) => Reload();
+        }
+
+        /// <summary>
+        /// Restarts paging from the first page; a load still in flight sees the new version and
+        /// starts again when it ends.
+        /// </summary>
+        private void Reload()
+        {
+            Cancellation.Cancel();
+            Cancellation.Reset();
+            _loadVersion++;
+            PageNumber = 0;
+            HasMore = true;
+            LoadCommand.Execute(null);
         }
 
         public ICommand RemoveCommand
@@ -97,12 +103,7 @@ namespace LanvoBex.ShopApp.ViewModels
                 // The pull-to-refresh spinner is turned off immediately; reloading does not depend
                 // on it.
                 IsRefreshing = false;
-                Cancellation.Cancel();
-                Cancellation.Reset();
-                _loadVersion++;
-                PageNumber = 0;
-                HasMore = true;
-                LoadCommand.Execute(null);
+                Reload();
             });
         }
 
