@@ -665,7 +665,7 @@ public class AMapViewRenderer : ViewRenderer<AMapView, FrameLayout>
             _locationDisposable.Dispose();
             _locationDisposable = null;
         }
-        _locationClientLazy.Value.Stop();
+        _locationDisposable = _locationClientLazy.Value.ToObservable().Subscribe(OnLocationUpdate);
     }
 
     private void SearchPoi(double? latitude, double? longitude, int distance, string keyword)

@@ -272,7 +272,7 @@ namespace LanvoBex.Mobile.Framework
             {
                 string strV => strV,
                 _ => DeviceInfo.Platform == DevicePlatform.iOS
-                    ? JsonConvert.SerializeObject(response.Data,
+                    ? JsonConvert.SerializeObject(response,
                         new LongToStringConverter(), new StringLinebreakConverter())
                     : JsonConvert.SerializeObject(response,
                         new LongToStringConverter())

@@ -242,7 +242,9 @@ namespace LanvoBex.Mobile.Framework
 
                     if (!string.IsNullOrEmpty(url))
                     {
-                        if (File.Exists(url))
+                        // Only files in the app's cache folder (where its photos are kept) are served.
+                        url = IOPath.GetFullPath(url);
+                        if (url.StartsWith(IOPath.GetFullPath(Microsoft.Maui.Storage.FileSystem.CacheDirectory) + IOPath.DirectorySeparatorChar) && File.Exists(url))
                         {
                             var stream = File.OpenRead(url);
                             var response = new WebResourceResponse("image/*", "UTF-8", stream);

@@ -37,7 +37,8 @@ namespace LanvoBex.Mobile.Framework
             
             lifecyclePage.LifecycleEventChanged+= (sender, e) =>
             {
-                subject.OnNext(true);
+                if (e.Data == Lifecycle.PageLifeCycleEvents.UnLoaded)
+                    subject.OnNext(true);
             };
             
             return observable.TakeUntil(subject);

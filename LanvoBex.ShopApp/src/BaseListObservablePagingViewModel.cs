@@ -155,7 +155,7 @@ public abstract class BaseListObservablePagingViewModel<TItem, TModel> : RouterV
 
     protected virtual void OnLoadMoreError(Exception e)
     {
-        LoadMoreStatus = LoadMoreStatus.RELOADING;
+        LoadMoreStatus = LoadMoreStatus.FAIL;
     }
 
     protected virtual void OnLoadComplete()

@@ -239,7 +239,7 @@ namespace LanvoBex.ShopApp
 
                 // Reuses the token of the current refresh, so a new refresh cancels load more as
                 // well. Before the first refresh the source is null; that throws here, and the
-                // catch turns it into RELOADING.
+                // catch turns it into FAIL.
                 var result = await LoadDataAsync(PageNumber, _uniqueRequestTokenSource.Token);
 
                 var conventResults = await Convertor(result);
@@ -254,9 +254,8 @@ namespace LanvoBex.ShopApp
             }
             catch (Exception ex)
             {
-                // Setting RELOADING calls LoadMoreAsync(false) straight away, so a page that keeps
-                // failing is retried again and again with no delay.
-                LoadMoreStatus = LoadMoreStatus.RELOADING;
+                // FAIL shows the retry button; its tap sets RELOADING, which asks for the page again.
+                LoadMoreStatus = LoadMoreStatus.FAIL;
                 OnLoadError(ex, PageNumber);
             }
         }

@@ -158,9 +158,8 @@ namespace LanvoBex.ShopApp.Blazor
             // Reset comes after the Cancel done by callers, so the fresh token is not already
             // cancelled.
             _cancellation.Reset();
-            // Passes default, so this first-page load is not cut short by the cancellation
-            // timeout. Only entering the semaphore observes _cancellation.Token.
-            await LoadAsync(true, default);
+            // Passes the token, so the next search or refresh cancels this first-page load too.
+            await LoadAsync(true, _cancellation.Token);
         }
 
         /// <summary>

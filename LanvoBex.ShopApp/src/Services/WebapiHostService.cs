@@ -38,7 +38,7 @@ namespace LanvoBex.ShopApp.Services
             return new WebServer(o => o
                 .WithUrlPrefix(url)
                 .WithMode(EmbedIO.HttpListenerMode.EmbedIO))
-                .WithCors()   // This permits cross-domain Ajax calls.
+                .WithCors("null")   // Only the app's own pages (file URLs, whose origin is "null") read the replies.
                 .WithWebApi("/terms", m => m
                     .WithController<TermsController>())
                 .WithWebApi("/", WriteDataAsync, m => m

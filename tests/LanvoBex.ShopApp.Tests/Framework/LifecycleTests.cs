@@ -1,4 +1,5 @@
 using CommunityToolkit.Mvvm.Messaging;
+using LanvoBex.Mobile.Framework;
 using LanvoBex.Mobile.Framework.Lifecycle;
 using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Controls;
@@ -39,5 +40,26 @@ public class LifecycleTests
         });
 
         Assert.Equal(1, received);
+    }
+
+    /// <summary>A subscription tied to a lifecycle page goes on while the page appears and disappears.</summary>
+    [Fact]
+    public async Task A_subscription_until_the_page_is_disposed_outlives_appearing_and_disappearing()
+    {
+        var host = new FrameworkHost();
+        var source = new System.Reactive.Subjects.Subject<int>();
+        var received = new List<int>();
+
+        await MainThread.InvokeOnMainThreadAsync(() =>
+        {
+            var page = new LanvoBex.Mobile.Framework.Pages.LifecyclePage { Parent = ((Application)host.Application).Windows[0].Page };
+            using var subscription = source.UntilToDispose(page).Subscribe(received.Add);
+            page.SendAppearing();
+            source.OnNext(1);
+            page.SendDisappearing();
+            source.OnNext(2);
+        });
+
+        Assert.Equal(new[] { 1, 2 }, received);
     }
 }

@@ -69,19 +69,22 @@ public sealed class AppFixture : IAsyncLifetime
         return port;
     }
 
-    /// <summary>Posts to the app's local web server as its pages do. It is built as WebapiHostService builds it, on a free
-    /// port: its fixed port is the Startup test's.</summary>
-    public async Task<string> PostLocalAsync(string path, string body)
+    /// <summary>Posts to the app's local web server as its pages (file URLs, origin "null") do, or from another origin; answers
+    /// the reply and the origin let read it. The server is built as WebapiHostService builds it, on a free port: its fixed
+    /// port is the Startup test's.</summary>
+    public async Task<(string Answer, string ReadableBy)> PostLocalAsync(string path, string body, string origin = "null")
     {
         var url = $"http://127.0.0.1:{FreePort()}/";
         using var stop = new CancellationTokenSource();
         var server = (EmbedIO.IWebServer)typeof(WebapiHostService).GetMethod("CreateWebServer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, [url]);
         var running = server.RunAsync(stop.Token);
         using var http = new HttpClient();
-        var answer = await (await http.PostAsync(url + path, new StringContent(body))).EnsureSuccessStatusCode().Content.ReadAsStringAsync();
+        var request = new HttpRequestMessage(HttpMethod.Post, url + path) { Content = new StringContent(body), Headers = { { "Origin", origin } } };
+        var response = (await http.SendAsync(request)).EnsureSuccessStatusCode();
+        var answer = await response.Content.ReadAsStringAsync();
         stop.Cancel();
         await running;
-        return answer;
+        return (answer, response.Headers.GetValues("Access-Control-Allow-Origin").Single());
     }
 
     /// <summary>What the app wrote on the console (its toasts and dialogs) since the last call.</summary>

@@ -125,8 +125,13 @@ public class CatalogJobTests(AppFixture app)
         await app.SignInAsync();
         var home = app.Tab<HomeViewModel>();
         await app.Do(() => home.ShelfState = "Error");
-        var shelf = JObject.Parse(await app.PostLocalAsync("request", "{\"Url\":\"/shop/api/shop/shelf\",\"Methods\":\"get\"}"));
+        const string ask = "{\"Url\":\"/shop/api/shop/shelf\",\"Methods\":\"get\"}";
+        var (skeleton, readableBy) = await app.PostLocalAsync("request", ask);
+        var shelf = JObject.Parse(skeleton);
         await app.Until(() => home.ShelfState == "Normal", "shelf shown");
+        // The app's own page may read the reply; a page of any other origin may not.
+        Assert.Equal("null", readableBy);
+        Assert.Equal("null", (await app.PostLocalAsync("request", ask, "https://shop.example")).ReadableBy);
         var links = shelf["Sections"].SelectMany(s => s["Items"]).ToDictionary(i => (string)i["Url"]);
         Assert.Matches(@"^http://127\.0\.0\.1:\d+/files/products/2001\.jpg$", (string)links["Product?id=2001"]["Image"]);
         var web = (await AccountJobTests.TabPageAsync<HomePage>(app)).FindByName<WebContentEntrance>("webView").WebView;

@@ -94,6 +94,28 @@ public class OrderFlowJobTests(AppFixture app)
         Assert.Equal(3, order.Status);
     }
 
+    /// <summary>A tab chosen while the last tab's first page is still being fetched lists its own orders from their first page.</summary>
+    [Fact]
+    public async Task A_tab_chosen_while_the_order_list_loads_shows_its_orders()
+    {
+        await app.SignInAsync();
+        using var answer = new ManualResetEventSlim();
+        // The server answers each request under a lock on its store; holding it keeps the first page in flight.
+        var server = Task.Run(() => { lock (app.Store) answer.Wait(); });
+        await app.Ui(() => app.Tab<MineViewModel>().GoOrderListCommand.ExecuteAsync("3"));
+        var list = Assert.IsType<OrderListPage>(app.Current);
+        var tabs = ((OrderListViewModel)list.BindingContext).Filters;
+        await app.Until(() => tabs.Single(f => f.Status == OrderStatus.Completed).IsSelected, "completed tab");
+        await Task.Delay(1000);
+        await app.Do(() => tabs.Single(f => f.Status == OrderStatus.PendingReceipt).SelectCommand.Execute(null));
+        answer.Set();
+        await server;
+
+        string[] Bills(int status) => app.Store.Orders.Where(o => o.CustomerId == 3001 && o.Status == status).Select(o => o.BillNo).ToArray();
+        await app.Until(() => Bills(2).All(AppFixture.Html(list).Contains), "orders awaiting receipt");
+        Assert.DoesNotContain(Bills(3), AppFixture.Html(list).Contains);
+    }
+
     /// <summary>A refund requested on a completed order lands on its after-sale detail and is listed with its refund.</summary>
     [Fact]
     public async Task A_refund_requested_on_a_completed_order_shows_in_the_after_sale_list_and_details()
